@@ -244,7 +244,7 @@ namespace caltalia
             // 
             this.tydh.Font = new System.Drawing.Font("宋体", 12F);
             this.tydh.Location = new System.Drawing.Point(283, 6);
-            this.tydh.MaxByteLength = ((long)(0));
+            this.tydh.MaxByteLength = ((int)(0));
             this.tydh.Name = "tydh";
             this.tydh.Size = new System.Drawing.Size(132, 26);
             this.tydh.TabIndex = 0;

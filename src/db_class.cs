@@ -125,6 +125,10 @@ namespace caltalia
                 return null;
             }
         }
+        public string GetOneString()
+        {
+            return GetOneString("");
+        }
         public string GetOneString(string no, string error)
         {
             try
@@ -164,6 +168,10 @@ namespace caltalia
         public void add(string mc, decimal value)
         {
             cmd.Parameters.Add("@" + mc, SqlDbType.Decimal).Value = value;
+        }
+        public void add(string mc, object value)
+        {
+            cmd.Parameters.AddWithValue("@" + mc, value);
         }
         public bool gxpdb(string rq1, string hhall)
         {

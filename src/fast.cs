@@ -258,7 +258,7 @@ namespace caltalia
         /// <summary>
         /// 开始(bs)
         /// </summary>
-        public bool start(string bs, int dgwidth, int dgheight)
+        public bool start(string bs, int dgwidth = 0, int dgheight = 0)
         {
             sql = lf.getsql(bs);
             if (sql == "")

@@ -260,5 +260,74 @@ namespace caltalia
         public String 备注录入加长 { get; set; }
         public String 单据使用限制 { get; set; }
         public String 打印小计数量 { get; set; }
+        /// <summary>
+        /// Read by the waybill, dispatch, collection and expense windows (input_yddj, input_dd, input_th2,
+        /// input_qhd, input_xfsh, input_fy, cx_tyd, cx_dg ...). Held as text like the rest.
+        /// </summary>
+        public String 查询_默认光标位置 { get; set; }
+        public String 运单录入_运单号 { get; set; }
+        public String 运单录入_到站 { get; set; }
+        public String 运单录入_开票人 { get; set; }
+        public String 运单录入_签回单 { get; set; }
+        public String 运单录入_备注 { get; set; }
+        public String 运单录入_代收货款 { get; set; }
+        public String 运单录入_扣减费用 { get; set; }
+        public String 运单录入_付款方式 { get; set; }
+        public String 运单录入_提货方式 { get; set; }
+        public String 运单录入_运单类型 { get; set; }
+        public String 运单录入_保存 { get; set; }
+        public String 提货_提货确认 { get; set; }
+        public String 提货_提货取消 { get; set; }
+        public String 提货_提付确认 { get; set; }
+        public String 提货_提付取消 { get; set; }
+        public String 提货_金额修改 { get; set; }
+        public String 签回单_签回确认 { get; set; }
+        public String 签回单_签回取消 { get; set; }
+        public String 签回单_领取确认 { get; set; }
+        public String 签回单_领取取消 { get; set; }
+        public String 运单审核_确认 { get; set; }
+        public String 运单审核_取消 { get; set; }
+        public String 接货快捷键 { get; set; }
+        public String 卸货快捷键 { get; set; }
+        public String 装货快捷键 { get; set; }
+        public String 费用录入_保存 { get; set; }
+        public String 费用录入_日期 { get; set; }
+        public String 运单录入窗口标题名称 { get; set; }
+        public String 界面布局设置 { get; set; }
+        public String 电话号码位数限制 { get; set; }
+        public String 收货点编码提取方式 { get; set; }
+        public String 收货点编码提取表达式 { get; set; }
+        public String 到货站编码提取表达式 { get; set; }
+        public String 编码提取_发货站名称 { get; set; }
+        public String 开票人编码提取 { get; set; }
+        public String 录入完成是否打印 { get; set; }
+        public String 扣减费用选择内容 { get; set; }
+        public String 发货调度方式 { get; set; }
+        public String 发货调度自动排序 { get; set; }
+        public String 发货调度运单数限制 { get; set; }
+        public String 回扣金额处理方式 { get; set; }
+        public String 运单查询天数 { get; set; }
+        public String 默认发货站名称 { get; set; }
+        public String 运单审核筛选条件 { get; set; }
+        public String 运单审核排序 { get; set; }
+        public String 现付明细表排序 { get; set; }
+        public String 保存成功提示 { get; set; }
+        public String 费用录入默认光标位置 { get; set; }
+        public String 费用经手人录入方式 { get; set; }
+        public String 费用车辆录入方式 { get; set; }
+        public String 光标状态_发货站 { get; set; }
+        public String 光标状态_收货点 { get; set; }
+        public String 光标状态_发货人 { get; set; }
+        public String 光标状态_发货人电话 { get; set; }
+        public String 光标状态_收货人电话 { get; set; }
+        public String 光标状态_开票人 { get; set; }
+        public String 输入法状态_运单号 { get; set; }
+        public String 输入法状态_到站 { get; set; }
+        public String 输入法状态_到站中转 { get; set; }
+        public String 输入法状态_中转选择 { get; set; }
+        public String 输入法状态_发站 { get; set; }
+        public String 输入法状态_开票人 { get; set; }
+        public String 输入法状态_收货点 { get; set; }
+        public String 输入法状态_电话 { get; set; }
     }
 }

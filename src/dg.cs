@@ -1,0 +1,58 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace caltalia
+{
+    /// <summary>
+    /// 查询和报表使用的表格:SetSumList 设定合计列,合计显示在主窗口的状态栏
+    /// </summary>
+    public class dg : DataGridView
+    {
+        [DefaultValue(false)]
+        public bool 测试属性 { get; set; }
+        public int cxbh;
+        public bool input;
+        public bool selesumis;
+        string sumkey = "";
+        string[] sumlist = new string[0];
+        bool sumis;
+
+        /// <summary>
+        /// key 为表格的查询标识,list 为逗号分隔的合计列,sum 为真时绑定数据后显示全部行的合计
+        /// </summary>
+        public void SetSumList(string key, string list, bool sum)
+        {
+            sumkey = key;
+            sumlist = list.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            sumis = sum;
+        }
+
+        string getsum(bool sele)
+        {
+            string s = "";
+            foreach (string c in sumlist)
+            {
+                if (!Columns.Contains(c)) continue;
+                decimal si = 0;
+                foreach (DataGridViewRow r in Rows)
+                    if (!sele || r.Selected) si += lf.dgcell_n(r.Cells[c]);
+                s += "  " + c + ": " + lf.NumToString(si, 2);
+            }
+            return s;
+        }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            if (sumis && lf.main != null) lf.main.sum.Text = "合计:" + getsum(false);
+            selesumis = true;
+        }
+
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            if (selesumis && lf.main != null && SelectedRows.Count > 1) lf.main.sum.Text = "选定合计:" + getsum(true);
+        }
+    }
+}

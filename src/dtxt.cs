@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace caltalia
+{
+    public class dtxt : DateTimePicker
+    {
+    }
+}
