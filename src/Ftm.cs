@@ -117,6 +117,8 @@ namespace caltalia
             this.but2 = new but();
             ((System.ComponentModel.ISupportInitialize)(this.dg1)).BeginInit();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 10.5F);
             string[] cols = { "条码", "品名", "单价", "数量", "单位", "规格", "产地", "编码", "别名", "备注", "价格1", "价格2" };
             foreach (string c in cols)

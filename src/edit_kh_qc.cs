@@ -106,6 +106,8 @@ namespace caltalia
             this.butno = new but();
             ((System.ComponentModel.ISupportInitialize)(this.dg1)).BeginInit();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 10.5F);
             this.lab1.AutoSize = true; this.lab1.Font = f; this.lab1.Location = new Point(10, 12); this.lab1.Text = "查找名称";
             this.tfind.Font = f; this.tfind.Location = new Point(80, 8); this.tfind.Size = new Size(180, 23); this.tfind.Name = "tfind"; this.tfind.TabIndex = 0;

@@ -166,6 +166,8 @@ namespace caltalia
             this.lab1 = new lab();
             ((System.ComponentModel.ISupportInitialize)(this.dg1)).BeginInit();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new System.Drawing.Font("宋体", 9F);
             System.Drawing.Font f = new System.Drawing.Font("宋体", 11F);
             this.dg1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.dg1.AllowUserToAddRows = false; this.dg1.AllowUserToDeleteRows = false;

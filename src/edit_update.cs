@@ -118,6 +118,8 @@ namespace caltalia
             this.tbb = new txt(); this.tsm = new txt(); this.tfile = new txt(); this.tdir = new txt();
             this.bfile = new but(); this.bdir = new but(); this.butyes = new but(); this.butno = new but();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 10.5F);
             this.lab1.AutoSize = true; this.lab1.Font = f; this.lab1.Location = new Point(12, 16); this.lab1.Text = "版本号";
             this.tbb.Font = f; this.tbb.Location = new Point(90, 12); this.tbb.Size = new Size(150, 23); this.tbb.Name = "tbb"; this.tbb.TabIndex = 0;

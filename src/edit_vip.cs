@@ -190,6 +190,8 @@ namespace caltalia
             this.butno = new but();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 11F);
             lab[] labs = { lab1, lab2, lab3, lab4, lab5, lab6, lab7, lab8 };
             string[] ls = { "卡号", "姓名", "电话", "折扣", "地址", "兑换比率", "备注", "状态" };

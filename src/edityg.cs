@@ -204,6 +204,8 @@ namespace caltalia
             this.butno = new but();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 11F);
             this.lab1.AutoSize = true; this.lab1.Font = f; this.lab1.ForeColor = Color.Blue; this.lab1.Location = new Point(12, 18); this.lab1.Text = "姓名";
             this.tmc.Font = f; this.tmc.Location = new Point(60, 15); this.tmc.Size = new Size(150, 24); this.tmc.MaxLength = 20; this.tmc.Name = "tmc"; this.tmc.TabIndex = 0;

@@ -480,6 +480,8 @@ namespace caltalia
             ((System.ComponentModel.ISupportInitialize)(this.dginput1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dg2)).BeginInit();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 10.5F);
             lab[] labs = { lab1, lab2, lab3, lab4, lab5, lab6, lab7, lab8 };
             string[] ls = { "日期", "单号", "备注", "客户", "仓库", "经手人", "数量", "金额" };

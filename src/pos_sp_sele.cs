@@ -65,6 +65,8 @@ namespace caltalia
             this.butno = new but();
             ((System.ComponentModel.ISupportInitialize)(this.dg1)).BeginInit();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 10.5F);
             this.dg1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.dg1.AllowUserToAddRows = false; this.dg1.AllowUserToDeleteRows = false; this.dg1.ReadOnly = true;

@@ -66,6 +66,8 @@ namespace caltalia
             this.butyes = new but();
             this.butno = new but();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 12F);
             this.lab1.AutoSize = true; this.lab1.Font = f; this.lab1.Location = new Point(12, 16); this.lab1.Text = "折扣(%)";
             this.tzk.Font = f; this.tzk.Location = new Point(90, 12); this.tzk.Size = new Size(80, 26); this.tzk.Name = "tzk"; this.tzk.TabIndex = 0;

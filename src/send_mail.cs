@@ -120,6 +120,8 @@ namespace caltalia
             this.ckh = new CheckedListBox();
             this.butyes = new but(); this.butno = new but();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 10.5F);
             this.lab1.AutoSize = true; this.lab1.Font = f; this.lab1.Location = new Point(12, 16); this.lab1.Text = "主题";
             this.tzt.Font = f; this.tzt.Location = new Point(60, 12); this.tzt.Size = new Size(380, 23); this.tzt.Name = "tzt"; this.tzt.TabIndex = 0;

@@ -62,6 +62,8 @@ namespace caltalia
             this.butyes = new but();
             this.butno = new but();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 10.5F);
             this.lab1.AutoSize = true; this.lab1.Font = f; this.lab1.Location = new Point(20, 20); this.lab1.Text = "客户";
             this.lab2.AutoSize = true; this.lab2.Font = f; this.lab2.Location = new Point(20, 55); this.lab2.Text = "商品";

@@ -95,6 +95,8 @@ namespace caltalia
             this.but2 = new but();
             ((System.ComponentModel.ISupportInitialize)(this.dg1)).BeginInit();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 10.5F);
             this.lab1.AutoSize = true; this.lab1.Font = f; this.lab1.Location = new Point(8, 12); this.lab1.Text = "开始";
             this.d1.Font = f; this.d1.Location = new Point(46, 8); this.d1.Size = new Size(120, 23); this.d1.Name = "d1";

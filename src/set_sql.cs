@@ -89,6 +89,8 @@ namespace caltalia
             this.lab1 = new lab();
             ((System.ComponentModel.ISupportInitialize)(this.dg1)).BeginInit();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 10.5F);
             this.tsql.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.tsql.Font = f; this.tsql.Multiline = true; this.tsql.ScrollBars = ScrollBars.Vertical; this.tsql.AcceptsReturn = true;

@@ -141,6 +141,8 @@ namespace caltalia
             this.lab1 = new lab();
             this.lab2 = new lab();
             this.SuspendLayout();
+            // 中文 Windows 的默认字体;没有设置字体的控件用它
+            this.Font = new Font("宋体", 9F);
             Font f = new Font("宋体", 10.5F);
             this.lab1.AutoSize = true; this.lab1.Font = f; this.lab1.Location = new Point(10, 10); this.lab1.Text = "操作员";
             this.lab2.AutoSize = true; this.lab2.Font = f; this.lab2.Location = new Point(180, 10); this.lab2.Text = "权限(勾选)";

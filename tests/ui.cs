@@ -14,7 +14,7 @@ namespace caltalia.Tests
     /// Runs test code on one UI thread, answers the program's message boxes and signs in.
     /// The SQL Server stand-in must be running (README); the tests use the database caltalia_test.
     /// </summary>
-    static class ui
+    static partial class ui
     {
         public const string db = "caltalia_test";
         static Control host;
