@@ -123,7 +123,8 @@ namespace caltalia
                 if (xh >= 0 && xh < dg.Columns.Count) dg.Columns[c].DisplayIndex = xh;
                 int kd = (int)dtcell_n(r["宽度"]);
                 if (kd > 0) dg.Columns[c].Width = kd;
-                dg.Columns[c].Visible = r["显示"].ToString() != "否";
+                // 标记为 必需 的列总是显示
+                dg.Columns[c].Visible = r["显示"].ToString() != "否" || "必需".Equals(dg.Columns[c].Tag);
             }
         }
 

@@ -92,6 +92,12 @@ namespace caltalia.Tests
             return m;
         }
 
+        /// <summary>Reads a control or field of a window that the window keeps private.</summary>
+        public static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
         static bool signed;
         /// <summary>Signs in once as the first operator and opens the main window.</summary>
         public static mainform Main()
