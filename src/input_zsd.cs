@@ -524,7 +524,7 @@ namespace caltalia
             this.dginput1.hhget = false;
             this.dginput1.Location = new Point(2, 74);
             this.dginput1.Name = "dginput1";
-            this.dginput1.RowTemplate.Height = 21;
+            this.dginput1.RowTemplate.Height = 22;
             this.dginput1.Size = new Size(773, 200);
             this.dginput1.TabIndex = 4;
             this.dginput1.wzbs = null;
@@ -539,7 +539,7 @@ namespace caltalia
             this.dg2.Name = "dg2";
             this.dg2.ReadOnly = true;
             this.dg2.RowHeadersVisible = false;
-            this.dg2.RowTemplate.Height = 18;
+            this.dg2.RowTemplate.Height = 22;
             this.dg2.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dg2.Size = new Size(773, 160);
             this.dg2.TabStop = false;
