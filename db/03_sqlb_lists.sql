@@ -203,7 +203,7 @@ insert into sqlb (名称,序号,列名,内容,显示) values ('资料_会员表'
 GO
 insert into sqlb (名称,序号,列名,内容,显示) values ('资料_会员表',5,'分类','fl','是')
 GO
-insert into sqlb (名称,序号,列名,内容,显示) values ('资料_会员表',6,'生日','qt5','是')
+insert into sqlb (名称,序号,列名,内容,显示) values ('资料_会员表',6,'积分比率','qt5','是')
 GO
 insert into sqlb (名称,序号,列名,内容,显示) values ('资料_会员表',7,'积分','convert(float,(select isnull(sum(jf),0) from xsd where kh=khb.bh)+(select isnull(sum(jf),0) from khjfb where kh=khb.bh))','是')
 GO
