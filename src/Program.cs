@@ -18,7 +18,10 @@ namespace caltalia
             lf.ww = new wwform();
             start s = new start();
             if (s.ShowDialog() != DialogResult.OK) return;
-            Application.Run(new mainform());
+            mainform m = new mainform();
+            m.tczr.Text = "操作员:" + lf.czy;
+            m.tdw.Text = "单位名称: " + lf.dwmc;
+            Application.Run(m);
         }
     }
 }
