@@ -98,6 +98,38 @@ namespace caltalia.Tests
             return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
+        /// <summary>Calls a window's event handler by name, as a click on its menu item or label does.</summary>
+        public static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs open (on the UI thread), which shows a modal window of type T; act gets that window
+        /// once it is visible and must close it.
+        /// </summary>
+        public static void Dialog<T>(Action open, Action<T> act) where T : Form
+        {
+            Exception err = null;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    if (!(f is T) || !f.Visible) continue;
+                    t.Stop();
+                    try { act((T)f); } catch (Exception e) { err = e; f.Close(); }
+                    return;
+                }
+            };
+            t.Start();
+            try { open(); }
+            finally { t.Stop(); t.Dispose(); }
+            if (err != null) throw new Exception(err.Message, err);
+        }
+
         static bool signed;
         /// <summary>Signs in once as the first operator and opens the main window.</summary>
         public static mainform Main()
