@@ -66,9 +66,12 @@ namespace caltalia
             build(dv1, c);
         }
 
+        /// <summary>
+        /// 多层分组:Class_tree_set 说明以 > 分隔,也接受 + - /
+        /// </summary>
         static string[] split(string s)
         {
-            return s.Split(new char[] { '+', '-', '/' }, StringSplitOptions.RemoveEmptyEntries);
+            return s.Split(new char[] { '>', '+', '-', '/' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         void build(DataView dv1, string[] c)
@@ -88,8 +91,9 @@ namespace caltalia
                     foreach (string col in cols)
                     {
                         string v = r[col].ToString();
-                        TreeNode f = n.Nodes[v];
-                        if (f == null) { f = n.Nodes.Add(v, v == "" ? "(空)" : v); f.Tag = v; }
+                        // An empty key finds no node in .NET, so the key is never empty.
+                        TreeNode f = n.Nodes["=" + v];
+                        if (f == null) { f = n.Nodes.Add("=" + v, v == "" ? "(空)" : v); f.Tag = v; }
                         n = f;
                     }
                 }
