@@ -193,6 +193,8 @@ namespace caltalia{
                         dginput1.CurrentCell.OwningRow.Cells[m3].Value = lf.dgcell_c(dg1.Rows[i].Cells[m2]);
                     }
                 }
+                // The pasted quantity and price give the row's amount and the totals.
+                dginput1.getje();
 
                 // Moves to the next row so the next item lands below this one.
                 dginput1.CurrentCell = dginput1["品名",dginput1.CurrentCell.RowIndex + 1];
