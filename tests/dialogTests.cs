@@ -10,38 +10,6 @@ namespace caltalia.Tests
 {
     static partial class ui
     {
-        /// <summary>A private field (control) of a window.</summary>
-        public static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        /// <summary>
-        /// Runs open (on the UI thread); when a window of type T shows, act drives it.
-        /// A window act leaves open is closed.
-        /// </summary>
-        public static void Modal<T>(Action open, Action<T> act) where T : Form
-        {
-            Exception err = null;
-            bool done = false;
-            Timer t = new Timer();
-            t.Interval = 100;
-            t.Tick += delegate
-            {
-                if (done) return;
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                done = true;
-                try { act(f); } catch (Exception e) { err = e; }
-                if (!f.IsDisposed && f.Visible) f.Close();
-            };
-            t.Start();
-            try { open(); }
-            finally { t.Stop(); t.Dispose(); }
-            if (err != null) throw new Exception(err.Message, err);
-            Assert.True(done, typeof(T).Name + " did not open");
-        }
-
         /// <summary>A new product with status 查进销退; returns its bh.</summary>
         public static int NewSp(string hh)
         {

@@ -17,9 +17,9 @@ namespace caltalia.Tests
                     main.ShowName(kind);
                     name n = main.MdiChildren.OfType<name>().Single(f => f.Visible);
                     Assert.Equal("资料_" + kind + "表", n.Text);
-                    Assert.True(ui.Get<dg>(n, "dg1").Columns.Contains("编号"), kind);
+                    Assert.True(ui.Field<dg>(n, "dg1").Columns.Contains("编号"), kind);
                 }
-                DataGridView dg1 = ui.Get<dg>(main.MdiChildren.OfType<name>().Single(f => f.Visible), "dg1");
+                DataGridView dg1 = ui.Field<dg>(main.MdiChildren.OfType<name>().Single(f => f.Visible), "dg1");
                 Assert.Contains(dg1.Rows.Cast<DataGridViewRow>(), r => r.Cells["名称"].Value.ToString() == "总仓");
             });
         }

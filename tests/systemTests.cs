@@ -14,14 +14,14 @@ namespace caltalia.Tests
             ui.Run(() =>
             {
                 Form_dh dh = main.MdiChildren.OfType<Form_dh>().First();
-                ui.Dialog<set_sql>(() => ui.Click(dh, "lab56_Click"), f =>
+                ui.Modal<set_sql>(() => ui.Click(dh, "lab56_Click"), f =>
                 {
-                    ui.Get<txt>(f, "tsql").Text = "select xm, qx from ygb where bh=1";
-                    ui.Answer(DialogResult.Yes, () => ui.Get<but>(f, "but1").PerformClick());
-                    DataView dv = (DataView)ui.Get<dg>(f, "dg1").DataSource;
+                    ui.Field<txt>(f, "tsql").Text = "select xm, qx from ygb where bh=1";
+                    ui.Answer(DialogResult.Yes, () => ui.Field<but>(f, "but1").PerformClick());
+                    DataView dv = (DataView)ui.Field<dg>(f, "dg1").DataSource;
                     Assert.Equal("管理员", dv[0]["xm"]);
-                    ui.Get<txt>(f, "tsql").Text = "select nothing from notable";
-                    string m = ui.Answer(DialogResult.Yes, () => ui.Get<but>(f, "but1").PerformClick());
+                    ui.Field<txt>(f, "tsql").Text = "select nothing from notable";
+                    string m = ui.Answer(DialogResult.Yes, () => ui.Field<but>(f, "but1").PerformClick());
                     Assert.Contains("错误", m);
                     f.Close();
                 });

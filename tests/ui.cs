@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -92,10 +93,36 @@ namespace caltalia.Tests
             return m;
         }
 
-        /// <summary>Reads a control or field of a window that the window keeps private.</summary>
-        public static T Get<T>(object o, string field)
+        /// <summary>A private field (control) of a window.</summary>
+        public static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>
+        /// Runs open (on the UI thread); when a window of type T shows, act drives it.
+        /// A window act leaves open is closed.
+        /// </summary>
+        public static void Modal<T>(Action open, Action<T> act) where T : Form
+        {
+            Exception err = null;
+            bool done = false;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                if (done) return;
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                done = true;
+                try { act(f); } catch (Exception e) { err = e; }
+                if (!f.IsDisposed && f.Visible) f.Close();
+            };
+            t.Start();
+            try { open(); }
+            finally { t.Stop(); t.Dispose(); }
+            if (err != null) throw new Exception(err.Message, err);
+            Assert.True(done, typeof(T).Name + " did not open");
         }
 
         /// <summary>Calls a window's event handler by name, as a click on its menu item or label does.</summary>
@@ -103,31 +130,6 @@ namespace caltalia.Tests
         {
             o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs open (on the UI thread), which shows a modal window of type T; act gets that window
-        /// once it is visible and must close it.
-        /// </summary>
-        public static void Dialog<T>(Action open, Action<T> act) where T : Form
-        {
-            Exception err = null;
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
-            t.Interval = 100;
-            t.Tick += delegate
-            {
-                foreach (Form f in new ArrayList(Application.OpenForms))
-                {
-                    if (!(f is T) || !f.Visible) continue;
-                    t.Stop();
-                    try { act((T)f); } catch (Exception e) { err = e; f.Close(); }
-                    return;
-                }
-            };
-            t.Start();
-            try { open(); }
-            finally { t.Stop(); t.Dispose(); }
-            if (err != null) throw new Exception(err.Message, err);
         }
 
         static bool signed;
