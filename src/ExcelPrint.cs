@@ -65,7 +65,7 @@ namespace caltalia
         private void toexcel()
         {
             this.excelapp = new Microsoft.Office.Interop.Excel.ApplicationClass();
-            DirectoryInfo info = new DirectoryInfo(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + @"打印模板");
+            DirectoryInfo info = new DirectoryInfo(Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "打印模板"));
             // Earlier temporary copies ("CG*") are removed before a new one is written, because an
             // open workbook keeps using its file.
             FileInfo[] files = info.GetFiles( "CG*.*");
@@ -76,7 +76,7 @@ namespace caltalia
                     info2.Delete();
                 }
             }
-            string str = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + @"打印模板\CG" + lf.GetTimeId2() + ".xls";
+            string str = Path.Combine(info.FullName, "CG" + lf.GetTimeId2() + ".xls");
             db_class class2 = new db_class("select * from gsb where mc=@mc");
             class2.add("mc",Excelname+".xls");
             DataView view = class2.GetDataView();
@@ -92,11 +92,10 @@ namespace caltalia
                 writer.Close();
                 this.Excelname = str;
             }
-            else if (!this.Excelname.Contains("\\"))
+            else if (Path.GetFileName(this.Excelname) == this.Excelname)
             {
-                // A bare name with no path is looked up in the local template folder. The doubled
-                // backslash this can produce is collapsed below.
-                this.Excelname = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + @"\打印模板\" + this.Excelname + ".xls";
+                // A bare name with no path is looked up in the local template folder.
+                this.Excelname = Path.Combine(info.FullName, this.Excelname + ".xls");
             }
             this.Excelname = this.Excelname.Replace(@"\\", @"\");
             if (!File.Exists(this.Excelname))

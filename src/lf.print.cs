@@ -214,7 +214,6 @@ namespace caltalia
 
         /// <summary>
         /// 用 ExcelPrint 打印: 表头字段给 dtis, 明细行放进一个不显示的表格给 dgis.
-        /// 完整路径的格式文件按 Windows 写法(反斜杠)交给 ExcelPrint.
         /// </summary>
         private static void PrintDoc(string format, bool direct, Form owner, DataTable head, DataTable lines)
         {
@@ -223,7 +222,7 @@ namespace caltalia
             foreach (DataColumn c in lines.Columns) dg.Columns.Add(c.ColumnName, c.ColumnName);
             foreach (DataRow r in lines.Rows) dg.Rows.Add(r.ItemArray);
             ExcelPrint ep = new ExcelPrint();
-            ep.Excelname = System.IO.Path.IsPathRooted(format) ? format.Replace('/', '\\') : format;
+            ep.Excelname = format;
             ep.dgis = dg;
             ep.dtis = head;
             ep.PrintIs = direct;
