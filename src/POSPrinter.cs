@@ -61,14 +61,10 @@ namespace caltalia
             FileStream fs = new FileStream(handle, FileAccess.ReadWrite);
 
             // Encoding.Default writes in the system ANSI code page, so Chinese text goes out in
-            // the local encoding.
-            StreamWriter sw = new StreamWriter(fs, Encoding.Default);
-
-
-            sw.WriteLine(str);
-
-            // Closing the writer flushes the buffered text to the port before the stream closes.
-            sw.Close();
+            // the local encoding. The bytes are written as they are: a StreamWriter would put a
+            // byte-order mark first where the default encoding is UTF-8 (Mono).
+            byte[] bytes = Encoding.Default.GetBytes(str + Environment.NewLine);
+            fs.Write(bytes, 0, bytes.Length);
             fs.Close();
 
             return true;
