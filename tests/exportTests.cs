@@ -14,34 +14,6 @@ namespace caltalia.Tests
 {
     static partial class ui
     {
-        /// <summary>Runs open (on the UI thread); once a window of type T shows, runs act on it and closes it.</summary>
-        public static void Dialog<T>(Action open, Action<T> act) where T : Form
-        {
-            Exception err = null;
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
-            t.Interval = 100;
-            t.Tick += delegate
-            {
-                foreach (Form f in new ArrayList(Application.OpenForms))
-                {
-                    if (!(f is T) || !f.Visible) continue;
-                    t.Stop();
-                    try { act((T)f); } catch (Exception e) { err = e; }
-                    f.Close();
-                }
-            };
-            t.Start();
-            try { open(); }
-            finally { t.Stop(); t.Dispose(); }
-            if (err != null) throw new Exception(err.Message, err);
-        }
-
-        /// <summary>A private field of a window (its controls).</summary>
-        public static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         /// <summary>Runs a (on the UI thread, answering message boxes) and returns the first sheet of the workbook it wrote to excel_out/, and the boxes' texts.</summary>
         public static ISheet Workbook(Action a, out string texts)
         {
@@ -171,7 +143,7 @@ namespace caltalia.Tests
             {
                 start s = new start();
                 s.Show();
-                ui.Dialog<setip>(() => s.butset.PerformClick(), f =>
+                ui.Modal<setip>(() => s.butset.PerformClick(), f =>
                 {
                     f.Controls["tbs"].Text = "标识" + id;
                     ((NumericUpDown)f.Controls["cs"]).Value = 9;
@@ -183,7 +155,7 @@ namespace caltalia.Tests
                 Assert.Equal("9", s.timeis);
                 Assert.Equal("1433", s.dkis);
                 // the values shown again, then put back: a key is rewritten where it stands
-                ui.Dialog<setip>(() => s.butset.PerformClick(), f =>
+                ui.Modal<setip>(() => s.butset.PerformClick(), f =>
                 {
                     Assert.Equal("标识" + id, f.Controls["tbs"].Text);
                     Assert.Equal(9, ((NumericUpDown)f.Controls["cs"]).Value);
@@ -207,7 +179,7 @@ namespace caltalia.Tests
             string got = ui.Port(() =>
             {
                 lf.set.小票机打印模式 = "1";
-                ui.Dialog<pos_rjz>(() => typeof(mainform).GetMethod("日结账ToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, null }), f =>
+                ui.Modal<pos_rjz>(() => typeof(mainform).GetMethod("日结账ToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, null }), f =>
                 {
                     text = ui.Field<TextBox>(f, "txt1").Text;
                     ui.Field<Button>(f, "but2").PerformClick();
