@@ -1337,6 +1337,7 @@ namespace caltalia
                                                 if (Columns.Contains("数量") && slis != 0)
                                                 {
                                                     CurrentCell.OwningRow.Cells["数量"].Value = slis;
+                                                    getje();
                                                 }
 
                                                 if (b && i > 0)
