@@ -6,7 +6,7 @@
 --   (fast / name insert 'top n' after SELECT and filters after WHERE);
 -- * the outer table is not aliased and bh, mc, bm, py, zt are unqualified (fast: WHERE bh=n and / mc+' '+bm+' '+py like);
 -- * a column 编号 (int) is the record number; a column 拼音 is hidden and searched by fast;
--- * 筛选_商品表 / 选择_商品表 contain zt='正常' once (replaced by each window's status filter), 'tm as 条码' and
+-- * 筛选_商品表 (品名, 位置 and 编号 always, the other columns as rows) / 选择_商品表 contain zt='正常' once (replaced by each window's status filter), 'tm as 条码' and
 --   'bm as 编码' (dginput swaps in the customer's own codes) and, in 选择_商品表, the word 品名 exactly once
 --   (the callers append columns after it); so these two are plain templates without column rows;
 -- * 资料_客户表 contains 'as ' only before aliases (bb_khdz turns 'as ' into 'as _').
@@ -58,7 +58,39 @@ GO
 
 -- ===== product lists of the document input grids (dginput.dgsele, cxhh) =====
 -- product list of the input grids: columns are copied by name into the grid row; 位置 is the sort key dginput writes; zt='正常' is replaced by the window's filter (zt like '%销%' ...)
-insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',0,'','SELECT hh as 品名,tm as 条码,mc as 别名,bm as 编码,py as 拼音,gg as 规格,dw as 单位,dw2 as 大单位,pp as 品牌,lb as 类别,xl as 小类,convert(float,jj) as 进价,convert(float,dj1) as 价格1,convert(float,dj2) as 价格2,convert(float,dj3) as 价格3,convert(float,dj4) as 价格4,convert(float,dj5) as 价格5,0 as 位置,bh as 编号 FROM spb WHERE zt=''正常'' order by hh','是')
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',0,'','SELECT hh as 品名,字段列表,0 as 位置,bh as 编号 FROM spb WHERE zt=''正常'' order by hh','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',1,'条码','tm','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',2,'别名','mc','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',3,'编码','bm','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',4,'拼音','py','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',5,'规格','gg','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',6,'单位','dw','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',7,'大单位','dw2','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',8,'品牌','pp','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',9,'类别','lb','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',10,'小类','xl','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',11,'进价','convert(float,jj)','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',12,'价格1','convert(float,dj1)','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',13,'价格2','convert(float,dj2)','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',14,'价格3','convert(float,dj3)','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',15,'价格4','convert(float,dj4)','是')
+GO
+insert into sqlb (名称,序号,列名,内容,显示) values ('筛选_商品表',16,'价格5','convert(float,dj5)','是')
 GO
 -- multi-select product list (cxhh): callers replace zt='正常' and append columns after the word 品名
 insert into sqlb (名称,序号,列名,内容,显示) values ('选择_商品表',0,'','SELECT convert(bit,0) as 选择,hh as 品名,tm as 条码,mc as 别名,bm as 编码,gg as 规格,dw as 单位,pp as 品牌,lb as 类别,xl as 小类,convert(float,dj1) as 价格1,(select convert(float,sum(sl)) from kcb where hh=spb.bh) as 库存,bh as 编号 FROM spb WHERE zt=''正常'' order by hh','是')
