@@ -42,6 +42,16 @@ namespace caltalia
             return s;
         }
 
+        /// <summary>
+        /// Mono 画单元格时,行高不够中文字高就不显示文字:行高至少为字高加3
+        /// </summary>
+        public static void fitrows(DataGridView g)
+        {
+            int h = TextRenderer.MeasureText("测", g.RowTemplate.DefaultCellStyle.Font ?? g.DefaultCellStyle.Font ?? g.Font).Height + 3;
+            if (g.RowTemplate.Height < h) g.RowTemplate.Height = h;
+            foreach (DataGridViewRow r in g.Rows) if (r.Height < h) r.Height = h;
+        }
+
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);

@@ -87,6 +87,7 @@ public void FindSelecedControl(Control cc) {
   if (cc.Font.Size<6.8) cc.Font=new System.Drawing.Font("宋体",(float)(6.8));
  }
  
+ if (cc is DataGridView) dg.fitrows((DataGridView)cc);
  for (int i=0;i<cc.Controls.Count;i++) {
   FindSelecedControl(cc.Controls[i]);
  }
