@@ -240,10 +240,10 @@ namespace caltalia
         public DataGridView dgsele;//品名列表
         public DataGridView dgdj;//底部显示
         /// <summary>
-        /// Guards against attaching the editing-control handlers twice. DataGridView reuses the
-        /// same TextBox editing control, so the handlers stay attached after the first time.
+        /// The editing control the handlers were attached to, so they are attached once per control.
+        /// .NET reuses one TextBox for every text cell; Mono makes a new one for each edit.
         /// </summary>
-        int Tchis = 0;
+        TextBox Tchis = null;
         public DataView dvspb;//主商品列表
         public TextBox Tslsum;
         public TextBox Tjesum;
@@ -317,12 +317,12 @@ namespace caltalia
             Tchange = e.Control as TextBox;
             Tchange.ImeMode = ImeMode.Hangul;            
             cname = Columns[CurrentCell.ColumnIndex].Name;
-            if (Tchange != null && Tchis == 0)
+            if (Tchange != null && Tchis != Tchange)
             {
                 Tchange.TextChanged += new EventHandler(Tchange_TextChanged);
                 Tchange.KeyPress += new KeyPressEventHandler(Tchange_KeyPress);
                 Tchange.KeyDown += new KeyEventHandler(Tchange_KeyDown);
-                Tchis = 1;
+                Tchis = Tchange;
             }
             base.OnEditingControlShowing(e);
         }
