@@ -197,8 +197,10 @@ namespace caltalia
                 mmx.Items.Add(new ToolStripSeparator());
                 mmx.Items.Add("设置子表显示内容", null, 设置子表显示内容_Click);
             }
-            m.Items[0].Visible = open != null || pickis;
-            bopen.Visible = m.Items[0].Visible;
+            // Read back, Visible is false until the window shows, so the choice is kept in a local.
+            bool canopen = open != null || pickis;
+            m.Items[0].Visible = canopen;
+            bopen.Visible = canopen;
             删除ToolStripMenuItem.Visible = deltb != null;
 
             sp.Dock = DockStyle.Fill;
