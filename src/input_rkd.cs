@@ -978,6 +978,10 @@ namespace caltalia
 
                 int dgi = 0;
                 dginput1.Columns["单位"].Tag = "不替换";
+                // Automatic pricing is switched off while the order's rows are taken, so gethh
+                // keeps the order's prices, then restored.
+                int djauto = dginput1.DjAuto;
+                dginput1.DjAuto = 0;
                 for (int i = 0; i < dvjlb.Count; i++)
                 {
                     dginput1.Rows.Add();
@@ -1016,6 +1020,7 @@ namespace caltalia
                     dginput1.getje();
                     dgi++;
                 }
+                dginput1.DjAuto = djauto;
                 dginput1.CurrentCell = dginput1["品名", dgi];
                 dginput1.Columns["单位"].Tag = null;
                 dginput1.Focus();
