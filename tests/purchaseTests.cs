@@ -12,12 +12,6 @@ namespace caltalia.Tests
 {
     public class purchaseTests
     {
-        /// <summary>A designer field (control, menu item) of a window, by its name.</summary>
-        static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         /// <summary>
         /// Runs a (on the UI thread, inside Answer with r) while every modal window of type T that
         /// it shows is handed once to fill, which works it as a user would.
@@ -109,7 +103,7 @@ namespace caltalia.Tests
         /// <summary>Makes row bh of a grid current and clicks its context menu item text.</summary>
         static string Menu(Form f, string dg, int bh, string text, DialogResult r = DialogResult.OK)
         {
-            DataGridView g = F<DataGridView>(f, dg);
+            DataGridView g = ui.Field<DataGridView>(f, dg);
             if (bh > 0) g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(x => (int)lf.dgcell_n(x.Cells["编号"]) == bh)
                 .Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             return ui.Answer(r, () => g.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick());
@@ -130,8 +124,8 @@ namespace caltalia.Tests
                 name n = List("供应商");
                 m = Dialog<editgys>(DialogResult.OK, f =>
                 {
-                    F<TextBox>(f, "tmc").Text = mc;
-                    F<Button>(f, "butyes").PerformClick();
+                    ui.Field<TextBox>(f, "tmc").Text = mc;
+                    ui.Field<Button>(f, "butyes").PerformClick();
                 }, () => Menu(n, "dg1", 0, "添加"));
             });
             Assert.Contains("供应商资料添加成功", m);
@@ -147,13 +141,13 @@ namespace caltalia.Tests
                 name n = List("商品");
                 m = Dialog<editsp>(DialogResult.OK, f =>
                 {
-                    F<TextBox>(f, "thh").Text = hh;
-                    F<ComboBox>(f, "cdw").Text = "个";
-                    F<ComboBox>(f, "clb").Text = "测试";
-                    Pick(F<fast>(f, "fastgys"), gys);
-                    F<TextBox>(f, "tjj").Text = jj.ToString();
-                    F<TextBox>(f, "tdj1").Text = (jj * 2).ToString();
-                    F<Button>(f, "butyes").PerformClick();
+                    ui.Field<TextBox>(f, "thh").Text = hh;
+                    ui.Field<ComboBox>(f, "cdw").Text = "个";
+                    ui.Field<ComboBox>(f, "clb").Text = "测试";
+                    Pick(ui.Field<fast>(f, "fastgys"), gys);
+                    ui.Field<TextBox>(f, "tjj").Text = jj.ToString();
+                    ui.Field<TextBox>(f, "tdj1").Text = (jj * 2).ToString();
+                    ui.Field<Button>(f, "butyes").PerformClick();
                 }, () => Menu(n, "dg1", 0, "添加"));
             });
             Assert.Contains("商品资料添加成功", m);
@@ -165,10 +159,10 @@ namespace caltalia.Tests
         {
             return ui.Answer(DialogResult.OK, () =>
             {
-                if (gys != "") Pick(F<fast>(f, "fastgys"), gys);
-                dginput g = F<dginput>(f, "dginput1");
+                if (gys != "") Pick(ui.Field<fast>(f, "fastgys"), gys);
+                dginput g = ui.Field<dginput>(f, "dginput1");
                 for (int i = 0; i < rows.Length; i += 3) Row(g, i / 3, (string)rows[i], (decimal)rows[i + 1], (decimal)rows[i + 2]);
-                F<Button>(f, "but1").PerformClick();
+                ui.Field<Button>(f, "but1").PerformClick();
             });
         }
 
@@ -195,9 +189,9 @@ namespace caltalia.Tests
             ui.Run(() =>
             {
                 T c = Open<T>(menu);
-                F<TextBox[]>(c, "tjtxt")[0].Text = gys;
+                ui.Field<TextBox[]>(c, "tjtxt")[0].Text = gys;
                 c.bcx.PerformClick();
-                a(c, F<DataGridView>(c, "dg1"), F<DataGridView>(c, "dg2"));
+                a(c, ui.Field<DataGridView>(c, "dg1"), ui.Field<DataGridView>(c, "dg2"));
             });
         }
 
@@ -216,7 +210,7 @@ namespace caltalia.Tests
             int b = AddSp("乙" + id, "供应商" + id, 4m);
             Assert.Equal("2", One("select count(*) from spb where gys=@p0 and bh in (@p1,@p2)", gys, a, b));
             Assert.Equal("4", One("select convert(float,jj) from spb where bh=@p0", b));
-            ui.Run(() => Assert.Equal(b, (int)lf.dgcell_n(F<DataGridView>(Child<name>(), "dg1").CurrentRow.Cells["编号"])));
+            ui.Run(() => Assert.Equal(b, (int)lf.dgcell_n(ui.Field<DataGridView>(Child<name>(), "dg1").CurrentRow.Cells["编号"])));
         }
 
         [Fact]
@@ -232,14 +226,14 @@ namespace caltalia.Tests
                 name n = List("商品");
                 m = Dialog<editsp>(DialogResult.OK, f =>
                 {
-                    F<TextBox>(f, "tjj").Text = "2.8";
-                    F<Button>(f, "butyes").PerformClick();
+                    ui.Field<TextBox>(f, "tjj").Text = "2.8";
+                    ui.Field<Button>(f, "butyes").PerformClick();
                 }, () => Menu(n, "dg1", a, "编辑"));
                 m += Dialog<editsp>(DialogResult.OK, f =>
                 {
-                    Assert.Equal("甲" + id, F<TextBox>(f, "thh").Text);
-                    F<TextBox>(f, "thh").Text = "丙" + id;
-                    F<Button>(f, "butyes").PerformClick();
+                    Assert.Equal("甲" + id, ui.Field<TextBox>(f, "thh").Text);
+                    ui.Field<TextBox>(f, "thh").Text = "丙" + id;
+                    ui.Field<Button>(f, "butyes").PerformClick();
                 }, () => Menu(n, "dg1", a, "复制商品"));
             });
             Assert.Equal("商品资料修改成功! 窗口将关闭!\n商品资料添加成功! 窗口将关闭!\n", m);
@@ -304,12 +298,12 @@ namespace caltalia.Tests
             {
                 m = Dialog<input_cgdd>(DialogResult.OK, f =>
                 {
-                    dginput g = F<dginput>(f, "dginput1");
+                    dginput g = ui.Field<dginput>(f, "dginput1");
                     Assert.Equal(new[] { "甲" + id, "2.2", "乙" + id, "3.3" }, new[] { lf.dgcell_c(g["品名", 0]), lf.dgcell_c(g["单价", 0]), lf.dgcell_c(g["品名", 1]), lf.dgcell_c(g["单价", 1]) });
                     g["数量", 1].Value = "9";
                     g.getje();
-                    F<Button>(f, "but1").PerformClick();
-                }, () => F<Button>(c, "bopen").PerformClick());
+                    ui.Field<Button>(f, "but1").PerformClick();
+                }, () => ui.Field<Button>(c, "bopen").PerformClick());
                 Assert.Equal(new[] { "5", "9" }, Col(dg2, "数量"));
                 m += Menu(c, "dg1", bh, "删除单据", DialogResult.Yes);
                 Assert.Empty(Col(dg1, "编号"));
@@ -334,16 +328,16 @@ namespace caltalia.Tests
                 // 调入订单: the order query opens for choosing; 选择 takes the current order.
                 Dialog<cx_cgdd>(DialogResult.OK, c =>
                 {
-                    F<TextBox[]>(c, "tjtxt")[0].Text = "供应商" + id;
+                    ui.Field<TextBox[]>(c, "tjtxt")[0].Text = "供应商" + id;
                     c.bcx.PerformClick();
-                    F<Button>(c, "bopen").PerformClick();
-                }, () => F<Button>(f, "but3").PerformClick());
-                dginput g = F<dginput>(f, "dginput1");
-                Assert.Equal(cg.ToString(), F<TextBox>(f, "tddh").Text);
-                Assert.Equal("供应商" + id, F<fast>(f, "fastgys").txt1.Text);
+                    ui.Field<Button>(c, "bopen").PerformClick();
+                }, () => ui.Field<Button>(f, "but3").PerformClick());
+                dginput g = ui.Field<dginput>(f, "dginput1");
+                Assert.Equal(cg.ToString(), ui.Field<TextBox>(f, "tddh").Text);
+                Assert.Equal("供应商" + id, ui.Field<fast>(f, "fastgys").txt1.Text);
                 Assert.Equal(new[] { "甲" + id, "5", "2.2", "乙" + id, "7", "3.3" },
                     new[] { 0, 1 }.SelectMany(r => new[] { lf.dgcell_c(g["品名", r]), lf.dgcell_c(g["数量", r]), lf.dgcell_c(g["单价", r]) }));
-                m = ui.Answer(DialogResult.OK, () => F<Button>(f, "but1").PerformClick());
+                m = ui.Answer(DialogResult.OK, () => ui.Field<Button>(f, "but1").PerformClick());
             });
             Assert.Contains("入库单保存成功", m);
             Assert.Equal(5m, Kc(a));
@@ -370,11 +364,11 @@ namespace caltalia.Tests
             {
                 m = Dialog<input_rkd>(DialogResult.OK, f =>
                 {
-                    dginput g = F<dginput>(f, "dginput1");
+                    dginput g = ui.Field<dginput>(f, "dginput1");
                     g["数量", 0].Value = "4";
                     g.getje();
-                    F<Button>(f, "but1").PerformClick();
-                }, () => F<Button>(c, "bopen").PerformClick());
+                    ui.Field<Button>(f, "but1").PerformClick();
+                }, () => ui.Field<Button>(c, "bopen").PerformClick());
                 Assert.Equal(new[] { "4" }, Col(dg2, "数量"));
             });
             Assert.StartsWith("修改入库单据成功", m);
@@ -442,8 +436,8 @@ namespace caltalia.Tests
             ui.Run(() =>
             {
                 input_rkd f = Open<input_rkd>(lf.main.入库单ToolStripMenuItem_Click);
-                Row(F<dginput>(f, "dginput1"), 0, "甲" + id, 3m, 2m);
-                Assert.Equal("", ui.Answer(DialogResult.OK, () => F<ToolStripItem>(f, "导出ExcelToolStripMenuItem").PerformClick()));
+                Row(ui.Field<dginput>(f, "dginput1"), 0, "甲" + id, 3m, 2m);
+                Assert.Equal("", ui.Answer(DialogResult.OK, () => ui.Field<ToolStripItem>(f, "导出ExcelToolStripMenuItem").PerformClick()));
             });
             byte[] name = System.Text.Encoding.Unicode.GetBytes("甲" + id);
             Assert.Contains(System.IO.Directory.GetFiles(dir, "*.xls").Where(p => System.IO.File.GetLastWriteTime(p) >= t),
