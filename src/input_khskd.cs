@@ -96,6 +96,7 @@ namespace caltalia
                 return;
             }      
             InitializeComponent();          
+            dg2.AllowUserToAddRows = false;  // Mono: 表格有新行时加入下拉列表项会出错,列表项加完再开新行
             bh = bhis;
             fastkh.start("筛选_客户表", 0, 255);
             fastjsr.start("筛选_员工表", 0, 120);
@@ -120,6 +121,7 @@ namespace caltalia
             var dvpp = db.GetDataView();
             if (dvpp == null) { Dispose(); return; }
             for (int i = 0; i < dvpp.Table.Rows.Count; i++) 品牌.Items.Add(dvpp.Table.Rows[i][0].ToString());
+            dg2.AllowUserToAddRows = true;
             //
             if (bh != 0)
             {
