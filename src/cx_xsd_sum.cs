@@ -27,7 +27,7 @@ namespace caltalia
         /// <summary>条件 becomes "xsdmx.bh in (@b0,@b1,...)" over the selected bills.</summary>
         protected override void mxcx()
         {
-            if (dg1 == null || dg1.CurrentRow == null || sqlmx == "") return;
+            if (dg1 == null || dg1.CurrentRow == null || sqlmx == "" || !dg1.Columns.Contains("编号")) return;
             db_class db = new db_class("");
             if (!db.ok) return;
             string list = "";
