@@ -1132,7 +1132,7 @@ namespace caltalia
 							// Substring throws.
 							t.cmd.CommandText = "insert into oldxsd (bh,rq,oldbh,oldrq,oldkh,oldck,oldje,czy,bs)                                     select isnull((select max(bh) from oldxsd),0)+1 as newbh,getdate(),bh,rq,kh,ck,je,_czy,_bs                                         from xsd where bh=" + bh;
 							t.cmd.CommandText = t.cmd.CommandText.Replace("_czy", lf.czybh.ToString());
-							t.cmd.CommandText = t.cmd.CommandText.Replace("_bs", lf.jqmis.Substring(5));
+							t.cmd.CommandText = t.cmd.CommandText.Replace("_bs", "'" + lf.jqmis.Substring(5) + "'");
 							if (t.GetRunRowNum() != 1)
 							{
 								tr.Rollback();
