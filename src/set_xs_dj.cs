@@ -89,7 +89,7 @@ namespace caltalia
 			if (this.dg1.CurrentCell == null)
 			{
 				this.dg2.Columns.Clear();
-				this.dg2.DataSource = "";
+				this.dg2.DataSource = null;
 				return;
 			}
 			db_class db_class = new db_class("select @pp as 品牌,mc as 客户,(select convert(float,zk) from khzkb where kh=khb.bh and pp=@pp) as 折扣,bh as 编号 from khb order by mc ");
@@ -218,7 +218,7 @@ namespace caltalia
 			if (this.dg2.CurrentCell == null)
 			{
 				this.dg3.Columns.Clear();
-				this.dg3.DataSource = "";
+				this.dg3.DataSource = null;
 				return;
 			}
 			db_class db_class = new db_class("select pp as 品牌,(select convert(float,zk) from khzkb where pp=spb.pp and kh=@kh) as 折扣 from spb where pp!='' group by pp order by pp ");
