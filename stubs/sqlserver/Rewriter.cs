@@ -573,6 +573,23 @@ static class Rewriter
                     }
                 }
             }
+            // ORDER BY after UNION: a column of the first select that has an alias there may be named by the
+            // column (SQL Server allows it); PostgreSQL knows only the output names, so it becomes the alias
+            if (t.Is("order") && i + 1 < L.Count && L[i + 1].Is("by") && L[0].Is("select") && L.Take(i).Any(x => x.IsAny("union", "except", "intersect")))
+            {
+                int f0 = L.FindIndex(x => x.IsAny("from", "union", "except", "intersect"));
+                var alias = new Dictionary<string, Tok>(StringComparer.OrdinalIgnoreCase);
+                foreach (var a in Args(L.GetRange(1, f0 - 1)))
+                {
+                    var e = a.Where(x => !x.Is("as")).ToList();
+                    if ((e.Count == 2 || e.Count == 4 && e[1].Kind == K.Dot) && e[^2].Kind == K.Word && (e[^1].Kind == K.Word || e[^1].Kind == K.QIdent))
+                        alias[e[^2].Text] = e[^1];
+                }
+                for (int q = i + 2; q < L.Count && L[q].Kind != K.Semi; q++)
+                    if (L[q].Kind == K.Word && L[q - 1].Kind != K.Dot && (q == i + 2 || L[q - 1].Kind == K.Comma) && (q + 1 == L.Count || L[q + 1].Kind == K.Comma || L[q + 1].IsAny("asc", "desc"))
+                        && alias.TryGetValue(L[q].Text, out var al) && !alias.Values.Any(v => string.Equals(v.Text, L[q].Text, StringComparison.OrdinalIgnoreCase)))
+                        L[q] = new Tok(al.Kind, al.Text, L[q].Ws);
+            }
             // ORDER BY: SQL Server puts NULLs first when ascending, last when descending
             if (t.Is("order") && i + 1 < L.Count && L[i + 1].Is("by"))
             {
