@@ -11,6 +11,7 @@ namespace caltalia
     {
         [DefaultValue(false)]
         public bool 测试属性 { get; set; }
+        public dg() { AllowUserToAddRows = false; }  // 查询表格不加新行,要加新行的表格自己设为 true
         public int cxbh;
         public bool input;
         public bool selesumis;

@@ -1,13 +1,28 @@
+using System;
 using System.Windows.Forms;
 
 namespace caltalia
 {
     /// <summary>
-    /// 导出Excel的进度窗口,导出在另一个线程中更新 progressBar1
+    /// 导出Excel的进度窗口,导出在另一个线程中更新 progressBar1.
+    /// 导出在窗口显示之前完成时,窗口显示后马上关闭.
     /// </summary>
     public class go : Form
     {
         public ProgressBar progressBar1 = new ProgressBar();
+        bool closeis;
+
+        public new void Close()
+        {
+            if (IsHandleCreated) base.Close();
+            else closeis = true;
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (closeis) base.Close();
+        }
 
         public go()
         {
