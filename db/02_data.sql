@@ -14,11 +14,11 @@ GO
 insert into khb (bh,mc,bm,py,zt,jg,fl) values (1,'现金销售','','xjxs','正常','价格1','零售')
 GO
 
--- Named values in setis: lf.dwmc (公司名称), lf.gxjzrq (结账日期, parsed with DateTime.TryParse; a date before any entry),
+-- Named values in setis: lf.dwmc (公司名称), lf.gxjzrq (结账日期, parsed with DateTime.TryParse; a month end before any entry, so the first 月结账 closes a whole month),
 -- setzt (登录方式 选择方式/录入方式, 账套加密), pos_gx / set_bak_gx on a till database made from these scripts (仓库编号, 使用价格 = n of dj<n>).
 insert into setis (bh,name,setis) values (0,'公司名称','示例商贸公司')
 GO
-insert into setis (bh,name,setis) values (0,'结账日期','2000-01-01')
+insert into setis (bh,name,setis) values (0,'结账日期','1999-12-31')
 GO
 insert into setis (bh,name,setis) values (0,'登录方式','选择方式')
 GO
