@@ -29,6 +29,21 @@ namespace caltalia
             sumis = sum;
         }
 
+        /// <summary>
+        /// 当前行上移(d=-1)或下移(d=1),整行移动,光标留在移动的行上
+        /// </summary>
+        public void moverow(int d)
+        {
+            if (CurrentCell == null) return;
+            EndEdit();
+            int r = CurrentCell.RowIndex, c = CurrentCell.ColumnIndex;
+            if (r + d < 0 || r + d >= Rows.Count) return;
+            DataGridViewRow row = Rows[r];
+            Rows.RemoveAt(r);
+            Rows.Insert(r + d, row);
+            CurrentCell = this[c, r + d];
+        }
+
         string getsum(bool sele)
         {
             string s = "";

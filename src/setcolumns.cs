@@ -86,25 +86,12 @@ namespace caltalia
 
         private void bup_Click(object sender, EventArgs e)
         {
-            move(-1);
+            dg1.moverow(-1);
         }
 
         private void bdown_Click(object sender, EventArgs e)
         {
-            move(1);
-        }
-
-        void move(int d)
-        {
-            if (dg1.CurrentCell == null) return;
-            dg1.EndEdit();
-            int r = dg1.CurrentCell.RowIndex, c = dg1.CurrentCell.ColumnIndex;
-            if (r + d < 0 || r + d >= dg1.Rows.Count) return;
-            // The whole row moves, read-only state of a required column included.
-            DataGridViewRow row = dg1.Rows[r];
-            dg1.Rows.RemoveAt(r);
-            dg1.Rows.Insert(r + d, row);
-            dg1.CurrentCell = dg1[c, r + d];
+            dg1.moverow(1);
         }
 
         private void butyes_Click(object sender, EventArgs e)

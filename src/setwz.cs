@@ -44,30 +44,12 @@ namespace caltalia
 
         private void bup_Click(object sender, EventArgs e)
         {
-            move(-1);
+            dg1.moverow(-1);
         }
 
         private void bdown_Click(object sender, EventArgs e)
         {
-            move(1);
-        }
-
-        /// <summary>
-        /// Swaps the current row with its neighbour and keeps the cursor on the moved row.
-        /// </summary>
-        void move(int d)
-        {
-            if (dg1.CurrentCell == null) return;
-            dg1.EndEdit();
-            int r = dg1.CurrentCell.RowIndex, c = dg1.CurrentCell.ColumnIndex;
-            if (r + d < 0 || r + d >= dg1.Rows.Count) return;
-            for (int i = 0; i < dg1.Columns.Count; i++)
-            {
-                object o = dg1[i, r].Value;
-                dg1[i, r].Value = dg1[i, r + d].Value;
-                dg1[i, r + d].Value = o;
-            }
-            dg1.CurrentCell = dg1[c, r + d];
+            dg1.moverow(1);
         }
 
         private void butyes_Click(object sender, EventArgs e)
