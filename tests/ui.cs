@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using caltalia;
 using Xunit;
 
@@ -13,11 +15,13 @@ namespace caltalia.Tests
 {
     /// <summary>
     /// Runs test code on one UI thread, answers the program's message boxes and signs in.
-    /// The SQL Server stand-in must be running (README); the tests use the database caltalia_test.
+    /// The SQL Server stand-in must be running (README); the tests use the database db.
     /// </summary>
     static partial class ui
     {
-        public const string db = "caltalia_test";
+        /// <summary>The test database; CALTALIA_TEST_DB names another, CALTALIA_SQLSERVER_PORT the stand-in's port.</summary>
+        public static readonly string db = Environment.GetEnvironmentVariable("CALTALIA_TEST_DB") ?? "caltalia_test";
+        static readonly string port = Environment.GetEnvironmentVariable("CALTALIA_SQLSERVER_PORT") ?? "1433";
         static Control host;
 
         static ui()
@@ -84,6 +88,7 @@ namespace caltalia.Tests
                 start s = new start();
                 s.tserver.Text = "127.0.0.1";
                 s.tdb.Text = db;
+                s.dkis = port;
                 s.Show();
                 s.tczy.Text = czy;
                 s.tmm.Text = mm;
@@ -143,6 +148,148 @@ namespace caltalia.Tests
                 signed = true;
             }
             return lf.main;
+        }
+
+        /// <summary>
+        /// Runs a (on the UI thread, inside Answer with r) while every modal window of type T that
+        /// it shows is handed once to fill, which works it as a user would.
+        /// </summary>
+        public static string Dialog<T>(DialogResult r, Action<T> fill, Action a) where T : Form
+        {
+            List<Form> done = new List<Form>();
+            Exception err = null;
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                {
+                    if (!(f is T) || !f.Modal || !f.Visible || done.Contains(f)) continue;
+                    done.Add(f);
+                    try { fill((T)f); }
+                    catch (Exception e) { err = e; }
+                    // A window its buttons left open (refused input) is closed so the test goes on.
+                    if (!f.IsDisposed && f.Visible) f.Close();
+                }
+            };
+            t.Start();
+            string m;
+            try { m = ui.Answer(r, a); }
+            finally { t.Stop(); t.Dispose(); }
+            if (err != null) throw new Exception(err.Message, err);
+            return m;
+        }
+
+        /// <summary>The open MDI child of type T.</summary>
+        public static T Child<T>() where T : Form
+        {
+            return lf.main.MdiChildren.OfType<T>().Last(f => f.Visible);
+        }
+
+        /// <summary>Closes a T left open, then opens a new one through the menu handler.</summary>
+        public static T Open<T>(EventHandler menu) where T : Form
+        {
+            foreach (T f in lf.main.MdiChildren.OfType<T>().ToList()) ui.Answer(DialogResult.Yes, () => f.Close());
+            menu(null, null);
+            return Child<T>();
+        }
+
+        /// <summary>Picks product hh in row r of an entry grid as the typed name would, then sets quantity and price.</summary>
+        public static void Row(dginput g, int r, string hh, decimal sl, decimal dj)
+        {
+            g.CurrentCell = g["品名", r];
+            g.BeginEdit(true);
+            g.Tchange.Text = hh;
+            g.gethh();
+            g.EndEdit();
+            g["数量", r].Value = sl.ToString();
+            g["单价", r].Value = dj.ToString();
+            g.getje();
+        }
+
+        /// <summary>Chooses a name in a lookup box as typing it and leaving the box does.</summary>
+        public static void Pick(fast f, string mc)
+        {
+            f.txt1.Text = mc;
+            f.fast_Leave(null, null);
+        }
+
+        /// <summary>First value of sql (parameters @p0, @p1 ...), read on the UI thread; a database error fails the test.</summary>
+        public static string One(string sql, params object[] p)
+        {
+            string v = null, m = "";
+            ui.Run(() => m = ui.Answer(DialogResult.OK, () =>
+            {
+                db_class db = new db_class(sql);
+                for (int i = 0; i < p.Length; i++) db.add("p" + i, p[i]);
+                v = db.GetOneString("");
+            }));
+            Assert.Equal("", m);
+            return v;
+        }
+
+        public static decimal Kc(int hh)
+        {
+            return lf.StringToDecimal(One("select isnull(sum(sl),0) from kcb where hh=@p0", hh));
+        }
+
+        /// <summary>Makes row bh of a grid current and clicks its context menu item text.</summary>
+        public static string Menu(Form f, string dg, int bh, string text, DialogResult r = DialogResult.OK)
+        {
+            DataGridView g = ui.Field<DataGridView>(f, dg);
+            if (bh > 0) g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(x => (int)lf.dgcell_n(x.Cells["编号"]) == bh)
+                .Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            return ui.Answer(r, () => g.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick());
+        }
+
+        public static name List(string s)
+        {
+            lf.main.ShowName(s);
+            return Child<name>();
+        }
+
+        /// <summary>Adds a supplier through 供应商 list → 添加 → editgys; returns its number.</summary>
+        public static int AddGys(string mc)
+        {
+            string m = "";
+            ui.Run(() =>
+            {
+                name n = List("供应商");
+                m = Dialog<editgys>(DialogResult.OK, f =>
+                {
+                    ui.Field<TextBox>(f, "tmc").Text = mc;
+                    ui.Field<Button>(f, "butyes").PerformClick();
+                }, () => Menu(n, "dg1", 0, "添加"));
+            });
+            Assert.Contains("供应商资料添加成功", m);
+            return int.Parse(One("select bh from gys where mc=@p0", mc));
+        }
+
+        /// <summary>Adds a product through 商品 list → 添加 → editsp; returns its number.</summary>
+        public static int AddSp(string hh, string gys, decimal jj)
+        {
+            string m = "";
+            ui.Run(() =>
+            {
+                name n = List("商品");
+                m = Dialog<editsp>(DialogResult.OK, f =>
+                {
+                    ui.Field<TextBox>(f, "thh").Text = hh;
+                    ui.Field<ComboBox>(f, "cdw").Text = "个";
+                    ui.Field<ComboBox>(f, "clb").Text = "测试";
+                    Pick(ui.Field<fast>(f, "fastgys"), gys);
+                    ui.Field<TextBox>(f, "tjj").Text = jj.ToString();
+                    ui.Field<TextBox>(f, "tdj1").Text = (jj * 2).ToString();
+                    ui.Field<Button>(f, "butyes").PerformClick();
+                }, () => Menu(n, "dg1", 0, "添加"));
+            });
+            Assert.Contains("商品资料添加成功", m);
+            return int.Parse(One("select bh from spb where hh=@p0", hh));
+        }
+
+        public static string[] Col(DataGridView g, string col)
+        {
+            return g.Rows.Cast<DataGridViewRow>().Select(r => lf.dgcell_c(r.Cells[col])).ToArray();
         }
     }
 }
