@@ -11,6 +11,7 @@
 # `start-db.sh --restart` only stops that stand-in and starts it again (rebuilt if its sources changed).
 # Env: CALTALIA_SQLSERVER_PORT (default 1433), CALTALIA_PGDATA (default /tmp/caltalia-pg),
 #      CALTALIA_PGPORT (default 55432, away from a distribution cluster on 5432),
+#      CALTALIA_PG_DATABASE (default sqlserver, the PostgreSQL database that holds the SQL Server databases),
 #      CALTALIA_LOG (default /tmp/caltalia-sqlserver.log; the
 #      stand-in's process id goes to the same name ending in .pid).
 set -e
@@ -66,7 +67,7 @@ if [ -n "$fresh$restart" ] && [ -f "$pidfile" ] && grep -q sqlserver-standin "/p
 fi
 if [ -n "$fresh" ]; then
   dropdb="$(command -v dropdb || ls /usr/lib/postgresql/*/bin/dropdb | sort -V | tail -1)"
-  "$dropdb" -h 127.0.0.1 -p "$pgport" -U postgres --if-exists --force sqlserver
+  "$dropdb" -h 127.0.0.1 -p "$pgport" -U postgres --if-exists --force "${CALTALIA_PG_DATABASE:-sqlserver}"
 fi
 
 # ---- the stand-in
