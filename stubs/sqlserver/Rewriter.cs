@@ -265,12 +265,12 @@ static class Rewriter
                 continue;
             }
         }
-        // [db].dbo.t written with brackets
+        // [db].dbo.t, [db].[dbo].t and [db]..t written with brackets
         for (int i = 0; i + 2 < L.Count; i++)
-            if (L[i].Kind == K.QIdent && L[i + 1].Kind == K.Dot && (L[i + 2].Kind == K.Dot || (L[i + 2].Kind == K.QIdent && L[i + 2].Text == "dbo" && i + 3 < L.Count && L[i + 3].Kind == K.Dot)))
+            if (L[i].Kind == K.QIdent && L[i + 1].Kind == K.Dot && (L[i + 2].Kind == K.Dot || ((L[i + 2].Kind == K.QIdent && L[i + 2].Text == "dbo" || L[i + 2].Is("dbo")) && i + 3 < L.Count && L[i + 3].Kind == K.Dot)))
             {
                 L[i].Text = ctx.SchemaOf(L[i].Text);
-                L.RemoveRange(i + 2, 1);
+                L.RemoveRange(i + 2, L[i + 2].Kind == K.Dot ? 1 : 2);
             }
             else if (L[i].Kind == K.QIdent && L[i].Text == "dbo" && L[i + 1].Kind == K.Dot && !(i > 0 && L[i - 1].Kind == K.Dot))
             { L[i + 2].Ws = L[i].Ws; L.RemoveRange(i, 2); }
