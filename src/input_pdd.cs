@@ -1219,6 +1219,7 @@ namespace caltalia
                 // The variance is recomputed against the book figure loaded now, not the zms saved
                 // earlier, so it may differ from the stored sl.
                 dginput1["数量", dginput1.CurrentCell.RowIndex].Value = Convert.ToDouble((decimal)dvjlb.Table.Rows[i]["sps"] - lf.dgcell_n(dginput1.CurrentCell.OwningRow.Cells["账面数"]));  
+                dginput1.getje();
                 if (dginput1.Columns.Contains("件数"))
                 {
                     decimal bznum = lf.dgcell_n(dginput1["包装数", dginput1.CurrentCell.RowIndex]);
