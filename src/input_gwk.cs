@@ -70,7 +70,7 @@ namespace caltalia {
             sql.cmd.Transaction = mysqlsb;
             int bh = 0;
             if (this.bh == 0) {
-                sql.cmd.CommandText = "select max(bh) as bh from gwk";
+                sql.cmd.CommandText = "select max(bh) as bh from gwkmx";
                 // Null means the query failed. Otherwise the number is max + 1, e.g. 57 gives 58.
                 string maxbh = sql.GetOneString("0");
                 if (maxbh == null) {
