@@ -222,6 +222,9 @@ namespace caltalia
                 // c4 "2" gives "25.00".
                 if (c3 == "乘以") dg1[c1, i].Value = (lf.dgcell_n(dg1[c2, i]) * n).ToString("F" + c4);
                 if (c3 == "除以") dg1[c1, i].Value = (lf.dgcell_n(dg1[c2, i]) / n).ToString("F" + c4);
+                // The edit box of the current cell takes the new value, or leaving the cell
+                // writes its old text back (Mono).
+                dg1.RefreshEdit();
 
             }
 

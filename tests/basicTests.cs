@@ -36,6 +36,12 @@ namespace caltalia.Tests
             g.EndEdit();
         }
 
+        /// <summary>Index of the grid row whose column col shows v.</summary>
+        static int At(DataGridView g, string col, string v)
+        {
+            return g.Rows.Cast<DataGridViewRow>().First(r => lf.dgcell_c(r.Cells[col]) == v).Index;
+        }
+
         /// <summary>In the list window of kind, clicks menu on row bh (0: none) and works the dialog it opens with fill, then presses its save button.</summary>
         static string Edit<T>(string kind, int bh, string menu, Action<T> fill) where T : Form
         {
@@ -77,6 +83,34 @@ namespace caltalia.Tests
                 Assert.Equal(2, Col(g, "编号").Distinct().Count());
                 Assert.Contains("金额: 30", lf.main.sum.Text);
             });
+        }
+
+        [Fact]
+        public void TypedAndRatioPricesSaved()
+        {
+            ui.Main();
+            string id = lf.GetTimeId();
+            AddGys("供应商" + id);
+            int a = AddSp("甲" + id, "供应商" + id, 2m), b = AddSp("乙" + id, "供应商" + id, 3m);
+            string m = "";
+            ui.Run(() =>
+            {
+                edit_dj f = Open<edit_dj>(lf.main.商品批量调价ToolStripMenuItem_Click);
+                ui.Field<ComboBox>(ui.Field<scc>(f, "scc1"), "c3").Text = id;
+                DataGridView g = ui.Field<DataGridView>(f, "dg1");
+                Type(g, "新进价", At(g, "品名", "甲" + id), "2.2");
+                m = Dialog<setdjall>(DialogResult.Yes, d =>
+                {
+                    d.c1.Text = "新价格2";
+                    d.c2.Text = "价格1";
+                    d.n.Value = 1.5m;
+                    d.bok.PerformClick();
+                }, () => Press(f, "but1"));
+                m += ui.Answer(DialogResult.Yes, () => Press(f, "but6"));
+            });
+            Assert.Equal("将进行批量调价: 新价格2 = (价格1) 乘以 (1.5), 是否继续?\n\n\n将对 2 个商品进行批量修改价格,是否继续?\n\n调整之后将无法恢复原价,请仔细检查.\n完成批量调价,窗口将关闭!\n", m);
+            Assert.Equal("2.2|6", One("select convert(varchar,convert(float,jj))+'|'+convert(varchar,convert(float,dj2)) from spb where bh=@p0", a));
+            Assert.Equal("3|9", One("select convert(varchar,convert(float,jj))+'|'+convert(varchar,convert(float,dj2)) from spb where bh=@p0", b));
         }
     }
 }
