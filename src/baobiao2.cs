@@ -383,7 +383,9 @@ namespace caltalia {	//进价调整
 		
         private void but1_Click(object sender, EventArgs e) {//调价按钮
         	// The filter leaves only ticked rows bound to dg1, so the loop below updates exactly
-        	// those goods. Every early return must clear the filter again.
+        	// those goods. Every early return must clear the filter again. The current row's edit
+        	// is ended first, or the filter does not see its tick.
+        	BindingContext[dv].EndCurrentEdit();
         	dv.RowFilter="是否调价=True";
         	if(dv.Count==0){
         		MessageBox.Show("未选择任何商品,请在<是否调价>打钩进行选择!",lf.ts,MessageBoxButtons.OK,MessageBoxIcon.Information);

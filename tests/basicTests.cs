@@ -42,6 +42,25 @@ namespace caltalia.Tests
             return g.Rows.Cast<DataGridViewRow>().First(r => lf.dgcell_c(r.Cells[col]) == v).Index;
         }
 
+        /// <summary>Fills an entry window's party box and rows (name, quantity, price, ...), presses its save button; returns the messages.</summary>
+        static string Enter(Form f, string box, string party, string save, params object[] rows)
+        {
+            return ui.Answer(DialogResult.OK, () =>
+            {
+                Pick(ui.Field<fast>(f, box), party);
+                dginput g = ui.Field<dginput>(f, "dginput1");
+                for (int i = 0; i < rows.Length; i += 3) Row(g, i / 3, (string)rows[i], (decimal)rows[i + 1], (decimal)rows[i + 2]);
+                Press(f, save);
+            });
+        }
+
+        /// <summary>Shows only the rows whose column col holds text, through the window's 筛选 box.</summary>
+        static void Find(Control sc, string col, string text)
+        {
+            ui.Field<ComboBox>(sc, "c1").Text = col;
+            ui.Field<ComboBox>(sc, "c3").Text = text;
+        }
+
         /// <summary>In the list window of kind, clicks menu on row bh (0: none) and works the dialog it opens with fill, then presses its save button.</summary>
         static string Edit<T>(string kind, int bh, string menu, Action<T> fill) where T : Form
         {
@@ -96,7 +115,7 @@ namespace caltalia.Tests
             ui.Run(() =>
             {
                 edit_dj f = Open<edit_dj>(lf.main.商品批量调价ToolStripMenuItem_Click);
-                ui.Field<ComboBox>(ui.Field<scc>(f, "scc1"), "c3").Text = id;
+                Find(ui.Field<scc>(f, "scc1"), "品名", id);
                 DataGridView g = ui.Field<DataGridView>(f, "dg1");
                 Type(g, "新进价", At(g, "品名", "甲" + id), "2.2");
                 m = Dialog<setdjall>(DialogResult.Yes, d =>
@@ -111,6 +130,33 @@ namespace caltalia.Tests
             Assert.Equal("将进行批量调价: 新价格2 = (价格1) 乘以 (1.5), 是否继续?\n\n\n将对 2 个商品进行批量修改价格,是否继续?\n\n调整之后将无法恢复原价,请仔细检查.\n完成批量调价,窗口将关闭!\n", m);
             Assert.Equal("2.2|6", One("select convert(varchar,convert(float,jj))+'|'+convert(varchar,convert(float,dj2)) from spb where bh=@p0", a));
             Assert.Equal("3|9", One("select convert(varchar,convert(float,jj))+'|'+convert(varchar,convert(float,dj2)) from spb where bh=@p0", b));
+        }
+
+        [Fact]
+        public void CostsTakenFromReceiptPrices()
+        {
+            ui.Main();
+            string id = lf.GetTimeId();
+            DateTime day = new DateTime(2008, 1, 1).AddDays(DateTime.Now.Ticks % 3000);
+            AddGys("供应商" + id);
+            int a = AddSp("甲" + id, "供应商" + id, 2m), b = AddSp("乙" + id, "供应商" + id, 3m);
+            ui.Run(() =>
+            {
+                input_rkd r = Open<input_rkd>(lf.main.入库单ToolStripMenuItem_Click);
+                ui.Field<DateTimePicker>(r, "drq").Value = day;
+                Assert.Contains("入库单保存成功", Enter(r, "fastgys", "供应商" + id, "but1", "甲" + id, 4m, 2.5m, "乙" + id, 2m, 3.6m));
+            });
+            string m = "";
+            ui.Run(() => m = Dialog<set_jj>(DialogResult.Yes, f =>
+            {
+                ui.Field<DateTimePicker>(f, "d1").Value = ui.Field<DateTimePicker>(f, "d2").Value = day;
+                ui.Field<ToolStripItem>(f, "bcx").PerformClick();
+                Assert.Equal(2, ui.Field<DataGridView>(f, "dg1").Rows.Count);
+                ui.Field<ToolStripItem>(f, "全部选择ToolStripMenuItem").PerformClick();
+                Press(f, "but1");
+            }, () => ui.Click(lf.main, "以实际入库价调整进价ToolStripMenuItem_Click")));
+            Assert.Equal("将以实际进价调整系统进价,是否继续? \n完成调价! 窗口将关闭!\n", m);
+            Assert.Equal("2.5|3.6", One("select convert(varchar,convert(float,(select jj from spb where bh=@p0)))+'|'+convert(varchar,convert(float,(select jj from spb where bh=@p1)))", a, b));
         }
     }
 }
