@@ -17,8 +17,10 @@ public int bh;
 public Form helpoldform;
 public string helpoldwid="";
 public mainform main;
+System.Threading.SynchronizationContext uictx;
 public myform()  {
 InitializeComponent();
+uictx=System.Threading.SynchronizationContext.Current;
 }
 public void AutoSetSize(Form mdi) {
  // With a null mdi the form stays standalone and unsized.
@@ -94,7 +96,10 @@ public void FindSelecedControl(Control cc) {
 }
 
 protected override void Dispose(bool disposing) {
- if (disposing&&components!=null) components.Dispose();
+ // A window closed without Dispose (ShowDialog) reaches here from the garbage collector's finalizer thread,
+ // where Mono's Form.Dispose works on the owner and can end the process: it is disposed on its UI thread instead.
+ if (!disposing) { if (uictx!=null) uictx.Post(delegate { Dispose(); },null); return; }
+ if (components!=null) components.Dispose();
  base.Dispose(disposing);
 }
 

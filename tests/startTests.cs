@@ -1,3 +1,8 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using caltalia;
 using Xunit;
 
@@ -35,6 +40,47 @@ namespace caltalia.Tests
                 main.ShowName("商品");
                 Assert.Contains(main.MdiChildren, f => f is name && f.Visible);
             });
+        }
+
+        [Fact]
+        public void ClosedDialogsAreDisposedOnTheWindowThreadWhenCollected()
+        {
+            mainform main = ui.Main();
+            int opened = 0, disposed = 0, th = 0;
+            ui.Run(() =>
+            {
+                th = Thread.CurrentThread.ManagedThreadId;
+                Timer t = new Timer();
+                t.Interval = 100;
+                t.Tick += delegate
+                {
+                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
+                    if (f == null) return;
+                    opened++;
+                    f.Disposed += delegate { if (Thread.CurrentThread.ManagedThreadId == th) disposed++; };
+                    f.Close();
+                };
+                t.Start();
+                for (int i = 0; i < 4; i++)
+                {
+                    ui.Click(ui.List("客户"), "add");
+                    ui.Click(main, "设置密码ToolStripMenuItem_Click");
+                    ui.Click(main, "关于本软件ToolStripMenuItem_Click");
+                    main.更换操作员ToolStripMenuItem_Click(null, null);
+                    ui.Click(ui.Open<bbxs>(main.销售汇总报表ToolStripMenuItem_Click), "设置显示内容ToolStripMenuItem_Click");
+                }
+                t.Stop();
+            });
+            for (int i = 0; i < 3; i++)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                ui.Run(() => Application.DoEvents());
+            }
+            Assert.Equal(20, opened);
+            // Those the collector found (setpass, reg, setwz at least; Mono keeps windows with a ComboBox) were disposed on the window thread.
+            Assert.InRange(disposed, 12, 20);
+            ui.Run(() => Assert.Contains(main.MdiChildren, f => f is Form_dh));
         }
     }
 }
