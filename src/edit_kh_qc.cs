@@ -41,12 +41,16 @@ namespace caltalia
             dv = db.GetDataView();
             if (dv == null) { ok = false; return; }
             dg1.DataSource = dv;
-            dg1.Columns["编号"].Visible = false;
-            dg1.Columns["原期初"].Visible = false;
-            dg1.Columns["名称"].ReadOnly = true;
-            dg1.Columns["名称"].Width = 260;
-            dg1.Columns[qcname].Width = 120;
-            dg1.Columns[qcname].DefaultCellStyle.Format = "0.##";
+            // Mono makes the columns again when the window is shown, so they are set up as it loads
+            Load += delegate
+            {
+                dg1.Columns["编号"].Visible = false;
+                dg1.Columns["原期初"].Visible = false;
+                dg1.Columns["名称"].ReadOnly = true;
+                dg1.Columns["名称"].Width = 260;
+                dg1.Columns[qcname].Width = 120;
+                dg1.Columns[qcname].DefaultCellStyle.Format = "0.##";
+            };
         }
 
         private void tfind_TextChanged(object sender, EventArgs e)

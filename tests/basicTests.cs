@@ -17,14 +17,20 @@ namespace caltalia.Tests
             return (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), o, name);
         }
 
+        /// <summary>A control of a window by name (also one its base class declares).</summary>
+        static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true).FirstOrDefault() ?? ui.Field<T>(f, name);
+        }
+
         static void Set(Form f, string box, object text)
         {
-            ui.Field<Control>(f, box).Text = text.ToString();
+            C<Control>(f, box).Text = text.ToString();
         }
 
         static void Press(Form f, string button)
         {
-            ui.Field<Button>(f, button).PerformClick();
+            C<Button>(f, button).PerformClick();
         }
 
         /// <summary>Types text into a grid cell through its editing box, as a user does.</summary>
@@ -157,6 +163,30 @@ namespace caltalia.Tests
             }, () => ui.Click(lf.main, "以实际入库价调整进价ToolStripMenuItem_Click")));
             Assert.Equal("将以实际进价调整系统进价,是否继续? \n完成调价! 窗口将关闭!\n", m);
             Assert.Equal("2.5|3.6", One("select convert(varchar,convert(float,(select jj from spb where bh=@p0)))+'|'+convert(varchar,convert(float,(select jj from spb where bh=@p1)))", a, b));
+        }
+
+        [Theory]
+        [InlineData("客户", "khb", "期初应收款")]
+        [InlineData("供应商", "gys", "期初应付款")]
+        public void OpeningBalanceMovesBalanceByDifference(string kind, string tb, string qc)
+        {
+            ui.Main();
+            string mc = kind + lf.GetTimeId(), m = "";
+            Assert.Contains("资料添加成功", Edit<Form>(kind, 0, "添加", f => Set(f, "tmc", mc)));
+            ui.Run(() => m = Dialog<edit_kh_qc>(DialogResult.OK, f =>
+            {
+                Set(f, "tfind", mc);
+                DataGridView g = C<DataGridView>(f, "dg1");
+                Assert.Equal(new[] { "名称", qc }, g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+                Assert.True(g.Columns["名称"].ReadOnly);
+                foreach (string v in new[] { "100", "60" })
+                {
+                    Type(g, qc, 0, v);
+                    Press(f, "butyes");
+                }
+            }, () => ui.Click(lf.main, qc + "ToolStripMenuItem_Click")));
+            Assert.Equal("保存完成! 修改了 1 个" + qc + "。\n保存完成! 修改了 1 个" + qc + "。\n", m);
+            Assert.Equal("60|60", One("select convert(varchar,convert(float,qcje))+'|'+convert(varchar,convert(float,je)) from " + tb + " where mc=@p0", mc));
         }
     }
 }
