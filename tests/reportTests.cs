@@ -78,7 +78,7 @@ namespace caltalia.Tests
                     r["实盘数", 0].Value = "1";
                     r.getje();
                 });
-                // Income 100 and expense 30 in account 1, 20 moved to account 2, 10 received from the customer, 15 paid to the supplier.
+                // Income 100 and expense 30 in account 1, 20 moved to account 2, 10 received from the customer and 15 paid to the supplier against their first documents.
                 d.fy1 = Money<input_fy2>(lf.main.收支录入ToolStripMenuItem_Click, "fymx", 100m, "fastfy", "报收" + id, "fastzh", "报账" + id);
                 d.fy2 = Money<input_fy2>(lf.main.收支录入ToolStripMenuItem_Click, "fymx", 30m, "fastfy", "报支" + id, "fastzh", "报账" + id);
                 d.zz = Money<input_zhzz>(lf.main.银行存取款ToolStripMenuItem_Click, "zzmx", 20m, "fastzhout", "报账" + id, "fastzhint", "报行" + id);
@@ -124,6 +124,8 @@ namespace caltalia.Tests
                 {
                     for (int i = 0; i < fasts.Length; i += 2) Pick(f, fasts[i], fasts[i + 1]);
                     ui.Field<TextBox>(f, "tje").Text = je.ToString();
+                    // A receipt or payment is spread over the open documents, oldest first (分配).
+                    if (f is input_khskd || f is input_fkd) ui.Field<Button>(f, "but1").PerformClick();
                     ui.Field<Button>(f, "bsave").PerformClick();
                 });
             });
@@ -136,7 +138,11 @@ namespace caltalia.Tests
         /// <summary>Enters a window's lookup box, types a name and leaves the box (its own Leave handler and the window's run).</summary>
         static void Pick(Form f, string box, string mc)
         {
-            fast x = ui.Field<fast>(f, box);
+            Pick(ui.Field<fast>(f, box), mc);
+        }
+
+        static void Pick(fast x, string mc)
+        {
             Raise(x.txt1, "OnEnter");
             x.txt1.Text = mc;
             Raise(x, "OnLeave");
@@ -163,6 +169,263 @@ namespace caltalia.Tests
             });
             Assert.Contains("添加成功", m);
             return int.Parse(One("select bh from " + table + " where mc=@p0", mc));
+        }
+
+        /// <summary>Closes a report of type T left open, opens one through mainform's menu handler and returns it.</summary>
+        static T Bb<T>(string handler) where T : Form
+        {
+            foreach (T f in lf.main.MdiChildren.OfType<T>().ToList()) f.Close();
+            ui.Click(lf.main, handler);
+            return Child<T>();
+        }
+
+        /// <summary>A field of a window or of one of its base classes.</summary>
+        static T F<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var fi = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly);
+                if (fi != null) return (T)fi.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>The cells cols of the rows of grid g whose column key shows v: "|" between cells, "," between rows.</summary>
+        static string Line(DataGridView g, string key, string v, params string[] cols)
+        {
+            return string.Join(",", g.Rows.Cast<DataGridViewRow>().Where(r => V(r.Cells[key].Value) == v).Select(r => string.Join("|", cols.Select(c => V(r.Cells[c].Value)))));
+        }
+
+        /// <summary>A cell or box value as the user reads it: numbers without trailing zeros.</summary>
+        static string V(object o)
+        {
+            if (o is decimal || o is double || o is float) return Convert.ToDecimal(o).ToString("0.####");
+            decimal n;
+            if (o is string s && s.Contains(".") && decimal.TryParse(s, out n)) return n.ToString("0.####");
+            return Convert.ToString(o).Trim();
+        }
+
+        [Fact]
+        public void DailyReportCountsTheDaysDocumentsOfAWarehouseAndAccount()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_rb f = Bb<bb_rb>("日报表ToolStripMenuItem_Click");
+                Pick(f, "fastck", "报仓" + d.id);
+                Pick(f, "fastzh", "报账" + d.id);
+                ui.Field<ToolStripItem>(f, "bcx").PerformClick();
+                DataGridView g = ui.Field<DataGridView>(f, "dg1");
+                Assert.Equal("0|,1|4,1|10,1|15,1|100,1|30,1|20", string.Join(",", new[] { "入库单", "调拨单", "收款单", "付款单", "收入单", "费用单", "存取款单" }.Select(t => Line(g, "业务类型", t, "单据数", "金额合计"))));
+                // Cash in hand of the day: 10 received + 100 income - 15 paid - 30 expense - 20 moved out.
+                Assert.Equal(new[] { "10", "15", "100", "30", "20", "45", "45" }, new[] { "tsk", "tfk", "tsr", "tfy", "tzhzc", "tjy", "tjy3" }.Select(t => V(ui.Field<TextBox>(f, t).Text)));
+            });
+        }
+
+        [Fact]
+        public void StockBalanceReportShowsReceiptsAndIssuesAtCostUpToTheDocumentsDate()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_kh_all f = null;
+                // The cost recalculation the window offers first is declined.
+                ui.Answer(DialogResult.No, () => f = Bb<bb_kh_all>("库存收支平衡报表ToolStripMenuItem_Click"));
+                ui.Field<DateTimePicker>(f, "d2").Value = DateTime.Today;
+                Dialog<cx_tj_sele>(DialogResult.OK, s => Tick(s, d.a, d.b), () => ui.Field<ToolStripItem>(f, "选择商品ToolStripMenuItem").PerformClick());
+                DataGridView g = ui.Field<DataGridView>(f, "dg1");
+                string[] c = { "入库数量", "入库金额", "出库数量", "出库金额", "期末数量", "期末金额" };
+                // A: in 10+6 received, 1 returned by the customer; out 1 returned, 4 sold, 1 lost, at cost 2. B: in 2 received, 1 counted over; out 1 sold, 1 given, at 3.
+                Assert.Equal("17|34|6|12|11|22", Line(g, "品名", "报甲" + d.id, c));
+                Assert.Equal("3|9|2|6|1|3", Line(g, "品名", "报乙" + d.id, c));
+                Assert.Equal(3, g.Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void StockSummaryShowsEachMoveOfTheChosenProductsPerWarehouse()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_kc_sum f = Bb<bb_kc_sum>("库存汇总报表ToolStripMenuItem_Click");
+                Pick(f, "fastck", "总仓");
+                Dialog<cx_tj_sele>(DialogResult.OK, s => Tick(s, d.a, d.b), () => ui.Field<ToolStripItem>(f, "选择商品ToolStripMenuItem").PerformClick());
+                DataGridView g = ui.Field<DataGridView>(f, "dg1");
+                string[] c = { "期初数", "进货", "采购退货", "销售", "销售退货", "赠送", "转出", "转入", "损益", "期末数", "进价金额" };
+                Assert.Equal("0|16|1|4|1|0|2|0|-1|9|18", Line(g, "品名", "报甲" + d.id, c));
+                Assert.Equal("0|2|0|1|0|1|0|0|1|1|3", Line(g, "品名", "报乙" + d.id, c));
+                Pick(f, "fastck", "报仓" + d.id);
+                ui.Field<ToolStripItem>(f, "bcx").PerformClick();
+                Assert.Equal("0|0|0|0|0|0|0|2|0|2|4", Line(g, "品名", "报甲" + d.id, c));
+                Assert.Equal("", Line(g, "品名", "报乙" + d.id, c));
+            });
+        }
+
+        /// <summary>Presses a simple report's 查询 button (bb_base builds it at run time).</summary>
+        static string Query(Form f)
+        {
+            return ui.Answer(DialogResult.OK, () => F<Panel>(f, "ptop").Controls.OfType<Button>().First(b => b.Text == "查询").PerformClick());
+        }
+
+        /// <summary>Each row of a grid as "cell|cell|...", rows joined by ",".</summary>
+        static string Rows(DataGridView g, params string[] cols)
+        {
+            return string.Join(",", g.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", cols.Select(c => V(r.Cells[c].Value)))));
+        }
+
+        [Fact]
+        public void StockLedgerRunsTheBalanceOfOneProduct()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_kc_mx f = Bb<bb_kc_mx>("库存明细报表ToolStripMenuItem_Click");
+                Pick(F<fast>(f, "fast1"), "报甲" + d.id);
+                Assert.Equal("", Query(f));
+                Assert.Equal("期初余额|||0,进货|10|0|10,进货|6|0|16,采购退货|0|1|15,销售|0|4|11,销售退货|1|0|12,转出|0|2|10,转入|2|0|12,损益|0|1|11,期末余额|19|8|11",
+                    Rows(F<DataGridView>(f, "dg1"), "类型", "增加", "减少", "结余"));
+            });
+        }
+
+        [Fact]
+        public void CostLedgerRunsTheQuantityAndValueOfOneProduct()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_cb_spmx f = Bb<bb_cb_spmx>("成本明细表ToolStripMenuItem_Click");
+                Pick(f, "fastpm", "报乙" + d.id);
+                ui.Field<ToolStripItem>(f, "bcx").PerformClick();
+                Assert.Equal("|||||0|0,进货|2|6|0|0|2|6,销售|0|0|1|3|1|3,赠送|0|0|1|3|0|0,盘点|1|3|0|0|1|3,|3|9|2|6|1|3",
+                    Rows(ui.Field<DataGridView>(f, "dg1"), "类型", "入库数量", "入库金额", "出库数量", "出库金额", "结余数量", "结余金额"));
+            });
+        }
+
+        [Fact]
+        public void TransferSummaryGroupsTheMovesIntoAWarehouseByProduct()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_db_sum f = Bb<bb_db_sum>("调拨汇总报表ToolStripMenuItem_Click");
+                Pick(f, "fastck2", "报仓" + d.id);
+                ui.Field<ComboBox>(f, "c1").Text = "品名";
+                ui.Field<Button>(f, "but1").PerformClick();
+                Assert.Equal("报甲" + d.id + "|2|4|1,合计|2|4|1", Rows(ui.Field<DataGridView>(f, "dg1"), "品名", "数量", "金额", "单数"));
+            });
+        }
+
+        /// <summary>Groups a summary report by c1 (then c2, c3; "" for none) and presses its 查询 button; returns its grid.</summary>
+        static DataGridView Group(Form f, string c1, string c2 = "", string c3 = "")
+        {
+            ui.Field<ToolStripComboBox>(f, "c1").Text = c1;
+            ui.Field<ToolStripComboBox>(f, "c2").Text = c2;
+            ui.Field<ToolStripComboBox>(f, "c3").Text = c3;
+            ui.Field<ToolStripItem>(f, "bcx").PerformClick();
+            return ui.Field<DataGridView>(f, "dg1");
+        }
+
+        [Fact]
+        public void LossSummaryGroupsTheLossByProduct()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                DataGridView g = Group(Bb<bb_syd_sum>("损益汇总报表ToolStripMenuItem_Click"), "品名");
+                Assert.Equal("-1|-2|-2|1", Line(g, "品名", "报甲" + d.id, "数量", "金额", "成本", "单数"));
+            });
+        }
+
+        [Fact]
+        public void CountSummaryGroupsBookAndCountedStockByProduct()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                DataGridView g = Group(Bb<bb_pd_sum>("盘点盈亏汇总报表ToolStripMenuItem_Click"), "品名");
+                Assert.Equal("0|1|1|3|3", Line(g, "品名", "报乙" + d.id, "账面数", "实盘数", "盈亏数", "盈亏金额", "成本"));
+            });
+        }
+
+        [Fact]
+        public void BatchStockShowsTheBatchReceivedWithItsStock()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                cx_pc c = Bb<cx_pc>("批次库存汇总报表ToolStripMenuItem_Click");
+                ui.Field<TextBox[]>(c, "tjtxt")[0].Text = d.id;
+                c.bcx.PerformClick();
+                Assert.Equal("报甲" + d.id + "|20240105|6", Rows(ui.Field<DataGridView>(c, "dg1"), "品名", "批次", "库存"));
+            });
+        }
+
+        /// <summary>Opens a simple report, chooses mc in its first lookup box (when given) and queries it; returns its grid.</summary>
+        static DataGridView Simple<T>(string handler, string mc) where T : Form
+        {
+            T f = Bb<T>(handler);
+            if (mc != null) Pick(F<fast>(f, "fast1"), mc);
+            Assert.Equal("", Query(f));
+            return F<DataGridView>(f, "dg1");
+        }
+
+        [Fact]
+        public void PurchaseJournalListsTheSuppliersReceiptAndReturnLines()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                DataGridView g = Simple<bb_jh_mx>("进货流水明细表ToolStripMenuItem_Click", "报供" + d.id);
+                Assert.Equal("报甲|10|20,报乙|2|6,报甲|6|12", Line(g, "类型", "进货", "品名", "数量", "金额").Replace(d.id, ""));
+                Assert.Equal("报甲|-1|-2", Line(g, "类型", "采购退货", "品名", "数量", "金额").Replace(d.id, ""));
+                Assert.Equal("17|36", Line(g, "日期", "合计", "数量", "金额"));
+            });
+        }
+
+        [Fact]
+        public void OrderFulfilmentShowsOrderedReceivedAndOutstanding()
+        {
+            Docs d = D;
+            ui.Run(() => Assert.Equal("报甲|10|10|0,报乙|5|2|3,|15|12|3",
+                Rows(Simple<bb_ddwc>("计划执行情况分析报表ToolStripMenuItem_Click", "报供" + d.id), "品名", "订货数量", "到货数量", "未到数量").Replace(d.id, "")));
+        }
+
+        [Fact]
+        public void PurchaseAndPaymentSummaryShowsTheSuppliersBalanceMoves()
+        {
+            Docs d = D;
+            ui.Run(() => Assert.Equal("0|38|2|15|0|21",
+                Line(Simple<bb_gys_sum>("进货付款汇总报表ToolStripMenuItem_Click", null), "供应商", "报供" + d.id, "期初欠款", "进货金额", "退货金额", "付款金额", "其他增减", "期末欠款")));
+        }
+
+        [Fact]
+        public void SupplierStatementRunsTheBalanceAndListsTheLinesOfEachReceipt()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_gys_mx f = Bb<bb_gys_mx>("供应商对账明细报表ToolStripMenuItem_Click");
+                Pick(f, "fastgys", "报供" + d.id);
+                ui.Field<ToolStripItem>(f, "bcx").PerformClick();
+                DataGridView g = ui.Field<DataGridView>(f, "dg1");
+                Assert.Equal("报供|||0,进货|26|0|26,进货|12|0|38,采购退货|0|2|36,付款|0|15|21,期末余额|38|17|21", Rows(g, "类型", "增加", "减少", "余额").Replace(d.id, ""));
+                ui.Field<ToolStripItem>(f, "tdg").PerformClick();
+                Assert.Equal("报甲|10|20|,报乙|2|6|,报甲|6|12|,报甲|1||2", Line(g, "类型", "", "品名", "数量", "增加", "减少").Replace(d.id, ""));
+            });
+        }
+
+        [Fact]
+        public void UnpaidDocumentsShowWhatIsLeftOfEachReceiptAfterThePayment()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_gysfk_no f = Bb<bb_gysfk_no>("未付款单据ToolStripMenuItem_Click");
+                Pick(f, "fastgys", "报供" + d.id);
+                ui.Field<ToolStripItem>(f, "bcx").PerformClick();
+                Assert.Equal(d.rkd1 + "|26|15|11," + d.rkd2 + "|12|0|12," + d.rkthd + "|-2|0|-2,|36|15|21", Rows(ui.Field<DataGridView>(f, "dg1"), "单号", "应收金额", "已结金额", "未结金额"));
+            });
         }
 
         /// <summary>The first value of sql in the second database (made from db/*.sql at its first login).</summary>
