@@ -576,9 +576,10 @@ namespace caltalia
         }
         private void 退出系统ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Application.Exit raises FormClosing on open forms. Any form that cancels its closing
-            // keeps the program from exiting.
-            Application.Exit();
+            // Closing the main window raises FormClosing on its windows first; one that cancels
+            // keeps the program open, else the main loop ends with it. (Under Mono, Application.Exit
+            // closes every window even when one cancels.)
+            this.Close();
         }
         public void 银行存取款ToolStripMenuItem_Click(object sender, EventArgs e)
         {

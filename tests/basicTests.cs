@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using caltalia;
 using Xunit;
@@ -187,6 +188,52 @@ namespace caltalia.Tests
             }, () => ui.Click(lf.main, qc + "ToolStripMenuItem_Click")));
             Assert.Equal("保存完成! 修改了 1 个" + qc + "。\n保存完成! 修改了 1 个" + qc + "。\n", m);
             Assert.Equal("60|60", One("select convert(varchar,convert(float,qcje))+'|'+convert(varchar,convert(float,je)) from " + tb + " where mc=@p0", mc));
+        }
+
+        /// <summary>
+        /// Runs in a domain of its own, so the test run's windows stay: signs in and runs the main
+        /// window's loop on a new thread as the program's Main does. Once it shows, an entry window
+        /// gets a row and 退出系统 is clicked twice, the unsaved-rows question answered No, then Yes.
+        /// </summary>
+        static void ExitInOwnDomain()
+        {
+            string r = "";
+            Thread t = new Thread(() =>
+            {
+                start s = new start();
+                s.tserver.Text = "127.0.0.1";
+                s.tdb.Text = Environment.GetEnvironmentVariable("CALTALIA_TEST_DB") ?? "caltalia_test";
+                s.dkis = Environment.GetEnvironmentVariable("CALTALIA_SQLSERVER_PORT") ?? "1433";
+                s.Show();
+                s.tczy.Text = "管理员";
+                s.butyes.PerformClick();
+                mainform m = new mainform();
+                m.Shown += delegate
+                {
+                    lf.set.确认取消行数 = "1";
+                    string hh = "退出" + lf.GetTimeId();
+                    ui.NewSp(hh);
+                    input_rkd f = Open<input_rkd>(m.入库单ToolStripMenuItem_Click);
+                    r = ui.Answer(DialogResult.OK, () => Row(ui.Field<dginput>(f, "dginput1"), 0, hh, 1, 1));
+                    r += ui.Answer(DialogResult.No, () => ui.Click(m, "退出系统ToolStripMenuItem_Click"));
+                    r += m.IsDisposed + "|" + f.IsDisposed + "|";
+                    m.BeginInvoke((MethodInvoker)(() => ui.Answer(DialogResult.Yes, () => ui.Click(m, "退出系统ToolStripMenuItem_Click"))));
+                };
+                Application.Run(m);
+                r += "ended|" + Application.OpenForms.Count;
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join(20000);
+            AppDomain.CurrentDomain.SetData("exit", r);
+        }
+
+        [Fact]
+        public void ExitAsksAboutUnsavedEntryThenEndsTheLoop()
+        {
+            AppDomain d = AppDomain.CreateDomain("退出系统", null, AppDomain.CurrentDomain.SetupInformation);
+            d.DoCallBack(ExitInOwnDomain);
+            Assert.Equal("入库单录入 存在 1 行数据, 是否放弃保存并退出?\nFalse|False|ended|0", d.GetData("exit"));
         }
     }
 }
