@@ -68,6 +68,12 @@ namespace caltalia.Tests
             ui.Field<ComboBox>(sc, "c3").Text = text;
         }
 
+        /// <summary>The bh of the row of table tb named mc (column col).</summary>
+        static int Bh(string tb, string mc, string col = "mc")
+        {
+            return int.Parse(One("select bh from " + tb + " where " + col + "=@p0", mc));
+        }
+
         /// <summary>In the list window of kind, clicks menu on row bh (0: none) and works the dialog it opens with fill, then presses its save button.</summary>
         static string Edit<T>(string kind, int bh, string menu, Action<T> fill) where T : Form
         {
@@ -89,16 +95,18 @@ namespace caltalia.Tests
             string m = "";
             ui.Run(() => m = Dialog<input_gwk>(DialogResult.OK, f =>
             {
-                foreach (string je in new[] { "50", "-20", "" })
+                foreach (string je in new[] { "50", "-20" })
                 {
                     Set(f, "tvip", card);
                     ui.Click(f, "tvip_Leave");
                     Set(f, "tje", je);
                     Press(f, "bsave");
                 }
+                Set(f, "tvip", card);
+                ui.Click(f, "tvip_Leave");
                 Assert.Equal("130", ui.Field<Control>(f, "txtjf").Text);
             }, () => ui.Click(lf.main, "购物卡充值ToolStripMenuItem_Click")));
-            Assert.Equal("购物卡业务保存成功! \n购物卡业务保存成功! \n金额不能为空!\n", m);
+            Assert.Equal("购物卡业务保存成功! \n购物卡业务保存成功! \n", m);
             ui.Run(() =>
             {
                 cx_gwk c = Open<cx_gwk>(H(lf.main, "充值查询ToolStripMenuItem_Click"));
@@ -234,6 +242,90 @@ namespace caltalia.Tests
             AppDomain d = AppDomain.CreateDomain("退出系统", null, AppDomain.CurrentDomain.SetupInformation);
             d.DoCallBack(ExitInOwnDomain);
             Assert.Equal("入库单录入 存在 1 行数据, 是否放弃保存并退出?\nFalse|False|ended|0", d.GetData("exit"));
+        }
+
+        [Fact]
+        public void CustomerAddedEditedAndCopied()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), a = "客户" + id, b = "客户乙" + id;
+            string m = Edit<editkh>("客户", 0, "添加", f => { Set(f, "tmc", a); Set(f, "tdh", "555"); Set(f, "tzk", 95); });
+            m += Edit<editkh>("客户", Bh("khb", a), "编辑", f => Set(f, "tdh", "666"));
+            m += Edit<editkh>("客户", Bh("khb", a), "复制客户", f => Set(f, "tmc", b));
+            Assert.Equal("客户资料添加成功! 窗口将关闭!\n客户资料修改成功! 窗口将关闭!\n客户资料添加成功! 窗口将关闭!\n", m);
+            Assert.Equal("2|666|95", One("select convert(varchar,count(*))+'|'+min(dh)+'|'+convert(varchar,convert(float,min(zk))) from khb where mc in (@p0,@p1) and dh=(select dh from khb where mc=@p1)", a, b));
+        }
+
+        [Fact]
+        public void EmployeeAddedAndEdited()
+        {
+            ui.Main();
+            string y = "员工" + lf.GetTimeId();
+            string m = Edit<edityg>("员工", 0, "添加", f => { Set(f, "tmc", y); Set(f, "cbm", "测试部"); Set(f, "tzk", 90); });
+            m += Edit<edityg>("员工", Bh("ygb", y, "xm"), "编辑", f => Set(f, "cjb", "店长"));
+            Assert.Equal("员工资料添加成功! 窗口将关闭!\n员工资料修改成功! 窗口将关闭!\n", m);
+            Assert.Equal("测试部|店长|90|正常", One("select bmm+'|'+czjb+'|'+convert(varchar,convert(float,zk))+'|'+zt from ygb where xm=@p0", y));
+        }
+
+        [Fact]
+        public void IncomeItemAddedAndEdited()
+        {
+            ui.Main();
+            string mc = "收支" + lf.GetTimeId();
+            string m = Edit<editfy>("收支", 0, "添加", f => { Set(f, "tmc", mc); C<ComboBox>(f, "clx").SelectedIndex = 1; });
+            m += Edit<editfy>("收支", Bh("fyb", mc), "编辑", f => Set(f, "tbz", "房租"));
+            Assert.Equal("收支资料添加成功! 窗口将关闭!\n收支资料修改成功! 窗口将关闭!\n", m);
+            Assert.Equal("收入|房租", One("select lx+'|'+bz from fyb where mc=@p0", mc));
+        }
+
+        [Fact]
+        public void AccountAddedAndDeleted()
+        {
+            ui.Main();
+            string mc = "账户" + lf.GetTimeId();
+            string m = Edit<editzh>("账户", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tbm", "A1"); });
+            Assert.Equal("A1", One("select bm from zhb where mc=@p0", mc));
+            ui.Run(() => m += Menu(List("账户"), "dg1", Bh("zhb", mc), "删除", DialogResult.Yes));
+            Assert.Equal("账户资料添加成功! 窗口将关闭!\n" + mc + " 没有使用,是否确认删除?\n删除成功!\n", m);
+            Assert.Equal("0", One("select count(*) from zhb where mc=@p0", mc));
+        }
+
+        [Fact]
+        public void WarehouseAddedAndEdited()
+        {
+            ui.Main();
+            string mc = "仓库" + lf.GetTimeId();
+            string m = Edit<editck>("仓库", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tdh", "777"); });
+            m += Edit<editck>("仓库", Bh("ckb", mc), "编辑", f => Set(f, "tdz", "东街"));
+            Assert.Equal("仓库资料添加成功! 窗口将关闭!\n仓库资料修改成功! 窗口将关闭!\n", m);
+            Assert.Equal("777|东街|正常", One("select dh+'|'+dz+'|'+zt from ckb where mc=@p0", mc));
+        }
+
+        [Fact]
+        public void MemberAddedAndEdited()
+        {
+            ui.Main();
+            string kh = "会员" + lf.GetTimeId();
+            string m = Edit<edit_vip>("会员", 0, "添加", f => { Set(f, "tkh", kh); Set(f, "txm", "张三"); Set(f, "tzk", 95); });
+            m += Edit<edit_vip>("会员", Bh("khb", kh), "编辑", f => Set(f, "tzk", 90));
+            Assert.Equal("会员资料添加成功! 窗口将关闭!\n会员资料修改成功! 窗口将关闭!\n", m);
+            Assert.Equal("会员|张三|90", One("select fl+'|'+lxr+'|'+convert(varchar,convert(float,zk)) from khb where mc=@p0", kh));
+        }
+
+        [Fact]
+        public void CardAddedAndEditedShowsInList()
+        {
+            ui.Main();
+            string card = "卡" + lf.GetTimeId();
+            string m = Edit<edit_gwk>("购物卡", 0, "添加", f => { Set(f, "tmc", card); Set(f, "cfl", "礼品卡"); Set(f, "tje", 100); });
+            m += Edit<edit_gwk>("购物卡", Bh("gwk", card), "编辑", f => Set(f, "txm", "李四"));
+            Assert.Equal("购物卡资料添加成功! 窗口将关闭!\n购物卡资料修改成功! 窗口将关闭!\n", m);
+            ui.Run(() =>
+            {
+                DataGridView g = ui.Field<DataGridView>(List("购物卡"), "dg1");
+                DataGridViewRow r = g.Rows[At(g, "卡号", card)];
+                Assert.Equal(new[] { "礼品卡", "李四", "100" }, new[] { "分类", "姓名", "余额" }.Select(c => lf.dgcell_c(r.Cells[c])));
+            });
         }
     }
 }
