@@ -218,7 +218,7 @@ namespace caltalia
             drsum["减少"] = desum;
             drsum["余额"] = ye;
             this.dg1.Columns.Clear();
-            dg1.SetSumList("报表_客户对账", "增加,减少", true);
+            dg1.SetSumList("报表_客户对账", "增加,减少", false);
             dg1.DataSource = dv;
             //对于销售单、退货单等有明细时，查询销售单，销售单开头的数据全部插入，不影响计算排序，显示时，将excel行的类型excel和单号>0的数据退出。
             dv.RowFilter = "单号>0";
@@ -394,7 +394,7 @@ namespace caltalia
             drsum["余额"] = ye;
             drsum["备注"] = "期末余额";
             this.dg1.Columns.Clear();
-            dg1.SetSumList("报表_客户对账", "增加,减少", true);
+            dg1.SetSumList("报表_客户对账", "增加,减少", false);
             dg1.DataSource = dv;
             //has excel column 
             dg1.Columns["品名"].Visible = false;

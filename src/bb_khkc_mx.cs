@@ -138,7 +138,7 @@ namespace caltalia
             dr1["结余数量"] = (double)djg;
 
             dg1.Columns.Clear();
-            dg1.SetSumList("报表_客户库存明细表", "增加,减少",true);
+            dg1.SetSumList("报表_客户库存明细表", "增加,减少",false);
             dg1.DataSource = dv;
             dg1.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
             // Puts the cursor on the last row, which is the closing-stock row once rows have been

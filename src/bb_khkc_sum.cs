@@ -376,7 +376,7 @@ namespace caltalia {
 
 			//设置DataGridView的数据来源
             dg1.Columns.Clear();
-            dg1.SetSumList("报表_客户库存平衡报表", "期末数,期末金额", true); //DG单元合计列
+            dg1.SetSumList("报表_客户库存平衡报表", "期末数,期末金额", false); //DG单元合计列
 
 			dg1.DataSource = dv;
             //dg1调整表格格式，使其自动调整大小
