@@ -322,7 +322,7 @@ namespace caltalia.Tests
             ui.Field<ToolStripComboBox>(f, "c1").Text = c1;
             ui.Field<ToolStripComboBox>(f, "c2").Text = c2;
             ui.Field<ToolStripComboBox>(f, "c3").Text = c3;
-            ui.Field<ToolStripItem>(f, "bcx").PerformClick();
+            ui.Field<ToolStripItem>(f, f is bb_xs_ts ? "cx" : "bcx").PerformClick();
             return ui.Field<DataGridView>(f, "dg1");
         }
 
@@ -428,6 +428,208 @@ namespace caltalia.Tests
             });
         }
 
+        [Fact]
+        public void SalesSummaryOfTheChosenCustomerGroupsSalesAndReturnsByProduct()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bbxs f = Bb<bbxs>("销售汇总报表ToolStripMenuItem_Click");
+                ui.Field<ToolStripComboBox>(f, "c1").Text = "品名";
+                ui.Field<ToolStripComboBox>(f, "c2").Text = "";
+                Dialog<cx_tj_sele>(DialogResult.OK, s => Tick(s, "报客" + d.id), () => ui.Field<ToolStripItem>(f, "选择客户ToolStripMenuItem").PerformClick());
+                DataGridView g = ui.Field<DataGridView>(f, "dg1");
+                Assert.Equal("报甲|4|20|1,报乙|1|6|1,合计|5|26|1", Rows(g, "品名", "数量", "金额", "单数").Replace(d.id, ""));
+                // 销售-退货 takes the return off.
+                ui.Field<ToolStripItem>(f, "toolStripButton2").PerformClick();
+                Assert.Equal("报甲|3|15,报乙|1|6,合计|4|21", Rows(g, "品名", "数量", "金额").Replace(d.id, ""));
+            });
+        }
+
+        [Fact]
+        public void SalesJournalListsTheCustomersSaleAndReturnLines()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                DataGridView g = Simple<bb_xs_mx>("销售流水明细表ToolStripMenuItem_Click", "报客" + d.id);
+                Assert.Equal("报甲|4|5|20,报乙|1|6|6", Line(g, "类型", "销售", "品名", "数量", "单价", "金额").Replace(d.id, ""));
+                Assert.Equal("报甲|-1|5|-5", Line(g, "类型", "退货", "品名", "数量", "单价", "金额").Replace(d.id, ""));
+                Assert.Equal("4|21", Line(g, "日期", "合计", "数量", "金额"));
+            });
+        }
+
+        [Fact]
+        public void SalesPivotSpreadsTheChosenCustomersQuantitiesOverItsColumn()
+        {
+            Docs d = D;
+            string old = One("select setis from setis where name='销售透视报表'");
+            try
+            {
+                ui.Run(() =>
+                {
+                    bb_xs_ts f = Bb<bb_xs_ts>("销售透视报表ToolStripMenuItem_Click");
+                    ui.Field<ToolStripComboBox>(f, "cfz").Text = "客户";
+                    ui.Field<ToolStripComboBox>(f, "csum").Text = "销售数量";
+                    Group(f, "品名");
+                    Dialog<cx_tj_sele>(DialogResult.OK, s => Tick(s, "报客" + d.id), () => ui.Field<ToolStripItem>(f, "选择客户ToolStripMenuItem").PerformClick());
+                    Assert.Equal("报甲|4|4,报乙|1|1,合计|5|5", Rows(ui.Field<DataGridView>(f, "dg1"), "品名", "报客" + d.id, "合计").Replace(d.id, ""));
+                });
+            }
+            finally
+            {
+                // The window keeps its last layout in setis; the one before the test is put back.
+                db_class db = new db_class("delete from setis where name='销售透视报表'" + (old == "" ? "" : "; insert into setis (bh,name,setis) values (0,'销售透视报表',@s)"));
+                db.add("s", old);
+                ui.Run(() => db.GetRunRowNum());
+            }
+        }
+
+        [Fact]
+        public void GiftSummaryGroupsTheGiftByCustomerAndProduct()
+        {
+            Docs d = D;
+            ui.Run(() => Assert.Equal("报客|1|3|3|1",
+                Line(Group(Bb<bb_zsd_sum>("赠送汇总报表ToolStripMenuItem_Click"), "客户", "品名"), "品名", "报乙" + d.id, "客户", "数量", "金额", "成本", "单数").Replace(d.id, "")));
+        }
+
+        [Fact]
+        public void ProductSalesAnalysisNetsReturnsUnlessOnlyShipmentsAreChosen()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_xs_sp f = Bb<bb_xs_sp>("商品销售分析ToolStripMenuItem_Click");
+                DataGridView g = ui.Field<DataGridView>(f, "dg1");
+                string[] c = { "销售次数", "销售数量", "平均售价", "销售金额", "总库存" };
+                Assert.Equal("2|3|5|15|11", Line(g, "品名", "报甲" + d.id, c));
+                Assert.Equal("1|1|6|6|1", Line(g, "品名", "报乙" + d.id, c));
+                ui.Field<CheckBox>(f, "chth").Checked = false;
+                ui.Field<Button>(f, "but1").PerformClick();
+                Assert.Equal("1|4|5|20|11", Line(g, "品名", "报甲" + d.id, c));
+            });
+        }
+
+        [Fact]
+        public void IncomeAndExpenseSummaryOfAnAccountGroupsByItem()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                DataGridView g = Simple<bb_fy>("收支汇总报表ToolStripMenuItem_Click", "报账" + d.id);
+                Assert.Equal("报支|费用|0|30|1,报收|收入|100|0|1,合计||100|30|2", Rows(g, "收支项目", "类别", "收入", "支出", "笔数").Replace(d.id, ""));
+            });
+        }
+
+        [Fact]
+        public void JournalSummaryShowsEachAccountsIncomeExpenseAndBalance()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                DataGridView g = Simple<bb_xj_sum>("日记账汇总表ToolStripMenuItem_Click", null);
+                Assert.Equal("0|110|65|45", Line(g, "账户", "报账" + d.id, "期初余额", "收入", "支出", "期末余额"));
+                Assert.Equal("0|20|0|20", Line(g, "账户", "报行" + d.id, "期初余额", "收入", "支出", "期末余额"));
+            });
+        }
+
+        [Fact]
+        public void JournalDetailRunsTheBalanceOfOneAccount()
+        {
+            Docs d = D;
+            ui.Run(() => Assert.Equal("期初余额|||0,收支|100|0|100,收支|0|30|70,存取款|0|20|50,收款|10|0|60,付款|0|15|45,期末余额|110|65|45",
+                Rows(Simple<bb_xj_mx>("日记账明细表ToolStripMenuItem_Click", "报账" + d.id), "类型", "收入", "支出", "余额")));
+        }
+
+        [Fact]
+        public void CustomerProfitTakesReturnsCostsAndGiftsOffTheSales()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_khxsd_lr f = Bb<bb_khxsd_lr>("客户销售利润分析报表ToolStripMenuItem_Click");
+                Dialog<cx_tj_sele>(DialogResult.OK, s => Tick(s, d.kh), () => ui.Field<ToolStripItem>(f, "选择客户ToolStripMenuItem").PerformClick());
+                // Sold 26 at cost 11, 5 returned at cost 2, a gift at cost 3: profit 26-5-11+2-3.
+                Assert.Equal("|26|5|11|2|3|9|34.62%|10|11", Line(ui.Field<DataGridView>(f, "dg1"), "客户", "报客" + d.id,
+                    "期初欠款", "销售金额", "退货金额", "销售成本", "退货成本", "赠送成本", "利润金额", "利润率", "收款金额", "期末欠款"));
+            });
+        }
+
+        [Fact]
+        public void BalanceSheetCashAndTotalRiseByAnIncomeEnteredBetweenTwoQueries()
+        {
+            Docs d = D;
+            string mc = "报金" + lf.GetTimeId();
+            Add<editzh>("账户", "zhb", mc, f => { });
+            bb_zc b = null;
+            Func<string, decimal> n = t => decimal.Parse(Line(ui.Field<DataGridView>(b, "dg1"), "类型", t, "期末金额"));
+            decimal cash = 0, all = 0;
+            ui.Run(() =>
+            {
+                b = Bb<bb_zc>("资产平衡报表ToolStripMenuItem_Click");
+                cash = n("现金账户");
+                all = n("资产合计");
+            });
+            Money<input_fy2>(lf.main.收支录入ToolStripMenuItem_Click, "fymx", 7m, "fastfy", "报收" + d.id, "fastzh", mc);
+            ui.Run(() =>
+            {
+                ui.Field<Button>(b, "but1").PerformClick();
+                Assert.Equal(new[] { cash + 7, all + 7 }, new[] { n("现金账户"), n("资产合计") });
+            });
+        }
+
+        [Fact]
+        public void ReceiptProfitCountsOnlyTheSalesAReceiptWasSpreadOver()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_khsk_lr f = Bb<bb_khsk_lr>("收款利润分析ToolStripMenuItem_Click");
+                Dialog<cx_tj_sele>(DialogResult.OK, s => Tick(s, d.kh), () => ui.Field<ToolStripItem>(f, "选择客户ToolStripMenuItem").PerformClick());
+                DataGridView g = ui.Field<DataGridView>(f, "dg1");
+                // Sales less the return: 26-5 at cost 11-2.
+                Assert.Equal("21|9|12", Line(g, "客户", "报客" + d.id, "销售额", "成本", "毛利"));
+                // The receipt was spread over the sale only; the return on credit is not yet settled.
+                ui.Field<ToolStripComboBox>(f, "clx").Text = "收款利润分析";
+                ui.Field<ToolStripItem>(f, "bcx").PerformClick();
+                Assert.Equal("26|11|15", Line(g, "客户", "报客" + d.id, "销售额", "成本", "毛利"));
+            });
+        }
+
+        [Fact]
+        public void LedgersWithoutTheirProductOrAccountAreRefused()
+        {
+            ui.Main();
+            ui.Run(() =>
+            {
+                bb_kc_mx k = Bb<bb_kc_mx>("库存明细报表ToolStripMenuItem_Click");
+                Assert.Equal("请选择一个品名!\n", Query(k));
+                bb_xj_mx x = Bb<bb_xj_mx>("日记账明细表ToolStripMenuItem_Click");
+                Assert.Equal("请选择一个账户!\n", Query(x));
+                Assert.Equal(0, F<DataGridView>(x, "dg1").Rows.Count);
+                bb_cb_spmx c = Bb<bb_cb_spmx>("成本明细表ToolStripMenuItem_Click");
+                Assert.Equal("请选择一个商品!\n", ui.Answer(DialogResult.OK, () => ui.Field<ToolStripItem>(c, "bcx").PerformClick()));
+            });
+        }
+
+        [Fact]
+        public void ReportsRefuseChoicesThatContradictThemselves()
+        {
+            ui.Main();
+            string m = "";
+            ui.Run(() =>
+            {
+                bb_xs_sp f = Bb<bb_xs_sp>("商品销售分析ToolStripMenuItem_Click");
+                ui.Field<CheckBox>(f, "chfh").Checked = false;
+                ui.Field<CheckBox>(f, "chth").Checked = false;
+                m = ui.Answer(DialogResult.OK, () => ui.Field<Button>(f, "but1").PerformClick());
+                bbxs b = Bb<bbxs>("销售汇总报表ToolStripMenuItem_Click");
+                m += ui.Answer(DialogResult.OK, () => Group(b, "品名", "品名"));
+            });
+            SetOut(ui.db, f => m += ui.Answer(DialogResult.OK, () => ui.Field<Button>(f, "bgx").PerformClick()));
+            Assert.Equal("发货和退货至少选一个!\n分组内容不能相同!请重新选择!\n目标数据库不能是当前数据库! \n", m);
+        }
+
         /// <summary>The first value of sql in the second database (made from db/*.sql at its first login).</summary>
         static string Other(string sql, params object[] p)
         {
@@ -455,10 +657,10 @@ namespace caltalia.Tests
             }));
         }
 
-        /// <summary>Ticks the documents bh in the choice list and confirms.</summary>
-        static void Tick(cx_tj_sele s, params int[] bh)
+        /// <summary>Ticks the rows whose key (编号, 名称, ...) is one of bh in a choice list and confirms.</summary>
+        static void Tick(cx_tj_sele s, params object[] bh)
         {
-            foreach (DataRowView r in s.dv) if (bh.Contains(Convert.ToInt32(r["编号"]))) r.Row["是否选择"] = true;
+            foreach (DataRowView r in s.dv) if (bh.Any(b => b.ToString() == Convert.ToString(r[s.selebsis]))) r.Row["是否选择"] = true;
             ui.Field<Button>(s, "but1").PerformClick();
         }
 
