@@ -66,7 +66,7 @@ namespace caltalia
             // Each branch of the union is an aggregate with no grouping, so the query always
             // returns exactly four rows in this order: stock, receivables, payables, cash. The
             // totals below index them as rows 0 to 3.
-            string sql = @"select '商品库存 ' as 类型,  convert(decimal(12,4),sum(sl*dj)) as 期初金额,(库存增加) as 本期增加,(库存减少) AS 本期减少,0.00 AS 期末金额,0.00 AS 变动金额 from spcb where rq=@rq1 union all
+            string sql = @"select '商品库存' as 类型,  convert(decimal(12,4),sum(sl*dj)) as 期初金额,(库存增加) as 本期增加,(库存减少) AS 本期减少,0.00 AS 期末金额,0.00 AS 变动金额 from spcb where rq=@rq1 union all
                            select '应收账款',sum(jeint-jeout),(应收增加),(应收减少),0,0 from (_SQLKH) as AA where rq<=@rq1 union all
                            select '应付账款',sum(jeint-jeout),(应付增加),(应付减少),0,0 from (_SQLGYS) as BB where rq<=@rq1 union all
                            select '现金账户',sum(jeint-jeout),(现金增加),(现金减少),0,0 from (_SQLZH) as CC where rq<=@rq1

@@ -575,6 +575,11 @@ namespace caltalia.Tests
             {
                 ui.Field<Button>(b, "but1").PerformClick();
                 Assert.Equal(new[] { cash + 7, all + 7 }, new[] { n("现金账户"), n("资产合计") });
+                // Entering the stock row lists its moves by kind (the receipts and transfers entered above among them).
+                DataGridView g = ui.Field<DataGridView>(b, "dg1");
+                g.CurrentCell = g[0, 1];
+                g.CurrentCell = g[0, 0];
+                Assert.Contains("进货", Col(ui.Field<DataGridView>(b, "dg2"), "类型"));
             });
         }
 
