@@ -68,7 +68,7 @@ namespace caltalia
         {
             if (e.KeyCode == Keys.Escape)
             {
-                Visible = false;
+                DialogResult = DialogResult.Cancel;
             }
             if (e.KeyCode.ToString() == lf.set.快捷键_保存)//保存 settings.快捷键_保存
             {
@@ -77,7 +77,7 @@ namespace caltalia
         }
         private void butno_Click(object sender, EventArgs e)
         {
-            Visible = false;
+            DialogResult = DialogResult.Cancel;
         }
 
         private void input_xssk_Activated(object sender, EventArgs e)
@@ -181,9 +181,9 @@ namespace caltalia
             xsd.jesumold = tjesum.getvalue();
 
             // lf.edit is reset to 0 in the constructor and set to 1 only here, so the invoice can
-            // tell a confirm from Escape or cancel, which just hide the form.
+            // tell a confirm from Escape or cancel, which end the form without it (it stays to be shown again).
             lf.edit = 1;
-            Visible = false;
+            DialogResult = DialogResult.OK;
         }
 
         private void tyf_TextChanged(object sender, EventArgs e)
