@@ -91,7 +91,7 @@ namespace caltalia
 
                 MessageBox.Show("没有 [" + qxid + "] 的权限,无法进行操作!",
                         lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                this.Dispose();
+                this.Close();
                 
                 return;
             }

@@ -54,9 +54,9 @@ namespace caltalia
         private void setzt_Load(object sender, EventArgs e)
         {
             string qxm = "系统设置";
-            if (lf.czqx.Contains(qxm) == false && lf.czqx.Contains("所有") == false) { MessageBox.Show("没有 [" + qxm + "] 的权限,无法进行操作!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand); this.Dispose(); return; }
+            if (lf.czqx.Contains(qxm) == false && lf.czqx.Contains("所有") == false) { MessageBox.Show("没有 [" + qxm + "] 的权限,无法进行操作!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand); this.Close(); return; }
 
-            if (lf.dwmc.Contains("演示账套")) { MessageBox.Show("不能更改演示账套名称,请登录的时候 新建账套 进行设置!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand); this.Dispose(); return; }
+            if (lf.dwmc.Contains("演示账套")) { MessageBox.Show("不能更改演示账套名称,请登录的时候 新建账套 进行设置!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand); this.Close(); return; }
 
             tmc.Text = lf.dwmc;
 

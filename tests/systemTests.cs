@@ -1,12 +1,41 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static caltalia.Tests.ui;
 
 namespace caltalia.Tests
 {
     public class systemTests
     {
+        /// <summary>Runs a on the UI thread answering its message boxes with r; returns their texts.</summary>
+        static string Do(Action a, DialogResult r = DialogResult.OK)
+        {
+            string m = "";
+            ui.Run(() => m = Answer(r, a));
+            return m;
+        }
+
+        /// <summary>Adds operator xm (empty password) with the rights qx.</summary>
+        static void Czy(string xm, string qx)
+        {
+            One("insert into ygb (bh,xm,mm,qx,zt) select max(bh)+1,@p0,'',@p1,'正常' from ygb", xm, qx);
+        }
+
+        /// <summary>Signs in as xm through 系统 > 更换操作员; returns the messages.</summary>
+        static string As(string xm, string mm)
+        {
+            string m = "";
+            ui.Run(() => m = Dialog<setczy>(DialogResult.OK, f =>
+            {
+                Field<com>(f, "tczy").Text = xm;
+                Field<txt>(f, "tmm").Text = mm;
+                Field<but>(f, "butyes").PerformClick();
+            }, () => lf.main.更换操作员ToolStripMenuItem_Click(null, null)));
+            return m;
+        }
+
         [Fact]
         public void ExecuteCommandShowsRowsAndTheDatabaseError()
         {
@@ -26,6 +55,27 @@ namespace caltalia.Tests
                     f.Close();
                 });
             });
+        }
+
+        [Fact]
+        public void SettingsAreRefusedWithTheMessageOnly()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId();
+            Czy("甲" + id, "销售单录入");
+            try
+            {
+                Assert.Equal("", As("甲" + id, ""));
+                string m = Do(() =>
+                {
+                    Click(main, "系统设置ToolStripMenuItem_Click");
+                    Click(main, "账套设置ToolStripMenuItem_Click");
+                    Click(main.MdiChildren.OfType<Form_dh>().First(), "lab4_Click");
+                });
+                Assert.Equal(string.Concat(Enumerable.Repeat("没有 [系统设置] 的权限,无法进行操作!\n", 3)), m);
+                ui.Run(() => Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is setall || f is setzt));
+            }
+            finally { As("管理员", ""); }
         }
     }
 }
