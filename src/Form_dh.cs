@@ -333,8 +333,7 @@ namespace caltalia
         }
 
         /// <summary>
-        /// tgj starts hidden in the designer, so this tab is only reachable once something else
-        /// makes the public button visible.
+        /// tgj starts hidden in the designer; a double-click on the main window's status bar shows it.
         /// </summary>
         private void tgj_Click(object sender, EventArgs e)
         {

@@ -49,6 +49,7 @@ namespace caltalia
                 this.ff = new Form_dh();
                 ff.MdiParent = this;
                 ff.main = this;
+                ff.tgj.Visible = gj;
                 dhis = 0;
                 if (lf.set.批发零售版 == "是")
                 {
@@ -569,6 +570,7 @@ namespace caltalia
         private void statusStrip1_DoubleClick(object sender, EventArgs e)
         {
             gj = true;
+            if (ff != null) ff.tgj.Visible = true;
         }
 
         private void mainform_FormClosing(object sender, FormClosingEventArgs e)

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static caltalia.Tests.ui;
@@ -34,6 +35,30 @@ namespace caltalia.Tests
                 Field<but>(f, "butyes").PerformClick();
             }, () => lf.main.更换操作员ToolStripMenuItem_Click(null, null)));
             return m;
+        }
+
+        static Form_dh Dh()
+        {
+            return lf.main.MdiChildren.OfType<Form_dh>().Single();
+        }
+
+        /// <summary>Hides 高级功能 again and shows the sales tab, as ui.Main() left the navigation window.</summary>
+        static void Plain()
+        {
+            typeof(mainform).GetField("gj", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(lf.main, false);
+            Dh().tgj.Visible = false;
+            Field<ToolStripButton>(Dh(), "txs").PerformClick();
+        }
+
+        /// <summary>Opens 高级功能 (status bar double-click, then its button) and hands the navigation window to a.</summary>
+        static void Gj(Action<Form_dh> a)
+        {
+            ui.Run(() =>
+            {
+                Click(lf.main, "statusStrip1_DoubleClick");
+                try { Dh().tgj.PerformClick(); a(Dh()); }
+                finally { Plain(); }
+            });
         }
 
         [Fact]
@@ -76,6 +101,47 @@ namespace caltalia.Tests
                 ui.Run(() => Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is setall || f is setzt));
             }
             finally { As("管理员", ""); }
+        }
+    
+        [Fact]
+        public void StatusBarDoubleClickShowsTheAdvancedTabAlsoOnANewNavigationWindow()
+        {
+            mainform main = ui.Main();
+            ui.Run(() =>
+            {
+                Assert.False(Dh().tgj.Available);
+                try
+                {
+                    Click(main, "statusStrip1_DoubleClick");
+                    Assert.True(Dh().tgj.Available);
+                    Dh().tgj.PerformClick();
+                    Assert.Equal("tabgj", Field<TabControl>(Dh(), "taball").SelectedTab.Name);
+                    Dh().Close();
+                    Click(main, "显示ToolStripMenuItem_Click");
+                    Assert.True(Dh().tgj.Available);
+                }
+                finally { Plain(); }
+            });
+        }
+
+        [Fact]
+        public void NavigationWindowIsHiddenShownAndMadeAgain()
+        {
+            mainform main = ui.Main();
+            ui.Run(() =>
+            {
+                Form_dh dh = Dh();
+                Click(main, "隐藏ToolStripMenuItem_Click");
+                Assert.False(dh.Visible);
+                Click(main, "显示ToolStripMenuItem_Click");
+                Assert.True(dh.Visible);
+                dh.Close();
+                Assert.Empty(main.MdiChildren.OfType<Form_dh>());
+                Click(main, "显示ToolStripMenuItem_Click");
+                Assert.NotSame(dh, Dh());
+                Assert.True(Dh().Visible);
+                Assert.Equal("tabxs", Field<TabControl>(Dh(), "taball").SelectedTab.Name);
+            });
         }
     }
 }
