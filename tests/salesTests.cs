@@ -113,5 +113,25 @@ namespace caltalia.Tests
             Assert.Equal(-6m, Kc(a));
             Assert.Equal("1", One("select count(*) from oldxsd where oldbh=@p0", bh));
         }
+
+        [Fact]
+        public void DeleteCommandShowsOnlyWhereTheQueryDeletes()
+        {
+            mainform main = Main();
+            string shown = "";
+            Run(() =>
+            {
+                foreach (EventHandler h in new EventHandler[] { main.销售退货查询ToolStripMenuItem_Click, main.赠送单查询ToolStripMenuItem_Click, main.销售订单查询ToolStripMenuItem_Click })
+                {
+                    h(null, null);
+                    Form c = main.ActiveMdiChild;
+                    ContextMenuStrip m = ui.Field<DataGridView>(c, "dg1").ContextMenuStrip;
+                    m.Show(c, 10, 10);
+                    shown += c.Text + ":" + m.Items.Cast<ToolStripItem>().First(x => x.Text == "删除单据").Visible + " ";
+                    m.Close();
+                }
+            });
+            Assert.Equal("销售退货查询:False 赠送单查询:False 销售订单查询:True ", shown);
+        }
     }
 }
