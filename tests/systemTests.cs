@@ -61,6 +61,30 @@ namespace caltalia.Tests
             });
         }
 
+        /// <summary>A login window on the test database, shown.</summary>
+        static start Login()
+        {
+            start s = new start();
+            s.tserver.Text = "127.0.0.1";
+            s.tdb.Text = ui.db;
+            s.dkis = Environment.GetEnvironmentVariable("CALTALIA_SQLSERVER_PORT") ?? "1433";
+            s.Show();
+            return s;
+        }
+
+        /// <summary>Saves 账套设置 (系统 > 账套设置) with name mc and 录入方式 or 选择方式.</summary>
+        static string Zt(string mc, bool lr)
+        {
+            string m = "";
+            ui.Run(() => m = Dialog<setzt>(DialogResult.OK, f =>
+            {
+                Field<txt>(f, "tmc").Text = mc;
+                Field<RadioButton>(f, lr ? "r2" : "r1").Checked = true;
+                Field<but>(f, "butyes").PerformClick();
+            }, () => Click(lf.main, "账套设置ToolStripMenuItem_Click")));
+            return m;
+        }
+
         [Fact]
         public void ExecuteCommandShowsRowsAndTheDatabaseError()
         {
@@ -142,6 +166,43 @@ namespace caltalia.Tests
                 Assert.True(Dh().Visible);
                 Assert.Equal("tabxs", Field<TabControl>(Dh(), "taball").SelectedTab.Name);
             });
+        }
+    
+        [Fact]
+        public void AccountSetNameAndTypedSignInAreSavedAndUsed()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId(), dwmc = lf.dwmc;
+            try
+            {
+                Assert.Equal("保存成功!\n", Zt("公司" + id, true));
+                Assert.Equal("公司" + id + "|录入方式", One("select (select setis from setis where name='公司名称')+'|'+(select setis from setis where name='登录方式')"));
+                string m = "";
+                ui.Run(() =>
+                {
+                    Assert.Equal("单位名称: 公司" + id, main.tdw.Text);
+                    start s = Login();
+                    Assert.Empty(s.tczy.Items);
+                    s.tczy.Text = "管理员";
+                    m = Answer(DialogResult.OK, () => s.butyes.PerformClick());
+                    Assert.Equal(DialogResult.OK, s.DialogResult);
+                    m += Answer(DialogResult.OK, () => main.更换操作员ToolStripMenuItem_Click(null, null));
+                });
+                Assert.Equal("请退出系统重新登录!\n", m);
+                Assert.Equal("公司" + id, lf.dwmc);
+            }
+            finally
+            {
+                Zt(dwmc, false);
+                Assert.Equal("", SignIn("管理员", ""));
+            }
+            ui.Run(() =>
+            {
+                start s = Login();
+                Assert.Contains("管理员", s.tczy.Items.Cast<string>());
+                s.Close();
+            });
+            Assert.Equal(0, lf.czfs);
         }
     }
 }
