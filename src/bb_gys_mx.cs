@@ -329,7 +329,7 @@ namespace caltalia
            
             dg1.Columns.Clear();
              // The sum columns are set before binding, on 增加 and 减少.
-             dg1.SetSumList("报表_供应商对账", "增加,减少", true);
+             dg1.SetSumList("报表_供应商对账", "增加,减少", false);
             dg1.DataSource = dv;
             // Item-level columns are hidden in document mode. Item mode rebuilds the columns and
             // shows them.

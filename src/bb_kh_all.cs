@@ -477,7 +477,7 @@ namespace caltalia
 
             dg1.Columns.Clear(); //清除[风格标记]导致的,
 
-            dg1.SetSumList("报表_库存收支报表", "期末数量,期末金额" , true);
+            dg1.SetSumList("报表_库存收支报表", "期末数量,期末金额" , false);
 
             dg1.DataSource = dv;
             dg1.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);

@@ -232,7 +232,10 @@ namespace caltalia.Tests
                 // The cost recalculation the window offers first is declined.
                 ui.Answer(DialogResult.No, () => f = Bb<bb_kh_all>("库存收支平衡报表ToolStripMenuItem_Click"));
                 ui.Field<DateTimePicker>(f, "d2").Value = DateTime.Today;
+                lf.main.sum.Text = "";
                 Dialog<cx_tj_sele>(DialogResult.OK, s => Tick(s, d.a, d.b), () => ui.Field<ToolStripItem>(f, "选择商品ToolStripMenuItem").PerformClick());
+                // The grid has its own total row; the status bar does not add it in again.
+                Assert.Equal("", lf.main.sum.Text);
                 DataGridView g = ui.Field<DataGridView>(f, "dg1");
                 string[] c = { "入库数量", "入库金额", "出库数量", "出库金额", "期末数量", "期末金额" };
                 // A: in 10+6 received, 1 returned by the customer; out 1 returned, 4 sold, 1 lost, at cost 2. B: in 2 received, 1 counted over; out 1 sold, 1 given, at 3.
@@ -407,7 +410,9 @@ namespace caltalia.Tests
             {
                 bb_gys_mx f = Bb<bb_gys_mx>("供应商对账明细报表ToolStripMenuItem_Click");
                 Pick(f, "fastgys", "报供" + d.id);
+                lf.main.sum.Text = "";
                 ui.Field<ToolStripItem>(f, "bcx").PerformClick();
+                Assert.Equal("", lf.main.sum.Text);
                 DataGridView g = ui.Field<DataGridView>(f, "dg1");
                 Assert.Equal("报供|||0,进货|26|0|26,进货|12|0|38,采购退货|0|2|36,付款|0|15|21,期末余额|38|17|21", Rows(g, "类型", "增加", "减少", "余额").Replace(d.id, ""));
                 ui.Field<ToolStripItem>(f, "tdg").PerformClick();
