@@ -210,12 +210,11 @@ namespace caltalia {
             if (openFileDialog.ShowDialog() != DialogResult.OK) {
                 return;
             }
-            // Only the part after the last backslash is kept. For example, C:\打印模板\销售单.xls is
+            // Only the file's own name is kept. For example, C:\打印模板\销售单.xls is
             // stored as 销售单.xls, so files with the same name from different folders share one gsb
             // row.
             string text2 = openFileDialog.FileName;
-            int startIndex = text2.LastIndexOf("\\");
-            string mc = text2.Substring(startIndex + 1);
+            string mc = Path.GetFileName(text2);
             db_class db_class = new db_class("select mc,rq,czy from gsb where mc=@mc");
             db_class.add("mc", mc);
             DataView dataView = db_class.GetDataView();
@@ -298,10 +297,7 @@ namespace caltalia {
                 return;
             }
             string selectedPath = folderBrowserDialog.SelectedPath;
-            string text = selectedPath + "\\" + lf.temp;
-            // Collapses the doubled separator that appears when the chosen folder is a drive root.
-            // For example, D:\ plus \ plus 销售单.xls becomes D:\销售单.xls.
-            text = text.Replace("\\\\", "\\");
+            string text = Path.Combine(selectedPath, lf.temp);
             // The overwrite prompt defaults to No. Without a confirmation, an existing file is
             // left as is.
             if (File.Exists(text) && MessageBox.Show(text + "    已存在,是否进行替换?", lf.ts, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No) {

@@ -1,9 +1,11 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 using static caltalia.Tests.ui;
 
 namespace caltalia.Tests
@@ -83,6 +85,53 @@ namespace caltalia.Tests
                 Field<but>(f, "butyes").PerformClick();
             }, () => Click(lf.main, "账套设置ToolStripMenuItem_Click")));
             return m;
+        }
+
+        /// <summary>
+        /// Runs a while the file or folder dialog it opens is answered with path (under Mono such a
+        /// dialog is a form of CommonDialog; owner is the dialog object).
+        /// </summary>
+        static void Files(string path, Action a)
+        {
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "DialogForm");
+                if (f == null) return;
+                object d = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                Type k = d is FileDialog ? typeof(FileDialog) : d.GetType();
+                if (d is FileDialog) ((ComboBox)k.GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).Text = path;
+                else ((FolderBrowserDialog)d).SelectedPath = path;
+                ((Button)k.GetField(d is FileDialog ? "openSaveButton" : "okButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).PerformClick();
+            };
+            t.Start();
+            try { a(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        /// <summary>A new folder for the test's files.</summary>
+        static string Dir()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "caltalia" + lf.GetTimeId())).FullName;
+        }
+
+        /// <summary>Backs up file through 系统 > 打印格式 > 备份打印格式; returns the messages.</summary>
+        static string Bak(string file)
+        {
+            return Do(() => Files(file, () => Click(lf.main, "备份打印格式ToolStripMenuItem_Click")), DialogResult.Yes);
+        }
+
+        /// <summary>Picks the stored template mc in the list that a shows (set_sele), as a double-click does.</summary>
+        static string Sele(string mc, Action a, DialogResult r)
+        {
+            return Dialog<set_sele>(r, f =>
+            {
+                DataGridView g = Field<dg>(f, "dg1");
+                int i = Col(g, "文件名").ToList().IndexOf(mc);
+                g.CurrentCell = g["文件名", i];
+                f.GetType().GetMethod("dg1_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { g, new DataGridViewCellEventArgs(0, i) });
+            }, a);
         }
 
         [Fact]
@@ -203,6 +252,58 @@ namespace caltalia.Tests
                 s.Close();
             });
             Assert.Equal(0, lf.czfs);
+        }
+    
+        [Fact]
+        public void PrintTemplateIsBackedUpUnderItsOwnName()
+        {
+            ui.Main();
+            string dir = Dir(), mc = "模板" + lf.GetTimeId() + ".xls", file = Path.Combine(dir, mc);
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3, 250 });
+            try
+            {
+                Assert.Equal(file + " 备份成功，可以在其他电脑进行恢复！\n", Bak(file));
+                Assert.Equal("1|管理员", One("select convert(varchar,count(*))+'|'+max(czy) from gsb where mc=@p0", mc));
+                File.WriteAllBytes(file, new byte[] { 9 });
+                Assert.StartsWith(mc + "    已存在", Bak(file));
+                Assert.Equal("1", One("select count(*) from gsb where mc=@p0", mc));
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
+        [Fact]
+        public void PrintTemplateIsRestoredIntoTheChosenFolder()
+        {
+            mainform main = ui.Main();
+            string dir = Dir(), to = Dir(), mc = "模板" + lf.GetTimeId() + ".xls";
+            byte[] b = { 7, 0, 255, 3, 8 };
+            File.WriteAllBytes(Path.Combine(dir, mc), b);
+            try
+            {
+                Bak(Path.Combine(dir, mc));
+                string m = "";
+                ui.Run(() => m = Sele(mc, () => Files(to, () => Click(main, "恢复打印格式ToolStripMenuItem_Click")), DialogResult.OK));
+                Assert.Equal(Path.Combine(to, mc) + "  恢复成功！\n", m);
+                Assert.Equal(b, File.ReadAllBytes(Path.Combine(to, mc)));
+            }
+            finally { Directory.Delete(dir, true); Directory.Delete(to, true); }
+        }
+
+        [Fact]
+        public void StoredPrintTemplateIsDeleted()
+        {
+            mainform main = ui.Main();
+            string dir = Dir(), mc = "模板" + lf.GetTimeId() + ".xls";
+            File.WriteAllBytes(Path.Combine(dir, mc), new byte[] { 5 });
+            try
+            {
+                Bak(Path.Combine(dir, mc));
+                string m = "";
+                ui.Run(() => m = Sele(mc, () => Click(main, "删除备份格式ToolStripMenuItem_Click"), DialogResult.Yes));
+                Assert.Equal(mc + "    将被删除,是否继续?\n" + mc + "  删除成功！\n", m);
+                Assert.Equal("0", One("select count(*) from gsb where mc=@p0", mc));
+            }
+            finally { Directory.Delete(dir, true); }
         }
     }
 }
