@@ -48,7 +48,7 @@ insert into sqlb (名称,序号,列名,内容,显示) values
 ('报表_销售分析表',4,'成本','convert(float,sum(成本))','否'),
 ('报表_销售分析表',5,'毛利','convert(float,sum(毛利))','否'),
 ('报表_销售分析表',6,'毛利率','case when sum(金额)<>0 then convert(decimal(10,2),sum(毛利)*100/sum(金额)) end','否'),
-('报表_销售分析表',7,'单数','count(distinct 单号)','是')
+('报表_销售分析表',7,'单数','count(distinct 类型+单号)','是')
 GO
 -- 报表_损益分析表: grouped loss/gain lines (bb_syd_sum, 报表_流水明细表 on syd)
 insert into sqlb (名称,序号,列名,内容,显示) values

@@ -445,9 +445,9 @@ namespace caltalia.Tests
                 Dialog<cx_tj_sele>(DialogResult.OK, s => Tick(s, "报客" + d.id), () => ui.Field<ToolStripItem>(f, "选择客户ToolStripMenuItem").PerformClick());
                 DataGridView g = ui.Field<DataGridView>(f, "dg1");
                 Assert.Equal("报甲|4|20|1,报乙|1|6|1,合计|5|26|1", Rows(g, "品名", "数量", "金额", "单数").Replace(d.id, ""));
-                // 销售-退货 takes the return off.
+                // 销售-退货 takes the return off; a sale and a return that share a number are two documents.
                 ui.Field<ToolStripItem>(f, "toolStripButton2").PerformClick();
-                Assert.Equal("报甲|3|15,报乙|1|6,合计|4|21", Rows(g, "品名", "数量", "金额").Replace(d.id, ""));
+                Assert.Equal("报甲|3|15|2,报乙|1|6|1,合计|4|21|2", Rows(g, "品名", "数量", "金额", "单数").Replace(d.id, ""));
             });
         }
 
