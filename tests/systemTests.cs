@@ -305,5 +305,229 @@ namespace caltalia.Tests
             }
             finally { Directory.Delete(dir, true); }
         }
+    
+        [Fact]
+        public void OperatorIsSwitchedAndTheNewRightsLoad()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId();
+            Czy("甲" + id, "销售单录入,数据备份");
+            try
+            {
+                Assert.Equal("操作员或密码错误,请重新录入!\n", As("甲" + id, "x"));
+                Assert.Equal("管理员", lf.czy);
+                ui.Run(() => main.ShowName("商品"));
+                Assert.Equal("", As("甲" + id, ""));
+                Assert.Equal("甲" + id + "|销售单录入,数据备份|操作员:甲" + id, lf.czy + "|" + lf.czqx + "|" + main.tczr.Text);
+                ui.Run(() => Assert.Equal(new[] { "Form_dh" }, main.MdiChildren.Select(f => f.Name)));
+            }
+            finally { As("管理员", ""); }
+            Assert.Equal("所有", lf.czqx);
+        }
+
+        [Fact]
+        public void PasswordIsChangedOnlyWithTheOldOneAndTwoEqualNewOnes()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId();
+            Czy("乙" + id, "销售单录入");
+            try
+            {
+                As("乙" + id, "");
+                string m = "";
+                ui.Run(() => m = Dialog<setpass>(DialogResult.OK, f =>
+                {
+                    foreach (string[] p in new[] { new[] { "x", "n1", "n1" }, new[] { "", "n1", "n2" }, new[] { "", "n1", "n1" } })
+                    {
+                        Field<txt>(f, "toldpass").Text = p[0];
+                        Field<txt>(f, "tnewpass").Text = p[1];
+                        Field<txt>(f, "tnewpass2").Text = p[2];
+                        Field<but>(f, "butyes").PerformClick();
+                    }
+                }, () => Click(main, "设置密码ToolStripMenuItem_Click")));
+                Assert.Equal(" 原密码错误,请重新录入!\n新密码与确认密码不相同,无法保存,请重新输入新密码!\n密码保存成功!\n", m);
+                Assert.Equal("操作员或密码错误,请重新录入!\n", As("乙" + id, ""));
+                Assert.Equal("", As("乙" + id, "n1"));
+            }
+            finally { As("管理员", ""); }
+        }
+
+        [Fact]
+        public void RightsAreSetAndWhatTheOperatorLacksIsRefused()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId();
+            Czy("丙" + id, "所有");
+            string m = "";
+            ui.Run(() => m = Dialog<setqx>(DialogResult.OK, f =>
+            {
+                ListBox l = Field<ListBox>(f, "lyg");
+                CheckedListBox c = Field<CheckedListBox>(f, "cqx");
+                l.SelectedItem = "管理员";
+                c.SetItemChecked(0, false);
+                Field<but>(f, "butyes").PerformClick();
+                l.SelectedItem = "丙" + id;
+                Assert.True(c.GetItemChecked(0));
+                Field<but>(f, "butnone").PerformClick();
+                c.SetItemChecked(c.Items.IndexOf("销售单录入"), true);
+                c.SetItemChecked(c.Items.IndexOf("销售单打印"), true);
+                Field<but>(f, "butyes").PerformClick();
+            }, () => Click(main, "设置权限ToolStripMenuItem_Click")));
+            Assert.Equal("管理员必须拥有 [所有] 权限!\n丙" + id + " 的权限已保存!\n", m);
+            Assert.Equal("所有|销售单录入,销售单打印", One("select (select qx from ygb where bh=1)+'|'+(select qx from ygb where xm=@p0)", "丙" + id));
+            try
+            {
+                As("丙" + id, "");
+                m = Do(() =>
+                {
+                    main.备份数据库ToolStripMenuItem_Click(null, null);
+                    Click(Dh(), "lab56_Click");
+                    Click(main, "设置权限ToolStripMenuItem_Click");
+                });
+                Assert.Equal("没有 [数据备份] 的权限,无法进行操作!\n没有 [所有] 的权限,无法进行操作!\n没有 [所有] 的权限,无法进行操作!\n", m);
+            }
+            finally { As("管理员", ""); }
+        }
+
+        [Fact]
+        public void DatabaseIsBackedUpIntoTheChosenFolder()
+        {
+            mainform main = ui.Main();
+            string dir = Dir();
+            try
+            {
+                string m = Do(() => Files(dir, () => main.备份数据库ToolStripMenuItem_Click(null, null)));
+                Assert.StartsWith("数据库备份成功!", m);
+                string f = Directory.GetFiles(dir).Single();
+                Assert.StartsWith(lf.dwmc + "_" + ui.db + "_" + DateTime.Now.Year + "年", Path.GetFileName(f));
+                Assert.EndsWith("分数据备份.cgk", f);
+                Assert.Contains("CREATE TABLE", File.ReadAllText(f));
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+    
+        [Fact]
+        public void UpdateIsPublishedOnlyWithAVersionAndAFolder()
+        {
+            mainform main = ui.Main();
+            string dir = Dir(), id = lf.GetTimeId(), exe = Path.Combine(dir, "new.exe"), to = Path.Combine(dir, "pub");
+            string[] names = { "程序版本", "更新说明", "更新目录" };
+            string[] was = names.Select(n => One("select max('='+setis) from setis where name=@p0", n)).ToArray();
+            File.WriteAllBytes(exe, new byte[] { 77, 90, 1 });
+            try
+            {
+                string m = "";
+                ui.Run(() => m = Dialog<edit_update>(DialogResult.OK, f =>
+                {
+                    Field<txt>(f, "tsm").Text = "说明" + id;
+                    Field<txt>(f, "tfile").Text = exe;
+                    Field<txt>(f, "tdir").Text = to;
+                    for (int i = 0; i < 3; i++)
+                    {
+                        if (i == 2) Directory.CreateDirectory(to);
+                        Field<txt>(f, "tbb").Text = i == 0 ? "" : id;
+                        Field<but>(f, "butyes").PerformClick();
+                    }
+                }, () => Click(main, "程序更新发布ToolStripMenuItem_Click")));
+                Assert.Equal("版本号不能为空!\n发布目录不存在!\n版本 " + id + " 已发布!\n", m);
+                Assert.Equal(new byte[] { 77, 90, 1 }, File.ReadAllBytes(Path.Combine(to, "new.exe")));
+                Assert.Equal(id + "\r\n说明" + id, File.ReadAllText(Path.Combine(to, "版本.txt")));
+                Assert.Equal(id + "|说明" + id + "|" + to, One("select (select setis from setis where name='程序版本')+'|'+(select setis from setis where name='更新说明')+'|'+(select setis from setis where name='更新目录')"));
+            }
+            finally
+            {
+                for (int i = 0; i < names.Length; i++)
+                {
+                    One("delete from setis where name=@p0", names[i]);
+                    if (was[i] != "") One("insert into setis (bh,name,setis) values (0,@p0,@p1)", names[i], was[i].Substring(1));
+                }
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void SettingIsSavedForAllAndForThisMachine()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId().Substring(8), qq = lf.set.业务部QQ号;
+            try
+            {
+                string m = "";
+                ui.Run(() => m = Dialog<setall>(DialogResult.Yes, f =>
+                {
+                    Assert.Equal("单位名称", Field<txt>(f, "tmc").Text);
+                    foreach (string mc in new[] { "业务部QQ号", "小票_品名打印长度" })
+                    {
+                        DataGridView g = f.dg2;
+                        if (mc == "小票_品名打印长度") f.dg1.CurrentCell = f.dg1.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "打印设置").Cells[0];
+                        g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == mc).Cells[0];
+                        Assert.Equal(mc, Field<txt>(f, "tmc").Text);
+                        Field<com>(f, "cset").Text = id;
+                        Assert.Equal(mc != "业务部QQ号", Field<but>(f, "bsave2").Visible);
+                        Field<but>(f, mc == "业务部QQ号" ? "bsave" : "bsave2").PerformClick();
+                    }
+                    Assert.Equal(id, Field<txt>(f, "tbj").Text);
+                }, () => Click(main, "系统设置ToolStripMenuItem_Click")));
+                Assert.Equal("是否保存此设置?\n\n业务部QQ号\n保存成功!\n", m.Substring(0, m.IndexOf("保存成功!") + 6));
+                Assert.EndsWith("保存本机设置成功!\n", m);
+                Assert.Equal(id + "|" + id + "|16", One("select (select 设置值 from setpub where 名称='业务部QQ号')+'|'+(select 设置值 from setpub2 where 名称='小票_品名打印长度' and 机器标识=@p0)+'|'+(select 设置值 from setpub where 名称='小票_品名打印长度')", lf.jqmis));
+                Assert.Equal("", SignIn("管理员", ""));
+                Assert.Equal(id + "|" + id, lf.set.业务部QQ号 + "|" + lf.set.小票_品名打印长度);
+            }
+            finally
+            {
+                One("update setpub set 设置值=@p0 where 名称='业务部QQ号'", qq);
+                One("delete from setpub2 where 名称='小票_品名打印长度' and 机器标识=@p0", lf.jqmis);
+                Assert.Equal("", SignIn("管理员", ""));
+            }
+        }
+
+        [Fact]
+        public void CloseAllKeepsTheNavigationWindow()
+        {
+            mainform main = ui.Main();
+            ui.Run(() =>
+            {
+                main.ShowName("商品");
+                main.采购订单查询ToolStripMenuItem1_Click(null, null);
+                main.销售汇总报表ToolStripMenuItem_Click(null, null);
+                Assert.True(main.MdiChildren.Length >= 4);
+                Click(main, "全部关闭ToolStripMenuItem_Click");
+                Assert.Same(Dh(), main.MdiChildren.Single());
+                Assert.True(Dh().Visible);
+            });
+        }
+
+        [Fact]
+        public void RegistrationCodeIsRefusedAndTheCopyStaysUnregistered()
+        {
+            mainform main = ui.Main();
+            string m = "";
+            ui.Run(() => m = Dialog<reg>(DialogResult.Yes, f =>
+            {
+                Assert.True(Field<lab>(f, "l2").Visible);
+                Field<txt>(f, "txt2").Text = "1234-5678-ABCD";
+                Field<but>(f, "but1").PerformClick();
+                Assert.True(Field<lab>(f, "l2").Visible);
+                Assert.False(Field<lab>(f, "l1").Visible);
+                Assert.Equal("", Field<txt>(f, "txt2").Text);
+            }, () => Click(main, "关于本软件ToolStripMenuItem_Click")));
+            Assert.Equal(" 将更新注册码,是否继续? \n注册码错误!请重新输入!\n", m);
+            Assert.Equal("", lf.zcm);
+            Assert.Equal(0, lf.key());
+        }
+
+        [Fact]
+        public void LabelTestGoesToTheLabelPrinter()
+        {
+            ui.Main();
+            string f = TM.OutputFile;
+            long n = File.Exists(f) ? new FileInfo(f).Length : 0;
+            Gj(dh => Click(dh, "lab61_Click"));
+            string s;
+            using (FileStream r = File.OpenRead(f)) { r.Seek(n, SeekOrigin.Begin); s = new StreamReader(r).ReadToEnd(); }
+            Assert.Contains("; openport \"TSC TTP-244 Plus\"", s);
+            Assert.Contains("SIZE 32 mm, 19 mm\nSPEED 4\nDENSITY 10\nGAP 0 mm, 0 mm\nCLS\nBARCODE 5,5,\"EAN13\",80,1,0,2,4,\"168000123456\"\nWINDOWSFONT 10,100,50,0,0,0,\"\",\"abcdefg\"\nPRINT 2,1\n; closeport", s);
+        }
     }
 }
