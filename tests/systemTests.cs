@@ -134,6 +134,61 @@ namespace caltalia.Tests
             }, a);
         }
 
+        /// <summary>Adds row mc to list kind through 添加 and its edit window T (fill sets more); returns its number in table tb.</summary>
+        static int Add<T>(string kind, string tb, string mc, Action<T> fill = null) where T : Form
+        {
+            string m = "";
+            ui.Run(() =>
+            {
+                name n = List(kind);
+                m = Dialog<T>(DialogResult.OK, f =>
+                {
+                    Field<TextBox>(f, "tmc").Text = mc;
+                    if (fill != null) fill(f);
+                    Field<Button>(f, "butyes").PerformClick();
+                }, () => Menu(n, "dg1", 0, "添加"));
+            });
+            Assert.Contains("添加成功", m);
+            return int.Parse(One("select bh from " + tb + " where mc=@p0", mc));
+        }
+
+        /// <summary>
+        /// Saves a sales invoice (销售开单, customer who, left unpaid) or a purchase receipt (入库单, supplier who)
+        /// dated rq, rows name, quantity, price ...; returns its number.
+        /// </summary>
+        static int Doc(bool xs, string who, DateTime rq, params object[] rows)
+        {
+            string m = "";
+            ui.Run(() => m = Dialog<input_xssk>(DialogResult.OK, k => k.butyes.PerformClick(), () =>
+            {
+                Form f = xs ? (Form)Open<input_xsd>(lf.main.销售开单ToolStripMenuItem_Click) : Open<input_rkd>(lf.main.入库单ToolStripMenuItem_Click);
+                Field<DateTimePicker>(f, "drq").Value = rq;
+                Pick(Field<fast>(f, xs ? "fastkh" : "fastgys"), who);
+                dginput g = Field<dginput>(f, "dginput1");
+                for (int i = 0; i < rows.Length; i += 3) Row(g, i / 3, (string)rows[i], (decimal)rows[i + 1], (decimal)rows[i + 2]);
+                Field<Button>(f, xs ? "butyes" : "but1").PerformClick();
+            }));
+            Assert.Contains("保存成功", m.Replace("单据", ""));
+            return int.Parse(One("select max(bh) from " + (xs ? "xsd" : "rkd")));
+        }
+
+        /// <summary>Supplier 供+id and product 甲+id (进价 2); when kh, customer 客+id too; returns the product's number.</summary>
+        static int Sp(string id, bool kh)
+        {
+            AddGys("供" + id);
+            if (kh) Add<editkh>("客户", "khb", "客" + id);
+            return AddSp("甲" + id, "供" + id, 2m);
+        }
+
+        /// <summary>Changes a balance by hand (sql), then runs the 高级功能 label lab answering Yes; returns the messages.</summary>
+        static string Recalc(string lab, string sql, params object[] p)
+        {
+            One(sql, p);
+            string m = "";
+            Gj(dh => m = Answer(DialogResult.Yes, () => Click(dh, lab)));
+            return m;
+        }
+
         [Fact]
         public void ExecuteCommandShowsRowsAndTheDatabaseError()
         {
@@ -528,6 +583,91 @@ namespace caltalia.Tests
             using (FileStream r = File.OpenRead(f)) { r.Seek(n, SeekOrigin.Begin); s = new StreamReader(r).ReadToEnd(); }
             Assert.Contains("; openport \"TSC TTP-244 Plus\"", s);
             Assert.Contains("SIZE 32 mm, 19 mm\nSPEED 4\nDENSITY 10\nGAP 0 mm, 0 mm\nCLS\nBARCODE 5,5,\"EAN13\",80,1,0,2,4,\"168000123456\"\nWINDOWSFONT 10,100,50,0,0,0,\"\",\"abcdefg\"\nPRINT 2,1\n; closeport", s);
+        }
+    
+        [Fact]
+        public void StockRecalculationPutsAHandChangeRight()
+        {
+            ui.Main();
+            string id = lf.GetTimeId();
+            int sp = Sp(id, false);
+            Doc(false, "供" + id, DateTime.Today, "甲" + id, 5m, 2m);
+            Assert.Equal(" 是否重新计算库存? \n写入库存完成!\n", Recalc("lab24_Click", "update kcb set sl=99 where hh=@p0", sp));
+            Assert.Equal(5m, Kc(sp));
+        }
+
+        [Fact]
+        public void AccountRecalculationPutsAHandChangeRight()
+        {
+            ui.Main();
+            string id = lf.GetTimeId();
+            int zh = Add<editzh>("账户", "zhb", "账" + id);
+            Add<editfy>("收支", "fyb", "收" + id, f => Field<ComboBox>(f, "clx").SelectedItem = "收入");
+            string m = "";
+            ui.Run(() => m = Answer(DialogResult.OK, () =>
+            {
+                input_fy2 f = Open<input_fy2>(lf.main.收支录入ToolStripMenuItem_Click);
+                Pick(Field<fast>(f, "fastfy"), "收" + id);
+                Click(Field<fast>(f, "fastzh"), "txt1_Enter");
+                Pick(Field<fast>(f, "fastzh"), "账" + id);
+                Field<TextBox>(f, "tje").Text = "100";
+                Field<Button>(f, "bsave").PerformClick();
+            }));
+            Assert.Contains("成功", m);
+            Assert.Equal("100", One("select convert(float,je) from zhb where bh=@p0", zh));
+            Assert.Equal(" 是否重新计算账户余额? \n写入账户余额成功!\n", Recalc("lab40_Click", "update zhb set je=1 where bh=@p0", zh));
+            Assert.Equal("100", One("select convert(float,je) from zhb where bh=@p0", zh));
+        }
+
+        [Fact]
+        public void CustomerRecalculationPutsAHandChangeRight()
+        {
+            ui.Main();
+            string id = lf.GetTimeId();
+            Sp(id, true);
+            Doc(true, "客" + id, DateTime.Today, "甲" + id, 2m, 4m);
+            Assert.Equal("8", One("select convert(float,je) from khb where mc=@p0", "客" + id));
+            Assert.Equal(" 是否重新计算客户余额? \n写入客户余额成功!\n", Recalc("lab52_Click", "update khb set je=1 where mc=@p0", "客" + id));
+            Assert.Equal("8", One("select convert(float,je) from khb where mc=@p0", "客" + id));
+        }
+
+        [Fact]
+        public void SupplierRecalculationPutsAHandChangeRight()
+        {
+            ui.Main();
+            string id = lf.GetTimeId();
+            Sp(id, false);
+            Doc(false, "供" + id, DateTime.Today, "甲" + id, 5m, 2m);
+            Assert.Equal("10", One("select convert(float,je) from gys where mc=@p0", "供" + id));
+            Assert.Equal(" 是否重新计算供应商余额? \n写入供应商余额成功!\n", Recalc("lab53_Click", "update gys set je=1 where mc=@p0", "供" + id));
+            Assert.Equal("10", One("select convert(float,je) from gys where mc=@p0", "供" + id));
+        }
+
+        [Fact]
+        public void StoreStockRecalculationPutsAHandChangeRight()
+        {
+            ui.Main();
+            string id = lf.GetTimeId();
+            int sp = Sp(id, true);
+            Doc(true, "客" + id, DateTime.Today, "甲" + id, 2m, 4m);
+            string sql = "select convert(float,sum(sl)) from khkcb where hh=@p0 and kh=(select bh from khb where mc=@p1)";
+            Assert.Equal("2", One(sql, sp, "客" + id));
+            Assert.Equal(" 是否重新计算门店库存? \n写入门店库存成功!\n", Recalc("lab57_Click", "update khkcb set sl=9 where hh=@p0", sp));
+            Assert.Equal("2", One(sql, sp, "客" + id));
+        }
+    
+        [Fact]
+        public void RecalculationsAnsweredNoLeaveTheBalances()
+        {
+            ui.Main();
+            string sum = "select convert(varchar,(select convert(float,sum(sl)) from kcb))+'|'+convert(varchar,(select convert(float,sum(je)) from zhb))+'|'+convert(varchar,(select count(*) from khkcb))";
+            string was = One(sum), m = "";
+            Gj(dh => m = Answer(DialogResult.No, () =>
+            {
+                foreach (string lab in new[] { "lab24", "lab40", "lab52", "lab53", "lab57" }) Click(dh, lab + "_Click");
+            }));
+            Assert.Equal(" 是否重新计算库存? \n 是否重新计算账户余额? \n 是否重新计算客户余额? \n 是否重新计算供应商余额? \n 是否重新计算门店库存? \n", m);
+            Assert.Equal(was, One(sum));
         }
     }
 }
