@@ -154,9 +154,9 @@ namespace caltalia.Tests
 
         /// <summary>
         /// Saves a sales invoice (销售开单, customer who, left unpaid) or a purchase receipt (入库单, supplier who)
-        /// dated rq, rows name, quantity, price ...; returns its number.
+        /// dated rq, rows name, quantity, price ...; returns the messages.
         /// </summary>
-        static int Doc(bool xs, string who, DateTime rq, params object[] rows)
+        static string Doc(bool xs, string who, DateTime rq, params object[] rows)
         {
             string m = "";
             ui.Run(() => m = Dialog<input_xssk>(DialogResult.OK, k => k.butyes.PerformClick(), () =>
@@ -168,8 +168,7 @@ namespace caltalia.Tests
                 for (int i = 0; i < rows.Length; i += 3) Row(g, i / 3, (string)rows[i], (decimal)rows[i + 1], (decimal)rows[i + 2]);
                 Field<Button>(f, xs ? "butyes" : "but1").PerformClick();
             }));
-            Assert.Contains("保存成功", m.Replace("单据", ""));
-            return int.Parse(One("select max(bh) from " + (xs ? "xsd" : "rkd")));
+            return m;
         }
 
         /// <summary>Supplier 供+id and product 甲+id (进价 2); when kh, customer 客+id too; returns the product's number.</summary>
@@ -591,7 +590,7 @@ namespace caltalia.Tests
             ui.Main();
             string id = lf.GetTimeId();
             int sp = Sp(id, false);
-            Doc(false, "供" + id, DateTime.Today, "甲" + id, 5m, 2m);
+            Assert.Contains("成功", Doc(false, "供" + id, DateTime.Today, "甲" + id, 5m, 2m));
             Assert.Equal(" 是否重新计算库存? \n写入库存完成!\n", Recalc("lab24_Click", "update kcb set sl=99 where hh=@p0", sp));
             Assert.Equal(5m, Kc(sp));
         }
@@ -625,7 +624,7 @@ namespace caltalia.Tests
             ui.Main();
             string id = lf.GetTimeId();
             Sp(id, true);
-            Doc(true, "客" + id, DateTime.Today, "甲" + id, 2m, 4m);
+            Assert.Contains("成功", Doc(true, "客" + id, DateTime.Today, "甲" + id, 2m, 4m));
             Assert.Equal("8", One("select convert(float,je) from khb where mc=@p0", "客" + id));
             Assert.Equal(" 是否重新计算客户余额? \n写入客户余额成功!\n", Recalc("lab52_Click", "update khb set je=1 where mc=@p0", "客" + id));
             Assert.Equal("8", One("select convert(float,je) from khb where mc=@p0", "客" + id));
@@ -637,7 +636,7 @@ namespace caltalia.Tests
             ui.Main();
             string id = lf.GetTimeId();
             Sp(id, false);
-            Doc(false, "供" + id, DateTime.Today, "甲" + id, 5m, 2m);
+            Assert.Contains("成功", Doc(false, "供" + id, DateTime.Today, "甲" + id, 5m, 2m));
             Assert.Equal("10", One("select convert(float,je) from gys where mc=@p0", "供" + id));
             Assert.Equal(" 是否重新计算供应商余额? \n写入供应商余额成功!\n", Recalc("lab53_Click", "update gys set je=1 where mc=@p0", "供" + id));
             Assert.Equal("10", One("select convert(float,je) from gys where mc=@p0", "供" + id));
@@ -649,7 +648,7 @@ namespace caltalia.Tests
             ui.Main();
             string id = lf.GetTimeId();
             int sp = Sp(id, true);
-            Doc(true, "客" + id, DateTime.Today, "甲" + id, 2m, 4m);
+            Assert.Contains("成功", Doc(true, "客" + id, DateTime.Today, "甲" + id, 2m, 4m));
             string sql = "select convert(float,sum(sl)) from khkcb where hh=@p0 and kh=(select bh from khb where mc=@p1)";
             Assert.Equal("2", One(sql, sp, "客" + id));
             Assert.Equal(" 是否重新计算门店库存? \n写入门店库存成功!\n", Recalc("lab57_Click", "update khkcb set sl=9 where hh=@p0", sp));
@@ -668,6 +667,39 @@ namespace caltalia.Tests
             }));
             Assert.Equal(" 是否重新计算库存? \n 是否重新计算账户余额? \n 是否重新计算客户余额? \n 是否重新计算供应商余额? \n 是否重新计算门店库存? \n", m);
             Assert.Equal(was, One(sum));
+        }
+    
+        [Fact]
+        public void MonthCloseWritesTheMovingAverageCostAndIsReopened()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId(), was = One("select setis from setis where name='结账日期'");
+            // The entry windows take no date before 2008: the month closed is February 2008.
+            DateTime d1 = new DateTime(2008, 2, 1), d2 = new DateTime(2008, 2, 29);
+            int sp = Sp(id, true);
+            One("update setis set setis='2008-01-31' where name='结账日期'");
+            try
+            {
+                Assert.Contains("成功", Doc(false, "供" + id, d1.AddDays(4), "甲" + id, 10m, 2m));
+                Assert.Contains("成功", Doc(false, "供" + id, d1.AddDays(9), "甲" + id, 10m, 4m));
+                Assert.Contains("成功", Doc(true, "客" + id, d1.AddDays(14), "甲" + id, 5m, 9m));
+                string m = "";
+                ui.Run(() => m = Dialog<bb_jz_old>(DialogResult.Yes, f => Field<but>(f, "but3").PerformClick(), () => Click(main, "月结账ToolStripMenuItem_Click")));
+                Assert.EndsWith("完成月结账! \n", m);
+                Assert.Equal(d2.ToShortDateString() + "|" + d2.ToShortDateString(), One("select setis from setis where name='结账日期'") + "|" + lf.jzrq.ToShortDateString());
+                Assert.Equal("3|2,4", One("select convert(varchar,convert(float,cbj)) from xsdmx where hh=@p0", sp) + "|" + string.Join(",", new[] { 2, 4 }.Select(j => One("select convert(float,cbj) from rkdmx where hh=@p0 and dj=@p1", sp, j))));
+                Assert.Equal("15|3|2", One("select convert(varchar,convert(float,sl))+'|'+convert(varchar,convert(float,dj))+'|'+convert(varchar,lx) from spcb where hh=@p0 and rq=@p1", sp, d2));
+                Assert.StartsWith("上次结账日期为 " + d2.ToShortDateString() + " ,不能录入此日期之前的单据!", Doc(false, "供" + id, d2, "甲" + id, 1m, 2m));
+                ui.Run(() => m = Dialog<bb_jz_old>(DialogResult.Yes, f => Field<but>(f, "but4").PerformClick(), () => Click(main, "月结账ToolStripMenuItem_Click")));
+                Assert.Equal("是否进行反结账? 原结账日期:" + d2.ToShortDateString() + "  反结后结账日期:" + d1.AddDays(-1).ToShortDateString() + " \n\n\n完成反结账! \n", m);
+                Assert.Equal(d1.AddDays(-1), lf.jzrq);
+            }
+            finally
+            {
+                One("update setis set setis=@p0 where name='结账日期'", was);
+                One("delete from spcb where rq=@p0", d2);
+                ui.Run(() => lf.gxjzrq());
+            }
         }
     }
 }
