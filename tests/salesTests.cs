@@ -133,5 +133,45 @@ namespace caltalia.Tests
             });
             Assert.Equal("销售退货查询:False 赠送单查询:False 销售订单查询:True ", shown);
         }
+
+        [Fact]
+        public void SalesOrderSavedAndFoundInItsQuery()
+        {
+            mainform main = Main();
+            string id = lf.GetTimeId();
+            int kh = Data(id), a = int.Parse(One("select bh from spb where hh=@p0", "甲" + id));
+            string m = "";
+            Run(() =>
+            {
+                Form f = Open<input_xsdd>((EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "销售订单ToolStripMenuItem_Click"));
+                m = Answer(DialogResult.OK, () => { Fill(f, "客户" + id, "甲" + id, 3m, 5m, "乙" + id, 2m, 7.5m); ui.Field<Button>(f, "butyes").PerformClick(); });
+            });
+            Assert.Contains("保存单据成功", m);
+            int bh = int.Parse(One("select bh from xsdd where kh=@p0", kh));
+            Assert.Equal("30|5", One("select convert(varchar,convert(float,je))+'|'+(select convert(varchar,convert(float,sum(sl))) from xsddmx where bh=@p0) from xsdd where bh=@p0", bh));
+            Assert.Equal(0m, Kc(a));
+            Run(() =>
+            {
+                Form c = Query<cx_xsdd>(main.销售订单查询ToolStripMenuItem_Click);
+                Assert.Equal("5|30", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
+            });
+        }
+
+        [Fact]
+        public void PaymentWindowRefusesCashAboveTheInvoice()
+        {
+            mainform main = Main();
+            string id = lf.GetTimeId();
+            Data(id);
+            string m = "";
+            Run(() =>
+            {
+                input_xsd f = Open<input_xsd>(main.销售开单ToolStripMenuItem_Click);
+                Fill(f, "客户" + id, "甲" + id, 1m, 6m, "乙" + id, 1m, 4m);
+                m = Pay(f, 11);
+                Answer(DialogResult.Yes, () => f.Close());
+            });
+            Assert.Contains("本次欠款不能小于零", m);
+        }
     }
 }
