@@ -3,7 +3,10 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
 using static caltalia.Tests.ui;
@@ -210,7 +213,7 @@ namespace caltalia.Tests
         }
 
         [Fact]
-        public void SettingsAreRefusedWithTheMessageOnly()
+        public void OperatorWithoutTheRightIsRefusedWithTheMessageOnly()
         {
             mainform main = ui.Main();
             string id = lf.GetTimeId();
@@ -220,12 +223,12 @@ namespace caltalia.Tests
                 Assert.Equal("", As("甲" + id, ""));
                 string m = Do(() =>
                 {
-                    Click(main, "系统设置ToolStripMenuItem_Click");
-                    Click(main, "账套设置ToolStripMenuItem_Click");
-                    Click(main.MdiChildren.OfType<Form_dh>().First(), "lab4_Click");
+                    foreach (string h in new[] { "系统设置", "账套设置", "凭证导出", "月结账", "备份打印格式", "删除备份格式", "程序更新发布" }) Click(main, h + "ToolStripMenuItem_Click");
+                    Click(Dh(), "lab4_Click");
                 });
-                Assert.Equal(string.Concat(Enumerable.Repeat("没有 [系统设置] 的权限,无法进行操作!\n", 3)), m);
-                ui.Run(() => Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is setall || f is setzt));
+                Assert.Equal("没有 [系统设置] 的权限,无法进行操作!\n没有 [系统设置] 的权限,无法进行操作!\n没有 [应收应付报表] 的权限,无法进行操作!\n没有 [月结账] 的权限,无法进行操作!\n"
+                    + "没有 [销售单打印] 的权限,无法进行操作!\n没有 [销售单打印] 的权限,无法进行操作!\n没有 [所有] 的权限,无法进行操作!\n没有 [系统设置] 的权限,无法进行操作!\n", m);
+                ui.Run(() => Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is myform && f.Modal));
             }
             finally { As("管理员", ""); }
         }
@@ -699,6 +702,60 @@ namespace caltalia.Tests
                 One("update setis set setis=@p0 where name='结账日期'", was);
                 One("delete from spcb where rq=@p0", d2);
                 ui.Run(() => lf.gxjzrq());
+            }
+        }
+    
+        [Fact]
+        public void SalesEditIsFoundInTheChangeQuery()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId(), m = "";
+            Sp(id, true);
+            Assert.Contains("成功", Doc(true, "客" + id, DateTime.Today, "甲" + id, 2m, 4m));
+            int bh = int.Parse(One("select max(bh) from xsd"));
+            ui.Run(() =>
+            {
+                cx_xsd c = Open<cx_xsd>(main.销售单查询ToolStripMenuItem_Click);
+                c.bcx.PerformClick();
+                m = Dialog<input_xsd>(DialogResult.OK, f => Dialog<input_xssk>(DialogResult.OK, k => k.butyes.PerformClick(), () =>
+                {
+                    Field<dginput>(f, "dginput1")["数量", 0].Value = "3";
+                    Field<Button>(f, "butyes").PerformClick();
+                }), () => Menu(c, "dg1", bh, "编辑"));
+                cx_old_xsd o = Open<cx_old_xsd>((s, e) => Click(main, "销售单修改查询ToolStripMenuItem_Click"));
+                Field<TextBox[]>(o, "tjtxt")[0].Text = "客" + id;
+                o.bcx.PerformClick();
+                DataGridView g = Field<DataGridView>(o, "dg1"), g2 = Field<DataGridView>(o, "dg2");
+                Assert.Equal("修改|" + bh + "|客" + id + "|8|12|管理员", string.Join("|", new[] { "类型", "销售单编号", "新客户", "原金额", "新金额", "操作员" }.Select(col => Col(g, col).Single())));
+                Assert.Equal("甲" + id + "|2|4|3|4", string.Join("|", new[] { "品名", "原数量", "原单价", "新数量", "新单价" }.Select(col => Col(g2, col).Single())));
+            });
+            Assert.Contains("修改单据成功", m);
+        }
+    
+        [Fact]
+        public void VouchersBalanceAndAreExportedToExcel()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId(), dir = Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "excel_out")).FullName, m = "";
+            string[] before = Directory.GetFiles(dir), mine = null;
+            Sp(id, true);
+            Assert.Contains("成功", Doc(false, "供" + id, DateTime.Today, "甲" + id, 5m, 2m));
+            Assert.Contains("成功", Doc(true, "客" + id, DateTime.Today, "甲" + id, 2m, 4m));
+            ui.Run(() => m = Dialog<set_pz_out>(DialogResult.OK, f =>
+            {
+                Field<but>(f, "bcx").PerformClick();
+                mine = Field<dg>(f, "dg1").Rows.Cast<DataGridViewRow>().Where(r => lf.dgcell_c(r.Cells["摘要"]).EndsWith(id))
+                    .Select(r => string.Join(",", new[] { "摘要", "科目", "借方", "贷方" }.Select(c => lf.dgcell_c(r.Cells[c])))).ToArray();
+                m = main.sum.Text;
+                Field<but>(f, "but1").PerformClick();
+            }, () => Click(main, "凭证导出ToolStripMenuItem_Click")) + m);
+            Assert.Equal(new[] { "进货 供" + id + ",库存商品,10,0", "进货 供" + id + ",应付账款,0,10", "销售 客" + id + ",应收账款,8,0", "销售 客" + id + ",主营业务收入,0,8" }.OrderBy(x => x), mine.OrderBy(x => x));
+            Match t = Regex.Match(m, "借方: (\\S+)  贷方: (\\S+)");
+            Assert.Equal(t.Groups[1].Value, t.Groups[2].Value);
+            using (FileStream x = File.OpenRead(Directory.GetFiles(dir).Except(before).Single()))
+            {
+                ISheet sh = new HSSFWorkbook(x).GetSheetAt(0);
+                Assert.Contains(Enumerable.Range(0, sh.LastRowNum + 1).Select(r => sh.GetRow(r)).Where(r => r != null), r => r.Cells.Any(c => c.ToString() == "销售 客" + id));
             }
         }
     }
