@@ -582,9 +582,6 @@ namespace caltalia
 
         private void ttm_KeyPress(object sender, KeyPressEventArgs e)
         {
-            MessageBox.Show(e.KeyChar.ToString());
-            this.Text += e.KeyChar.ToString();
-
             if (e.KeyChar == '*') 
             {
                 if (dg1.CurrentRow == null)
