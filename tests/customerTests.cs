@@ -202,56 +202,6 @@ namespace caltalia.Tests
             return ui.Field<DataGridView>(f, "dg1");
         }
 
-        [Fact]
-        public void StatementRunsTheBalanceAndItsStatusBarIsNotDoubled()
-        {
-            Docs d = D;
-            ui.Run(() =>
-            {
-                bb_kh_mx f = Bb<bb_kh_mx>("客户对账ToolStripMenuItem_Click");
-                DataGridView g = Query(f, "fastkh", "户" + d.id);
-                Assert.Equal("户" + d.id + "|||0,销售|78|0|78,收款|0|30|48,合计|78|30|48", Rows(g, null, null, "类型", "增加", "减少", "余额"));
-                // The grid has its own total row: the status bar keeps no total of every row (total row included).
-                Assert.Equal("", lf.main.sum.Text);
-                ui.Field<ToolStripItem>(f, "tdg").PerformClick();
-                // 按明细查询 lists each sale's lines under it, with the same totals.
-                Assert.Equal("期初余额|||,销售|||78,|客甲" + d.id + "|10|50,|客乙" + d.id + "|4|28,收款|||0,期末余额|||78", Rows(g, null, null, "类型", "品名", "数量", "增加"));
-                Assert.Equal("", lf.main.sum.Text);
-            });
-        }
-
-        [Fact]
-        public void CustomerStockSummaryAgreesWithTheStockQuery()
-        {
-            Docs d = D;
-            ui.Run(() =>
-            {
-                bb_khkc_sum f = Bb<bb_khkc_sum>("客户库存平衡报表ToolStripMenuItem_Click");
-                DataGridView g = Query(f, "fastkh", "户" + d.id);
-                Assert.Equal("0|10|0|3|-1|6", Rows(g, "品名", "客甲" + d.id, "期初数", "发货", "退货", "零售", "盘点", "期末数"));
-                Assert.Equal("0|4|0|1|0|3", Rows(g, "品名", "客乙" + d.id, "期初数", "发货", "退货", "零售", "盘点", "期末数"));
-                Assert.Equal("", lf.main.sum.Text);
-                cx_khkc c = Bb<cx_khkc>("客户库存查询ToolStripMenuItem_Click");
-                ui.Field<TextBox[]>(c, "tjtxt")[0].Text = "户" + d.id;
-                c.bcx.PerformClick();
-                Assert.Equal("客甲" + d.id + "|6,客乙" + d.id + "|3", Rows(ui.Field<DataGridView>(c, "dg1"), null, null, "品名", "数量"));
-            });
-        }
-
-        [Fact]
-        public void CustomerStockLedgerRunsTheBalanceOfOneProduct()
-        {
-            Docs d = D;
-            ui.Run(() =>
-            {
-                bb_khkc_mx f = Bb<bb_khkc_mx>("客户库存明细报表ToolStripMenuItem_Click");
-                Pick(f, "fastpm", "客甲" + d.id);
-                DataGridView g = Query(f, "fastkh", "户" + d.id);
-                Assert.Equal("期初库存|||0,发货|10|0|10,零售|0|3|7,客户盘点|0|1|6,期末库存|10|4|6", Rows(g, null, null, "类型", "增加", "减少", "结余数量"));
-                Assert.Equal("", lf.main.sum.Text);
-            });
-        }
-
         /// <summary>A mainform menu handler by name (some are private).</summary>
         static EventHandler H(string handler)
         {
@@ -287,6 +237,13 @@ namespace caltalia.Tests
                 v = string.Join(",", db.GetDataView().Cast<DataRowView>().Select(r => string.Join("|", r.Row.ItemArray.Select(V))));
             });
             return v;
+        }
+
+        /// <summary>Ticks the rows whose column col shows v in a choice list and confirms.</summary>
+        static void Tick(cx_tj_sele s, string col, string v)
+        {
+            foreach (DataRowView r in s.dv) if (V(r[col]) == v) r.Row["是否选择"] = true;
+            ui.Field<Button>(s, "but1").PerformClick();
         }
 
         [Fact]
@@ -338,6 +295,24 @@ namespace caltalia.Tests
                 g.CurrentCell = c;
                 Raise(g, "OnCellClick", new DataGridViewCellEventArgs(c.ColumnIndex, c.RowIndex));
                 Assert.Equal("户" + d.id + "|5|8|6,合计|5|8|6", Rows(ui.Field<DataGridView>(f, "dg2"), null, null, "客户", "定价", "零售价", "库存"));
+            });
+        }
+
+        [Fact]
+        public void CustomerStockSummaryAgreesWithTheStockQuery()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_khkc_sum f = Bb<bb_khkc_sum>("客户库存平衡报表ToolStripMenuItem_Click");
+                DataGridView g = Query(f, "fastkh", "户" + d.id);
+                Assert.Equal("0|10|0|3|-1|6", Rows(g, "品名", "客甲" + d.id, "期初数", "发货", "退货", "零售", "盘点", "期末数"));
+                Assert.Equal("0|4|0|1|0|3", Rows(g, "品名", "客乙" + d.id, "期初数", "发货", "退货", "零售", "盘点", "期末数"));
+                Assert.Equal("", lf.main.sum.Text);
+                cx_khkc c = Bb<cx_khkc>("客户库存查询ToolStripMenuItem_Click");
+                ui.Field<TextBox[]>(c, "tjtxt")[0].Text = "户" + d.id;
+                c.bcx.PerformClick();
+                Assert.Equal("客甲" + d.id + "|6,客乙" + d.id + "|3", Rows(ui.Field<DataGridView>(c, "dg1"), null, null, "品名", "数量"));
             });
         }
 
@@ -433,6 +408,24 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void StatementRunsTheBalanceAndItsStatusBarIsNotDoubled()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_kh_mx f = Bb<bb_kh_mx>("客户对账ToolStripMenuItem_Click");
+                DataGridView g = Query(f, "fastkh", "户" + d.id);
+                Assert.Equal("户" + d.id + "|||0,销售|78|0|78,收款|0|30|48,合计|78|30|48", Rows(g, null, null, "类型", "增加", "减少", "余额"));
+                // The grid has its own total row: the status bar keeps no total of every row (total row included).
+                Assert.Equal("", lf.main.sum.Text);
+                ui.Field<ToolStripItem>(f, "tdg").PerformClick();
+                // 按明细查询 lists each sale's lines under it, with the same totals.
+                Assert.Equal("期初余额|||,销售|||78,|客甲" + d.id + "|10|50,|客乙" + d.id + "|4|28,收款|||0,期末余额|||78", Rows(g, null, null, "类型", "品名", "数量", "增加"));
+                Assert.Equal("", lf.main.sum.Text);
+            });
+        }
+
+        [Fact]
         public void UnreceivedDocumentsShowWhatIsLeftOfTheInvoice()
         {
             Docs d = D;
@@ -464,6 +457,20 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void CustomerStockLedgerRunsTheBalanceOfOneProduct()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_khkc_mx f = Bb<bb_khkc_mx>("客户库存明细报表ToolStripMenuItem_Click");
+                Pick(f, "fastpm", "客甲" + d.id);
+                DataGridView g = Query(f, "fastkh", "户" + d.id);
+                Assert.Equal("期初库存|||0,发货|10|0|10,零售|0|3|7,客户盘点|0|1|6,期末库存|10|4|6", Rows(g, null, null, "类型", "增加", "减少", "结余数量"));
+                Assert.Equal("", lf.main.sum.Text);
+            });
+        }
+
+        [Fact]
         public void SellThroughByProductSumsTheSlipLines()
         {
             Docs d = D;
@@ -485,13 +492,6 @@ namespace caltalia.Tests
                 Dialog<cx_tj_sele>(DialogResult.OK, s => Tick(s, "名称", "户" + d.id), () => ui.Field<ToolStripItem>(f, "选择客户ToolStripMenuItem").PerformClick());
                 Assert.Equal("户|客甲|3|24|1,户|客乙|1|10|1,户|小计|4|34|1,合计||4|34|1", Rows(ui.Field<DataGridView>(f, "dg1"), null, null, "客户", "品名", "数量", "金额", "单数").Replace(d.id, ""));
             });
-        }
-
-        /// <summary>Ticks the rows whose column col shows v in a choice list and confirms.</summary>
-        static void Tick(cx_tj_sele s, string col, string v)
-        {
-            foreach (DataRowView r in s.dv) if (V(r[col]) == v) r.Row["是否选择"] = true;
-            ui.Field<Button>(s, "but1").PerformClick();
         }
 
         [Fact]
