@@ -12,6 +12,7 @@ namespace caltalia
             keymx = "查询_客户盘点单明细";
             tb = "khpdd";
             mxtb = "khpddmx";
+            sumlist = "盈亏数量,金额";
             sumlistmx = "实盘数,盈亏数,金额";
             tj("客户", "khpdd.kh in (select bh from khb where mc like @t0)");
             open = bh => new input_khpdd(bh);

@@ -372,6 +372,7 @@ namespace caltalia.Tests
             {
                 cx_khpdd c = Cx<cx_khpdd>("门店盘点查询ToolStripMenuItem_Click", "户" + d.id);
                 Assert.Equal(d.khpdd + "|-1", Rows(ui.Field<DataGridView>(c, "dg1"), null, null, "编号", "盈亏数量"));
+                Assert.Equal("合计:  盈亏数量: -1  金额: -2", lf.main.sum.Text);
                 Assert.Equal("客甲" + d.id + "|7|6|-1", Rows(ui.Field<DataGridView>(c, "dg2"), null, null, "品名", "账面数", "实盘数", "盈亏数"));
             });
         }
