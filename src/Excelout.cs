@@ -55,7 +55,6 @@ namespace caltalia
             // This is turned off so the export thread can set the progress bar that belongs to the
             // other thread.
             Control.CheckForIllegalCrossThreadCalls = false;
-            go1.progressBar1.Maximum = dvis.ColumnCount * dvis.RowCount;
             go1.FormClosed += new FormClosedEventHandler(go1_FormClosed);
             Application.Run(go1);
             
@@ -82,6 +81,9 @@ namespace caltalia
             sheet1.Cells[5, 2] = "序";
             // The progress window runs its own message loop on a separate thread, so it stays
             // responsive while this thread fills cells.
+            // The maximum is set before the window's thread starts, or a progress value above the
+            // default 100 can come first.
+            go1.progressBar1.Maximum = dvis.ColumnCount * dvis.RowCount;
             Thread thread = new Thread(new ThreadStart(gonew));
             thread.Start();
 
