@@ -217,6 +217,9 @@ namespace caltalia
 		{
 			if (this.dg2.CurrentCell == null)
 			{
+				// Mono keeps dg3 scrolled to its old column once the columns go, and painting
+				// then reads past them: the first column is made current before they are cleared.
+				if (this.dg3.Rows.Count > 0) this.dg3.CurrentCell = this.dg3[0, 0];
 				this.dg3.Columns.Clear();
 				this.dg3.DataSource = null;
 				return;

@@ -1,11 +1,16 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using caltalia;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using Xunit;
 using static caltalia.Tests.ui;
+using Timer = System.Windows.Forms.Timer;
 
 namespace caltalia.Tests
 {
@@ -74,6 +79,34 @@ namespace caltalia.Tests
             return int.Parse(One("select bh from " + tb + " where " + col + "=@p0", mc));
         }
 
+        /// <summary>Opens a query window through its menu handler, queries it for text (its first condition) and returns its list.</summary>
+        static DataGridView Query<T>(string handler, string text) where T : cx_base
+        {
+            T c = Open<T>(H(lf.main, handler));
+            ui.Field<TextBox[]>(c, "tjtxt")[0].Text = text;
+            c.bcx.PerformClick();
+            return ui.Field<DataGridView>(c, "dg1");
+        }
+
+        /// <summary>Runs a while the file dialog it opens gets file typed into its name box and is opened.</summary>
+        static void OpenFile(string file, Action a)
+        {
+            BindingFlags bf = BindingFlags.Instance | BindingFlags.NonPublic;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                if (d == null) return;
+                t.Stop();
+                object fd = d.GetType().GetField("owner", bf).GetValue(d);
+                ((Control)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(fd)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(fd)).PerformClick();
+            };
+            t.Start();
+            try { a(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
         /// <summary>In the list window of kind, clicks menu on row bh (0: none) and works the dialog it opens with fill, then presses its save button.</summary>
         static string Edit<T>(string kind, int bh, string menu, Action<T> fill) where T : Form
         {
@@ -109,10 +142,7 @@ namespace caltalia.Tests
             Assert.Equal("购物卡业务保存成功! \n购物卡业务保存成功! \n", m);
             ui.Run(() =>
             {
-                cx_gwk c = Open<cx_gwk>(H(lf.main, "充值查询ToolStripMenuItem_Click"));
-                ui.Field<TextBox[]>(c, "tjtxt")[0].Text = card;
-                c.bcx.PerformClick();
-                DataGridView g = ui.Field<DataGridView>(c, "dg1");
+                DataGridView g = Query<cx_gwk>("充值查询ToolStripMenuItem_Click", card);
                 Assert.Equal(new[] { "50", "-20" }, Col(g, "金额"));
                 Assert.Equal(2, Col(g, "编号").Distinct().Count());
                 Assert.Contains("金额: 30", lf.main.sum.Text);
@@ -326,6 +356,171 @@ namespace caltalia.Tests
                 DataGridViewRow r = g.Rows[At(g, "卡号", card)];
                 Assert.Equal(new[] { "礼品卡", "李四", "100" }, new[] { "分类", "姓名", "余额" }.Select(c => lf.dgcell_c(r.Cells[c])));
             });
+        }
+
+        [Fact]
+        public void BrandDefaultDiscountSaved()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), pp = "牌" + id, m = "";
+            AddGys("供应商" + id);
+            int a = AddSp("甲" + id, "供应商" + id, 2m);
+            Assert.Contains("商品资料修改成功", Edit<editsp>("商品", a, "编辑", f => Set(f, "cpp", pp)));
+            // A painting error is caught here, as the program's own error dialog would hide the window.
+            string err = "";
+            System.Threading.ThreadExceptionEventHandler h = (o, e) => err += e.Exception.Message;
+            Application.ThreadException += h;
+            try
+            {
+                ui.Run(() => m = Dialog<set_xs_dj>(DialogResult.OK, f =>
+                {
+                    f.Refresh();
+                    Type(f.dg1, "折扣", At(f.dg1, "品牌", pp), "85");
+                    Press(f, "byes");
+                }, () => ui.Click(lf.main, "销售折扣设置ToolStripMenuItem_Click")));
+            }
+            finally { Application.ThreadException -= h; }
+            Assert.Equal("保存成功！\n", err + m);
+            Assert.Equal("85", One("select convert(float,zk) from khzkb where kh=0 and pp=@p0", pp));
+        }
+
+        [Fact]
+        public void PointsEnteredShowInQueryWithTotal()
+        {
+            ui.Main();
+            string kh = "会员" + lf.GetTimeId(), m = "";
+            Edit<edit_vip>("会员", 0, "添加", f => Set(f, "tkh", kh));
+            ui.Run(() => m = Dialog<input_jf>(DialogResult.OK, f =>
+            {
+                foreach (string jf in new[] { "50", "-20", "" })
+                {
+                    Set(f, "tvip", kh);
+                    ui.Click(f, "tvip_Leave");
+                    if (jf == "") break;
+                    C<ComboBox>(f, "clx").SelectedIndex = 1;
+                    Set(f, "tje", jf);
+                    Press(f, "bsave");
+                }
+                Assert.Equal("30", C<Control>(f, "txtjf").Text);
+            }, () => ui.Click(lf.main, "积分业务录入ToolStripMenuItem_Click")));
+            Assert.Equal("积分业务保存成功! \n积分业务保存成功! \n", m);
+            ui.Run(() =>
+            {
+                DataGridView g = Query<cx_khjf>("积分业务查询ToolStripMenuItem_Click", kh);
+                Assert.Equal(new[] { "50", "-20" }, Col(g, "积分"));
+                Assert.Equal(new[] { "积分赠送", "积分赠送" }, Col(g, "业务类型"));
+                Assert.Contains("积分: 30", lf.main.sum.Text);
+            });
+        }
+
+        [Fact]
+        public void CustomersImportedFromExcelLeaveDuplicateAndEmptyNames()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), a = "导入甲" + id, b = "导入乙" + id, m = "";
+            string file = Path.Combine(Path.GetTempPath(), "客户" + id + ".xls");
+            string[][] rows = { new[] { "名称", "电话", "期初余额" }, new[] { a, "111", "50" }, new[] { b, "222", "" }, new[] { a, "333", "" }, new[] { "", "444", "" } };
+            HSSFWorkbook wb = new HSSFWorkbook();
+            ISheet sh = wb.CreateSheet("客户");
+            for (int r = 0; r < rows.Length; r++)
+                for (int c = 0; c < 3; c++) (sh.GetRow(r) ?? sh.CreateRow(r)).CreateCell(c).SetCellValue(rows[r][c]);
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            ui.Run(() =>
+            {
+                edit_khis f = Open<edit_khis>(lf.main.excel导入客户ToolStripMenuItem_Click);
+                OpenFile(file, () => Press(f, "but1"));
+                m = ui.Answer(DialogResult.OK, () => Press(f, "but2"));
+                DataGridView g = C<DataGridView>(f, "dg1");
+                Assert.Equal(new[] { "333", "444" }, Col(g, "电话"));
+                Assert.Equal(new[] { "名称有重复,忽略", "名称为空,忽略" }, Col(g, "导入备注"));
+            });
+            Assert.Equal("完成导入,成功导入 2 个客户,表格中剩下的是没有导入的,请检查导入备注!\n", m);
+            Assert.Equal("111|50|50", One("select dh+'|'+convert(varchar,convert(float,qcje))+'|'+convert(varchar,convert(float,je)) from khb where mc=@p0", a));
+            Assert.Equal("222", One("select dh from khb where mc=@p0", b));
+        }
+
+        [Fact]
+        public void MasterDataExportedToExcel()
+        {
+            ui.Main();
+            string mc = "导出客户" + lf.GetTimeId(), m;
+            Edit<editkh>("客户", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tdh", "888"); });
+            ISheet s = ui.Workbook(() => Dialog<set_sp_out>(DialogResult.OK, f =>
+            {
+                C<ComboBox>(f, "clx").Text = "客户资料";
+                Press(f, "bcx");
+                Press(f, "but1");
+            }, () => ui.Click(lf.main, "导出商品资料ToolStripMenuItem_Click")), out m);
+            var cells = Enumerable.Range(0, s.LastRowNum + 1).Select(i => s.GetRow(i)).Where(r => r != null).Select(r => r.Cells.Select(c => c.ToString()).ToList());
+            Assert.Equal(new[] { "客户资料" }, cells.First());
+            Assert.Contains("电话", cells.ElementAt(1));
+            Assert.Contains("888", cells.Single(r => r.Contains(mc)));
+        }
+
+        [Fact]
+        public void PricesTakenFromShipmentPrices()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), kh = "客户" + id, m = "";
+            AddGys("供应商" + id);
+            int a = AddSp("甲" + id, "供应商" + id, 2m), b = AddSp("乙" + id, "供应商" + id, 3m);
+            Edit<editkh>("客户", 0, "添加", f => Set(f, "tmc", kh));
+            ui.Run(() => Assert.Contains("保存单据成功", Enter(Open<input_xsd>(lf.main.销售开单ToolStripMenuItem_Click), "fastkh", kh, "butyes", "甲" + id, 1m, 5m, "乙" + id, 2m, 5.5m)));
+            ui.Run(() => m = Dialog<set_xsj>(DialogResult.Yes, f =>
+            {
+                DataGridView g = C<DataGridView>(f, "dg1");
+                foreach (string hh in new[] { "甲" + id, "乙" + id }) g["是否调价", At(g, "品名", hh)].Value = true;
+                Press(f, "but1");
+            }, () => ui.Click(lf.main, "以实际发货价调整销售价ToolStripMenuItem_Click")));
+            Assert.Equal("将以实际发货价调整 2 种商品的销售价 (价格1),是否继续? \n完成调价! 窗口将关闭!\n", m);
+            Assert.Equal("5|5.5", One("select convert(varchar,convert(float,(select dj1 from spb where bh=@p0)))+'|'+convert(varchar,convert(float,(select dj1 from spb where bh=@p1)))", a, b));
+        }
+
+        // Refusals and branches the jobs rest on.
+
+        [Fact]
+        public void ListDialogsRefuseDuplicateOrBadInput()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), kh = One("select mc from khb where bh=1"), m = "";
+            m += Edit<editkh>("客户", 0, "添加", f => Set(f, "tmc", kh));
+            m += Edit<edityg>("员工", 0, "添加", f => Set(f, "tmc", "管理员"));
+            m += Edit<edityg>("员工", 0, "添加", f => { Set(f, "tmc", "员工" + id); Set(f, "tzk", 120); });
+            m += Edit<editfy>("收支", 0, "添加", f => Set(f, "tmc", ""));
+            m += Edit<editck>("仓库", 0, "添加", f => Set(f, "tmc", "1号仓" + id));
+            m += Edit<edit_vip>("会员", 0, "添加", f => { Set(f, "tkh", "会员" + id); Set(f, "tzk", 101); });
+            ui.Run(() => m += Menu(List("账户"), "dg1", 1, "删除", DialogResult.Yes));
+            Assert.Equal("已有名称重复!无法添加! 请重新修改!\n已有姓名重复!无法保存! 请重新修改!\n折扣不能小于零或大于 100 !\n名称不能为空!\n"
+                + "仓库名称只能使用 汉字,字母A-Z,数字0-9,并且不能以数字开头!\n折扣不能小于零或大于 100 !\n不能删除第一账户! 请编辑或添加!\n", m);
+            Assert.Equal("1|0|0|0|1", One("select convert(varchar,(select count(*) from khb where mc=@p0))+'|'+convert(varchar,(select count(*) from ygb where xm=@p1))+'|'"
+                + "+convert(varchar,(select count(*) from ckb where mc=@p2))+'|'+convert(varchar,(select count(*) from khb where mc=@p3))+'|'+convert(varchar,(select count(*) from zhb where bh=1))", kh, "员工" + id, "1号仓" + id, "会员" + id));
+        }
+
+        [Fact]
+        public void PointsAndTopUpWithoutCardRefused()
+        {
+            ui.Main();
+            string m = "";
+            ui.Run(() =>
+            {
+                m = Dialog<input_jf>(DialogResult.OK, f => Press(f, "bsave"), () => ui.Click(lf.main, "积分业务录入ToolStripMenuItem_Click"));
+                m += Dialog<input_gwk>(DialogResult.OK, f => { Set(f, "tje", 50); Press(f, "bsave"); }, () => ui.Click(lf.main, "购物卡充值ToolStripMenuItem_Click"));
+            });
+            Assert.Equal("会员卡不能为空!\n购物卡号不能为空!\n", m);
+        }
+
+        [Fact]
+        public void PriceChangesWithNothingChosenRefused()
+        {
+            ui.Main();
+            string m = "";
+            ui.Run(() =>
+            {
+                m = ui.Answer(DialogResult.OK, () => Press(Open<edit_dj>(lf.main.商品批量调价ToolStripMenuItem_Click), "but6"));
+                m += Dialog<set_jj>(DialogResult.OK, f => Press(f, "but1"), () => ui.Click(lf.main, "以实际入库价调整进价ToolStripMenuItem_Click"));
+                m += Dialog<set_xsj>(DialogResult.OK, f => Press(f, "but1"), () => ui.Click(lf.main, "以实际发货价调整销售价ToolStripMenuItem_Click"));
+            });
+            Assert.Equal("没有任何更改!\n" + string.Concat(Enumerable.Repeat("未选择任何商品,请在<是否调价>打钩进行选择!\n", 2)), m);
         }
     }
 }
