@@ -142,14 +142,14 @@ namespace caltalia
                 if (s2 == "") { s2 = "0"; }
                 runid = Int32.Parse(s2) + 1;
 
-                s = "insert into gwk (bh,dq,fl,mc,xm,dh,dz,bz,zt,je) values \r\n                (@bh,@dq,@fl,@mc,@xm,@dh,@dz,@bz,@zt,@je)";
+                s = "insert into gwk (bh,dq,mc,xm,dh,dz,bz,zt,je) values \r\n                (@bh,@dq,@mc,@xm,@dh,@dz,@bz,@zt,@je)";
                 db.cmd.CommandText = s;
                 db.add("bh", runid);
             }
 
             if (bh > 0)
             {
-                s = "update gwk set dq=@dq,fl=@fl,mc=@mc,xm=@xm,dh=@dh,dz=@dz,bz=@bz,zt=@zt,je=@je where bh=@bh";
+                s = "update gwk set dq=@dq,mc=@mc,xm=@xm,dh=@dh,dz=@dz,bz=@bz,zt=@zt,je=@je where bh=@bh";
                 db.cmd.CommandText = s;
                 db.add("bh", this.bh);
             }

@@ -347,14 +347,14 @@ namespace caltalia.Tests
         {
             ui.Main();
             string card = "卡" + lf.GetTimeId();
-            string m = Edit<edit_gwk>("购物卡", 0, "添加", f => { Set(f, "tmc", card); Set(f, "cfl", "礼品卡"); Set(f, "tje", 100); });
+            string m = Edit<edit_gwk>("购物卡", 0, "添加", f => { Set(f, "tmc", card); Set(f, "tdh", "555"); Set(f, "tje", 100); });
             m += Edit<edit_gwk>("购物卡", Bh("gwk", card), "编辑", f => Set(f, "txm", "李四"));
             Assert.Equal("购物卡资料添加成功! 窗口将关闭!\n购物卡资料修改成功! 窗口将关闭!\n", m);
             ui.Run(() =>
             {
                 DataGridView g = ui.Field<DataGridView>(List("购物卡"), "dg1");
                 DataGridViewRow r = g.Rows[At(g, "卡号", card)];
-                Assert.Equal(new[] { "礼品卡", "李四", "100" }, new[] { "分类", "姓名", "余额" }.Select(c => lf.dgcell_c(r.Cells[c])));
+                Assert.Equal(new[] { "555", "李四", "100" }, new[] { "电话", "姓名", "余额" }.Select(c => lf.dgcell_c(r.Cells[c])));
             });
         }
 
