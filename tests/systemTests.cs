@@ -758,5 +758,46 @@ namespace caltalia.Tests
                 Assert.Contains(Enumerable.Range(0, sh.LastRowNum + 1).Select(r => sh.GetRow(r)).Where(r => r != null), r => r.Cells.Any(c => c.ToString() == "销售 客" + id));
             }
         }
+    
+        [Fact]
+        public void TillGetsTheMasterDataAndItsSalesAreUploaded()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId(), ini = Path.Combine(Environment.CurrentDirectory, "config.ini"), pos = ui.db + "_pos", m = "";
+            string server = "127.0.0.1," + (Environment.GetEnvironmentVariable("CALTALIA_SQLSERVER_PORT") ?? "1433");
+            byte[] was = File.Exists(ini) ? File.ReadAllBytes(ini) : null;
+            int sp = Sp(id, false);
+            Assert.Contains("成功", Doc(false, "供" + id, DateTime.Today, "甲" + id, 5m, 2m));
+            try
+            {
+                // The till connection saved by an earlier session: the window connects as it opens.
+                File.WriteAllText(ini, "[登录设置]\nPOS服务器名称=" + server + "\nPOS登录用户=sa\nPOS登录密码=\nPOS数据库名称=" + pos + "\n");
+                ui.Run(() => m = Dialog<pos_gx>(DialogResult.OK, f =>
+                {
+                    Assert.Equal("1|1", f.tck.Text + "|" + f.tdj.Text);
+                    f.tserver.Text = "127.0.0.1,1";
+                    Field<Button>(f, "btest").PerformClick();
+                    Assert.False(Field<Button>(f, "bgx").Enabled);
+                    f.tserver.Text = server;
+                    Field<Button>(f, "btest").PerformClick();
+                    Field<Button>(f, "bgx").PerformClick();
+                    // A sale of the till (its 前台销售), not yet uploaded (gx=0).
+                    One("insert into [" + pos + "].dbo.xsd (bh,rq,sl,je,xj,czy,jsr,timeid,gx) select isnull(max(bh),0)+1,@p0,2,8,8,1,1,@p1,0 from [" + pos + "].dbo.xsd", DateTime.Today, id);
+                    One("insert into [" + pos + "].dbo.xsdmx (bh,hh,sl,dj,ord) select bh,@p0,2,4,1 from [" + pos + "].dbo.xsd where timeid=@p1", sp, id);
+                    Field<Button>(f, "bup").PerformClick();
+                    Field<Button>(f, "bup").PerformClick();
+                }, () => main.数据同步ToolStripMenuItem_Click(null, null)));
+                Assert.StartsWith("无法连接前台数据!", m);
+                Assert.EndsWith("\n更新成功！\n上传销售数据成功！\n找不到销售单，无法上传销售数据！\n", m);
+                Assert.Equal("4", One("select convert(float,dj1) from [" + pos + "].dbo.spb where hh=@p0", "甲" + id));
+                Assert.Equal("POS-|现金销售|现金|8|1", One("select left(dh,4)+'|'+(select mc from khb where bh=xsd.kh)+'|'+(select mc from zhb where bh=xsd.zh)+'|'+convert(varchar,convert(float,xj))+'|'+convert(varchar,(select count(*) from xsdmx where bh=xsd.bh and hh=@p1)) from xsd where timeid=@p0", id, sp));
+                Assert.Equal(3m, Kc(sp));
+                Assert.Equal("1", One("select gx from [" + pos + "].dbo.xsd where timeid=@p0", id));
+            }
+            finally
+            {
+                if (was == null) File.Delete(ini); else File.WriteAllBytes(ini, was);
+            }
+        }
     }
 }
