@@ -11,6 +11,7 @@ namespace caltalia
             keymx = "查询_盘点单明细";
             tb = "pdd";
             mxtb = "pddmx";
+            sumlist = "盈亏数量,金额";
             sumlistmx = "实盘数,盈亏数,金额";
             tj("仓库", "pdd.ck in (select bh from ckb where mc like @t0)");
             open = bh => new input_pdd(bh);

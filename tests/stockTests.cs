@@ -254,6 +254,7 @@ namespace caltalia.Tests
             string m = "";
             stockQuery<cx_pdd>(lf.main.仓库盘点查询ToolStripMenuItem_Click, (c, dg1, dg2) =>
             {
+                Assert.Equal("合计:" + string.Concat(new[] { "盈亏数量", "金额" }.Select(k => "  " + k + ": " + lf.NumToString(Col(dg1, k).Sum(lf.StringToDecimal), 2))), lf.main.sum.Text);
                 m = stockOpen<input_pdd>(c, bh, f => Field<Button>(f, "but1").PerformClick());
                 Assert.Equal(new[] { "10|12|-2", "7|4|3" }, dg2.Rows.Cast<DataGridViewRow>()
                     .Select(r => string.Join("|", new[] { "实盘数", "账面数", "盈亏数" }.Select(k => lf.dgcell_c(r.Cells[k])))));
