@@ -4368,8 +4368,8 @@ namespace caltalia
                 bh1 = int.Parse(MAXBH) + 1;
 
 
-            db_d.cmd.CommandText = @"INSERT into xsdd (bh, rq,  ddh,bz,  czy, rqsave,kh) 
-                                    values (@bh, @rq, @ddh, @bz,@czy,@rqsave,@kh)";
+            db_d.cmd.CommandText = @"INSERT into xsdd (bh, rq,  ddh,bz,  czy, rqsave,kh,je,ck) 
+                                    values (@bh, @rq, @ddh, @bz,@czy,@rqsave,@kh,@je,@ck)";
 
             db_d.add("bh", bh1);
             db_d.add("rq", drq.Value.ToShortDateString ());
@@ -4378,7 +4378,8 @@ namespace caltalia
             db_d.add("bz", tbz.Text.Trim());
             
             db_d.add("czy", lf.czybh);
-            
+            db_d.add("je", tje.getvalue());
+            db_d.add("ck", fastck.bh);
 
             if (db_d.GetRunRowNum() != 1)
             {
@@ -4463,7 +4464,7 @@ namespace caltalia
         }
         /// <summary>
         /// Loads a sales order into the grid. Unit "不替换" keeps the stored unit while gethh refills
-        /// the item columns.
+        /// the item columns; the order's price is set after gethh, which puts in the list price.
         /// </summary>
         private void 调入草稿单ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -4539,11 +4540,11 @@ namespace caltalia
                     dginput1["数量", dginput1.CurrentCell.RowIndex].Value = lf.NumToString((decimal)dvddmx.Table.Rows[i]["sl"]);
                     dginput1["包装规格", dginput1.CurrentCell.RowIndex].Value = lf.NumToString((decimal)dvddmx.Table.Rows[i]["bzs"]);
                     dginput1["单位", dginput1.CurrentCell.RowIndex].Value = dvddmx.Table.Rows[i]["dw"].ToString();
-                    dginput1["单价", dginput1.CurrentCell.RowIndex].Value = lf.NumToString((decimal)dvddmx.Table.Rows[i]["dj"]);
                     dginput1["备注", dginput1.CurrentCell.RowIndex].Value = dvddmx.Table.Rows[i]["bz"].ToString();
 
 
                     dginput1.gethh();
+                    dginput1["单价", dginput1.CurrentCell.RowIndex].Value = lf.NumToString((decimal)dvddmx.Table.Rows[i]["dj"]);
                     if (dginput1.Columns.Contains("件数"))
                     {
 
@@ -4620,7 +4621,8 @@ namespace caltalia
 
         /// <summary>
         /// Loads an existing slip with every quantity negated, so that saving books an offsetting
-        /// slip for the same customer and warehouse.
+        /// slip for the same customer and warehouse. The slip's price is set
+        /// after gethh, which puts in the list price.
         /// </summary>
         private void 对冲销售单ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -4697,11 +4699,11 @@ namespace caltalia
 
                     dginput1["数量", dginput1.CurrentCell.RowIndex].Value = lf.NumToString((decimal)dvddmx.Table.Rows[i]["slnew"]);
                     dginput1["包装规格", dginput1.CurrentCell.RowIndex].Value = lf.NumToString((decimal)dvddmx.Table.Rows[i]["bzs"]);
-                    dginput1["单价", dginput1.CurrentCell.RowIndex].Value = lf.NumToString((decimal)dvddmx.Table.Rows[i]["dj"]);
                     dginput1["备注", dginput1.CurrentCell.RowIndex].Value = dvddmx.Table.Rows[i]["bz"].ToString();
 
 
                     dginput1.gethh();
+                    dginput1["单价", dginput1.CurrentCell.RowIndex].Value = lf.NumToString((decimal)dvddmx.Table.Rows[i]["dj"]);
                     if (dginput1.Columns.Contains("件数"))
                     {
 

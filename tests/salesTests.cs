@@ -115,17 +115,70 @@ namespace caltalia.Tests
             return int.Parse(One("select max(bh) from xsd where kh=(select bh from khb where mc=@p0)", "客户" + id));
         }
 
-        /// <summary>Opens document bh of query window c in its entry window T, sets the quantity of row r to sl and saves; returns the messages.</summary>
-        static string Change<T>(Form c, int bh, int r, decimal sl) where T : Form
+        /// <summary>Opens document bh of query window c in its entry window T, sets column col of row r to v and saves; returns the messages.</summary>
+        static string Change<T>(Form c, int bh, int r, string col, decimal v) where T : Form
         {
             return Dialog<T>(DialogResult.OK, f =>
             {
                 dginput g = ui.Field<dginput>(f, "dginput1");
-                g.CurrentCell = g["数量", r];
-                g["数量", r].Value = sl.ToString();
+                g.CurrentCell = g[col, r];
+                g[col, r].Value = v.ToString();
                 g.getje();
                 ui.Field<Button>(f, f is input_zsd ? "but1" : "butyes").PerformClick();
             }, () => Menu(c, "dg1", bh, "打开单据"));
+        }
+
+        /// <summary>Makes document bh the current and only selected row of a query window's list.</summary>
+        static DataGridView Select(Form c, int bh)
+        {
+            DataGridView g = ui.Field<DataGridView>(c, "dg1");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => lf.dgcell_c(r.Cells["编号"]) == bh.ToString()).Cells["日期"];
+            g.ClearSelection();
+            g.CurrentRow.Selected = true;
+            return g;
+        }
+
+        /// <summary>Name, quantity and price of the first n rows of an entry window, and its total.</summary>
+        static string Rows(Form f, int n)
+        {
+            dginput g = ui.Field<dginput>(f, "dginput1");
+            return string.Join("|", Enumerable.Range(0, n).Select(r => lf.dgcell_c(g["品名", r]) + " " + lf.dgcell_c(g["数量", r]) + " " + lf.dgcell_c(g["单价", r])))
+                + "|" + lf.NumToString(ui.Field<txtn>(f, "tje").getvalue());
+        }
+
+        [Fact]
+        public void SalesOrderSavedAndFoundInItsQuery()
+        {
+            mainform main = Main();
+            string id = lf.GetTimeId();
+            Data(id);
+            int bh = Save<input_xsdd>(Handler("销售订单ToolStripMenuItem_Click"), "butyes", "xsdd", id, "甲" + id, 3m, 5m, "乙" + id, 2m, 7.5m);
+            Assert.Equal("30|5|0", Money("xsdd.je", bh) + "|" + One("select convert(float,sum(sl)) from xsddmx where bh=@p0", bh) + "|" + Sl(Hh("甲" + id)));
+            Run(() =>
+            {
+                Form c = Query<cx_xsdd>(main.销售订单查询ToolStripMenuItem_Click);
+                Assert.Equal("5|30", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
+            });
+        }
+
+        [Fact]
+        public void SalesOrderOpenedChangedAndDeletedFromItsQuery()
+        {
+            mainform main = Main();
+            string id = lf.GetTimeId();
+            Data(id);
+            int bh = Save<input_xsdd>(Handler("销售订单ToolStripMenuItem_Click"), "butyes", "xsdd", id, "甲" + id, 3m, 5m, "乙" + id, 2m, 7.5m);
+            string m = "";
+            Run(() =>
+            {
+                Form c = Query<cx_xsdd>(main.销售订单查询ToolStripMenuItem_Click);
+                m = Change<input_xsdd>(c, bh, 1, "数量", 4);
+                Assert.Equal("7|45", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
+                m += Menu(c, "dg1", bh, "删除单据", DialogResult.Yes);
+                Assert.DoesNotContain(bh.ToString(), Col(ui.Field<DataGridView>(c, "dg1"), "编号"));
+            });
+            Assert.Equal("修改单据成功,窗口将关闭!\n确定删除此单?\n删除成功!\n", m);
+            Assert.Equal("0|0", One("select convert(varchar,(select count(*) from xsdd where bh=@p0))+'|'+convert(varchar,(select count(*) from xsddmx where bh=@p0))", bh));
         }
 
         [Fact]
@@ -133,7 +186,7 @@ namespace caltalia.Tests
         {
             mainform main = Main();
             string id = lf.GetTimeId();
-            int kh = Data(id), a = int.Parse(One("select bh from spb where hh=@p0", "甲" + id));
+            int kh = Data(id), a = Hh("甲" + id);
             int zh = int.Parse(One("select bh from zhb where mc=@p0", lf.set.默认现金账户));
             decimal zhje = lf.StringToDecimal(Money("zhb.je", zh));
             string m = "";
@@ -169,6 +222,123 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void SalesInvoicePrintedAuditedAndDeletedFromItsQuery()
+        {
+            mainform main = Main();
+            string id = lf.GetTimeId();
+            int kh = Data(id), a = Hh("甲" + id);
+            int zh = int.Parse(One("select bh from zhb where mc=@p0", lf.set.默认现金账户));
+            decimal zhje = lf.StringToDecimal(Money("zhb.je", zh));
+            int bh = Sale(id, 50, "甲" + id, 5m, 6m, "乙" + id, 4m, 10m);
+            cx_xsd c = null;
+            Run(() => c = Query<cx_xsd>(main.销售单查询ToolStripMenuItem_Click));
+            string m;
+            NPOI.SS.UserModel.ISheet s = Workbook(() => Menu(c, "dg1", bh, "打印 (按住Ctrl直接打印)"), out m);
+            Assert.Equal("", m);
+            Assert.Equal(new[] { "客户" + id, "甲" + id, "5", "乙" + id, "70" }, new[] { ui.Cell(s, 3, 2), ui.Cell(s, 6, 3), ui.Cell(s, 6, 6), ui.Cell(s, 7, 3), ui.Cell(s, 8, 8) });
+            Run(() =>
+            {
+                m = Answer(DialogResult.Yes, () => { Select(c, bh); ui.Click(c, "审核ToolStripMenuItem_Click"); });
+                Assert.Equal("1", One("select sh from xsd where bh=@p0", bh));
+                Assert.False(ui.Field<ToolStripMenuItem>(c, "编辑ToolStripMenuItem").Enabled);
+                m += Answer(DialogResult.No, () => ui.Click(c, "编辑ToolStripMenuItem_Click"));
+                m += Answer(DialogResult.Yes, () => { Select(c, bh); ui.Click(c, "取消审核ToolStripMenuItem_Click"); });
+                m += Menu(c, "dg1", bh, "删除", DialogResult.Yes);
+            });
+            Assert.Equal("是否确定对选定的 1 行进行审核?\n\n经审核的单据将不能编辑!\n审核成功!\n此单据已经过审核,无法编辑! 是否进行查看? \n"
+                + "是否确定对选定的 1 行进行反审核?\n\n取消审核成功!\n确定删除此单? 客户:客户" + id + "\n删除成功！\n", m);
+            Assert.Equal("0|0|0", Sl(a) + "|" + Money("khb.je", kh) + "|" + One("select convert(float,sl) from khkcb where kh=@p0 and hh=@p1", kh, a));
+            Assert.Equal(zhje, lf.StringToDecimal(Money("zhb.je", zh)));
+            Assert.Equal("0|1", One("select convert(varchar,(select count(*) from xsd where bh=@p0))+'|'+convert(varchar,(select count(*) from oldxsd where oldbh=@p0 and oldkh=@p1))", bh, kh));
+        }
+
+        [Fact]
+        public void SalesReturnSavedThenChangedFromItsQuery()
+        {
+            mainform main = Main();
+            string id = lf.GetTimeId();
+            int kh = Data(id), a = Hh("甲" + id), b = Hh("乙" + id);
+            int bh = Save<input_xsthd>(main.销售退货ToolStripMenuItem_Click, "butyes", "xsthd", id, "甲" + id, 2m, 6m, "乙" + id, 1m, 10m);
+            Assert.Equal("2|1|-22", Sl(a, b) + "|" + Money("khb.je", kh));
+            string m = "";
+            Run(() =>
+            {
+                Form c = Query<cx_xsthd>(main.销售退货查询ToolStripMenuItem_Click);
+                Assert.Equal("3|22", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
+                m = Change<input_xsthd>(c, bh, 0, "数量", 3);
+                Assert.Equal("4|28", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
+            });
+            Assert.StartsWith("修改单据成功", m);
+            Assert.Equal("3|1|-28", Sl(a, b) + "|" + Money("khb.je", kh));
+        }
+
+        [Fact]
+        public void TwoInvoicesSummedPerProduct()
+        {
+            Main();
+            string id = lf.GetTimeId();
+            Data(id);
+            int x = Sale(id, 0, "甲" + id, 2m, 6m, "乙" + id, 1m, 10m), y = Sale(id, 0, "甲" + id, 3m, 6m);
+            Run(() =>
+            {
+                Form c = Open<cx_xsd_sum>(Handler("多单汇总配送查询ToolStripMenuItem_Click"));
+                ui.Field<TextBox[]>(c, "tjtxt")[0].Text = "客户" + id;
+                ui.Field<Button>(c, "bcx").PerformClick();
+                DataGridView g = ui.Field<DataGridView>(c, "dg1"), g2 = ui.Field<DataGridView>(c, "dg2");
+                Func<string> sum = () => string.Join(" ", g2.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", new[] { "品名", "数量", "金额", "单据数" }.Select(k => lf.dgcell_c(r.Cells[k])))));
+                Assert.Equal(new[] { x.ToString(), y.ToString() }, Col(g, "编号"));
+                Assert.Equal("甲" + id + "|3|18|1", sum());
+                foreach (DataGridViewRow r in g.Rows) r.Selected = true;
+                Assert.Equal("甲" + id + "|5|30|2 乙" + id + "|1|10|1", sum());
+            });
+        }
+
+        [Fact]
+        public void QuotationSavedThenChangedAndDeletedFromItsQuery()
+        {
+            mainform main = Main();
+            string id = lf.GetTimeId();
+            Data(id);
+            // 报价单 hides its 数量 column: a quotation is prices only.
+            int bh = Save<input_bjd>(main.报价单ToolStripMenuItem_Click, "butyes", "bjd", id, "甲" + id, 0m, 6.5m, "乙" + id, 0m, 9m);
+            string m = "", dj = "select string_agg(convert(varchar,convert(float,dj)),'|') from bjdmx where bh=@p0";
+            Assert.Equal("6.5|9", One(dj, bh));
+            Run(() =>
+            {
+                Form c = Query<cx_bjd>(main.报价单查询ToolStripMenuItem_Click);
+                Select(c, bh);
+                Assert.Equal(new[] { "6.5", "9" }, Col(ui.Field<DataGridView>(c, "dg2"), "单价"));
+                m = Change<input_bjd>(c, bh, 1, "单价", 8.5m);
+                Assert.Equal(new[] { "6.5", "8.5" }, Col(ui.Field<DataGridView>(c, "dg2"), "单价"));
+                m += Menu(c, "dg1", bh, "删除单据", DialogResult.Yes);
+            });
+            Assert.Equal("修改单据成功,窗口将关闭!\n确定删除此单?\n删除成功!\n", m);
+            Assert.Equal("0|0", One("select convert(varchar,(select count(*) from bjd where bh=@p0))+'|'+convert(varchar,(select count(*) from bjdmx where bh=@p0))", bh));
+        }
+
+        [Fact]
+        public void GiftSlipLowersStockAndIsChangedFromItsQuery()
+        {
+            mainform main = Main();
+            string id = lf.GetTimeId();
+            int kh = Data(id), a = Hh("甲" + id), b = Hh("乙" + id);
+            int bh = Save<input_zsd>(main.赠送录入ToolStripMenuItem_Click, "but1", "zsd", id, "甲" + id, 2m, 2m, "乙" + id, 1m, 4m);
+            Assert.Equal("-2|-1|8|0", Sl(a, b) + "|" + Money("zsd.je", bh) + "|" + Money("khb.je", kh));
+            string m = "";
+            Run(() =>
+            {
+                Form c = Query<cx_zsd>(main.赠送单查询ToolStripMenuItem_Click);
+                Assert.Equal("3|8", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
+                m = Change<input_zsd>(c, bh, 0, "数量", 5);
+                Assert.Equal("6|14", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
+            });
+            Assert.StartsWith("修改单据成功", m);
+            Assert.Equal("-5|-1", Sl(a, b));
+        }
+
+        // Refusals and branches the sales jobs rest on.
+
+        [Fact]
         public void DeleteCommandShowsOnlyWhereTheQueryDeletes()
         {
             mainform main = Main();
@@ -189,21 +359,6 @@ namespace caltalia.Tests
         }
 
         [Fact]
-        public void SalesOrderSavedAndFoundInItsQuery()
-        {
-            mainform main = Main();
-            string id = lf.GetTimeId();
-            Data(id);
-            int bh = Save<input_xsdd>(Handler("销售订单ToolStripMenuItem_Click"), "butyes", "xsdd", id, "甲" + id, 3m, 5m, "乙" + id, 2m, 7.5m);
-            Assert.Equal("30|5|0", Money("xsdd.je", bh) + "|" + One("select convert(float,sum(sl)) from xsddmx where bh=@p0", bh) + "|" + Sl(Hh("甲" + id)));
-            Run(() =>
-            {
-                Form c = Query<cx_xsdd>(main.销售订单查询ToolStripMenuItem_Click);
-                Assert.Equal("5|30", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
-            });
-        }
-
-        [Fact]
         public void PaymentWindowRefusesCashAboveTheInvoice()
         {
             mainform main = Main();
@@ -219,137 +374,119 @@ namespace caltalia.Tests
             });
             Assert.Contains("本次欠款不能小于零", m);
         }
-            [Fact]
-        public void SalesOrderOpenedChangedAndDeletedFromItsQuery()
-        {
-            mainform main = Main();
-            string id = lf.GetTimeId();
-            Data(id);
-            int bh = Save<input_xsdd>(Handler("销售订单ToolStripMenuItem_Click"), "butyes", "xsdd", id, "甲" + id, 3m, 5m, "乙" + id, 2m, 7.5m);
-            string m = "";
-            Run(() =>
-            {
-                Form c = Query<cx_xsdd>(main.销售订单查询ToolStripMenuItem_Click);
-                m = Change<input_xsdd>(c, bh, 1, 4);
-                Assert.Equal("7|45", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
-                m += Menu(c, "dg1", bh, "删除单据", DialogResult.Yes);
-                Assert.DoesNotContain(bh.ToString(), Col(ui.Field<DataGridView>(c, "dg1"), "编号"));
-            });
-            Assert.Equal("修改单据成功,窗口将关闭!\n确定删除此单?\n删除成功!\n", m);
-            Assert.Equal("0|0", One("select convert(varchar,(select count(*) from xsdd where bh=@p0))+'|'+convert(varchar,(select count(*) from xsddmx where bh=@p0))", bh));
-        }
 
         [Fact]
-        public void SalesInvoicePrintedAuditedAndDeletedFromItsQuery()
+        public void ReturnQuotationAndGiftSlipRefuseTheirMistakes()
         {
             mainform main = Main();
             string id = lf.GetTimeId();
             int kh = Data(id), a = Hh("甲" + id);
-            int zh = int.Parse(One("select bh from zhb where mc=@p0", lf.set.默认现金账户));
-            decimal zhje = lf.StringToDecimal(Money("zhb.je", zh));
-            int bh = Sale(id, 50, "甲" + id, 5m, 6m, "乙" + id, 4m, 10m);
-            cx_xsd c = null;
-            Run(() => c = Query<cx_xsd>(main.销售单查询ToolStripMenuItem_Click));
-            string m;
-            NPOI.SS.UserModel.ISheet s = Workbook(() => Menu(c, "dg1", bh, "打印 (按住Ctrl直接打印)"), out m);
-            Assert.Equal("", m);
-            Assert.Equal(new[] { "客户" + id, "甲" + id, "5", "乙" + id, "70" }, new[] { ui.Cell(s, 3, 2), ui.Cell(s, 6, 3), ui.Cell(s, 6, 6), ui.Cell(s, 7, 3), ui.Cell(s, 8, 8) });
-            Run(() =>
-            {
-                DataGridView g = ui.Field<DataGridView>(c, "dg1");
-                m = Answer(DialogResult.Yes, () => { g.CurrentRow.Selected = true; ui.Click(c, "审核ToolStripMenuItem_Click"); });
-                Assert.Equal("1", One("select sh from xsd where bh=@p0", bh));
-                Assert.False(ui.Field<ToolStripMenuItem>(c, "编辑ToolStripMenuItem").Enabled);
-                m += Answer(DialogResult.No, () => ui.Click(c, "编辑ToolStripMenuItem_Click"));
-                m += Answer(DialogResult.Yes, () => { g.CurrentRow.Selected = true; ui.Click(c, "取消审核ToolStripMenuItem_Click"); });
-                m += Menu(c, "dg1", bh, "删除", DialogResult.Yes);
-            });
-            Assert.Equal("是否确定对选定的 1 行进行审核?\n\n经审核的单据将不能编辑!\n审核成功!\n此单据已经过审核,无法编辑! 是否进行查看? \n"
-                + "是否确定对选定的 1 行进行反审核?\n\n取消审核成功!\n确定删除此单? 客户:客户" + id + "\n删除成功！\n", m);
-            Assert.Equal("0|0", Sl(a) + "|" + Money("khb.je", kh));
-            Assert.Equal(zhje, lf.StringToDecimal(Money("zhb.je", zh)));
-            Assert.Equal("0|1", One("select convert(varchar,(select count(*) from xsd where bh=@p0))+'|'+convert(varchar,(select count(*) from oldxsd where oldbh=@p0 and oldkh=@p1))", bh, kh));
-        }
-
-        [Fact]
-        public void SalesReturnSavedThenChangedFromItsQuery()
-        {
-            mainform main = Main();
-            string id = lf.GetTimeId();
-            int kh = Data(id), a = Hh("甲" + id), b = Hh("乙" + id);
-            int bh = Save<input_xsthd>(main.销售退货ToolStripMenuItem_Click, "butyes", "xsthd", id, "甲" + id, 2m, 6m, "乙" + id, 1m, 10m);
-            Assert.Equal("2|1|-22", Sl(a, b) + "|" + Money("khb.je", kh));
             string m = "";
             Run(() =>
             {
-                Form c = Query<cx_xsthd>(main.销售退货查询ToolStripMenuItem_Click);
-                Assert.Equal("3|22", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
-                m = Change<input_xsthd>(c, bh, 0, 3);
-                Assert.Equal("4|28", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
+                Form f = Open<input_xsthd>(main.销售退货ToolStripMenuItem_Click);
+                m = Answer(DialogResult.OK, () => { Row(ui.Field<dginput>(f, "dginput1"), 0, "甲" + id, 2m, 6m); ui.Field<Button>(f, "butyes").PerformClick(); });
+                f = Open<input_bjd>(main.报价单ToolStripMenuItem_Click);
+                m += Answer(DialogResult.OK, () => { Fill(f, "客户" + id, "甲" + id, 0m, 0m); ui.Field<Button>(f, "butyes").PerformClick(); });
+                f = Open<input_zsd>(main.赠送录入ToolStripMenuItem_Click);
+                m += Answer(DialogResult.OK, () => { Fill(f, "客户" + id, "甲" + id, -2m, 2m); ui.Field<Button>(f, "but1").PerformClick(); });
             });
-            Assert.StartsWith("修改单据成功", m);
-            Assert.Equal("3|1|-28", Sl(a, b) + "|" + Money("khb.je", kh));
+            Assert.Equal("客户不能为空!请选择或添加!\n没有录入任何数据,无法保存!\n赠送数量不能为负数!\n", m);
+            Assert.Equal("0|0", Sl(a) + "|" + One("select (select count(*) from xsthd where kh=@p0)+(select count(*) from bjd where kh=@p0)+(select count(*) from zsd where kh=@p0)", kh));
         }
 
         [Fact]
-        public void TwoInvoicesSummedPerProduct()
+        public void GiftSlipBeyondStockRefusedWhenNegativeStockForbidden()
         {
-            Main();
+            mainform main = Main();
             string id = lf.GetTimeId();
-            Data(id);
-            int x = Sale(id, 0, "甲" + id, 2m, 6m, "乙" + id, 1m, 10m), y = Sale(id, 0, "甲" + id, 3m, 6m);
-            Run(() =>
+            int kh = Data(id), a = Hh("甲" + id);
+            string m = "", old = lf.set.是否允许负数出库;
+            lf.set.是否允许负数出库 = "禁止";
+            try
             {
-                Form c = Open<cx_xsd_sum>(Handler("多单汇总配送查询ToolStripMenuItem_Click"));
-                ui.Field<TextBox[]>(c, "tjtxt")[0].Text = "客户" + id;
-                ui.Field<Button>(c, "bcx").PerformClick();
-                DataGridView g = ui.Field<DataGridView>(c, "dg1"), g2 = ui.Field<DataGridView>(c, "dg2");
-                Assert.Equal(new[] { x.ToString(), y.ToString() }, Col(g, "编号"));
-                foreach (DataGridViewRow r in g.Rows) r.Selected = true;
-                Assert.Equal(new[] { "甲" + id, "乙" + id }, Col(g2, "品名"));
-                Assert.Equal(new[] { "5|30|2", "1|10|1" }, g2.Rows.Cast<DataGridViewRow>().Select(r => lf.dgcell_c(r.Cells["数量"]) + "|" + lf.dgcell_c(r.Cells["金额"]) + "|" + lf.dgcell_c(r.Cells["单据数"])));
-            });
+                Run(() =>
+                {
+                    Form f = Open<input_zsd>(main.赠送录入ToolStripMenuItem_Click);
+                    m = Answer(DialogResult.OK, () => { Fill(f, "客户" + id, "甲" + id, 2m, 2m); ui.Field<Button>(f, "but1").PerformClick(); });
+                });
+            }
+            finally { lf.set.是否允许负数出库 = old; }
+            Assert.Equal("甲" + id + " 库存数量 0,出库数量 2,系统限制负数出库,请更改出库数量!\n", m);
+            Assert.Equal("0|0", Sl(a) + "|" + One("select count(*) from zsd where kh=@p0", kh));
         }
 
         [Fact]
-        public void QuotationSavedThenChangedAndDeletedFromItsQuery()
+        public void InvoiceIsNotAuditedByTheOperatorWhoEnteredIt()
         {
             mainform main = Main();
             string id = lf.GetTimeId();
             Data(id);
-            int bh = Save<input_bjd>(main.报价单ToolStripMenuItem_Click, "butyes", "bjd", id, "甲" + id, 2m, 6.5m, "乙" + id, 3m, 9m);
-            Assert.Equal("40|5|0", Money("bjd.je", bh) + "|" + One("select convert(float,sum(sl)) from bjdmx where bh=@p0", bh) + "|" + Sl(Hh("甲" + id)));
-            string m = "";
-            Run(() =>
+            int bh = Sale(id, 0, "甲" + id, 1m, 6m);
+            string m = "", old = lf.set.开单人无法审核;
+            lf.set.开单人无法审核 = "使用";
+            try
             {
-                Form c = Query<cx_bjd>(main.报价单查询ToolStripMenuItem_Click);
-                Assert.Equal("5|40", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
-                m = Change<input_bjd>(c, bh, 1, 1);
-                Assert.Equal("3|22", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
-                m += Menu(c, "dg1", bh, "删除单据", DialogResult.Yes);
-            });
-            Assert.Equal("修改单据成功,窗口将关闭!\n确定删除此单?\n删除成功!\n", m);
-            Assert.Equal("0|0", One("select convert(varchar,(select count(*) from bjd where bh=@p0))+'|'+convert(varchar,(select count(*) from bjdmx where bh=@p0))", bh));
+                Run(() =>
+                {
+                    Form c = Query<cx_xsd>(main.销售单查询ToolStripMenuItem_Click);
+                    m = Answer(DialogResult.Yes, () => { Select(c, bh); ui.Click(c, "审核ToolStripMenuItem_Click"); });
+                });
+            }
+            finally { lf.set.开单人无法审核 = old; }
+            Assert.Equal("是否确定对选定的 1 行进行审核?\n\n经审核的单据将不能编辑!\n写入审核数据错误! 开单人无法审核自己录入的单据!\n", m);
+            Assert.Equal("0", One("select sh from xsd where bh=@p0", bh));
         }
 
         [Fact]
-        public void GiftSlipLowersStockAndIsChangedFromItsQuery()
+        public void OrderSavedFromTheInvoiceWindowKeepsItsAmountAndPricesWhenTakenIn()
         {
             mainform main = Main();
             string id = lf.GetTimeId();
-            int kh = Data(id), a = Hh("甲" + id), b = Hh("乙" + id);
-            int bh = Save<input_zsd>(main.赠送录入ToolStripMenuItem_Click, "but1", "zsd", id, "甲" + id, 2m, 2m, "乙" + id, 1m, 4m);
-            Assert.Equal("-2|-1|8|0", Sl(a, b) + "|" + Money("zsd.je", bh) + "|" + Money("khb.je", kh));
+            int kh = Data(id);
             string m = "";
             Run(() =>
             {
-                Form c = Query<cx_zsd>(main.赠送单查询ToolStripMenuItem_Click);
-                Assert.Equal("3|8", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
-                m = Change<input_zsd>(c, bh, 0, 5);
-                Assert.Equal("6|14", Cell(c, bh, "数量") + "|" + Cell(c, bh, "金额"));
+                input_xsd f = Open<input_xsd>(main.销售开单ToolStripMenuItem_Click);
+                Fill(f, "客户" + id, "甲" + id, 3m, 5m, "乙" + id, 2m, 7.5m);
+                m = Answer(DialogResult.OK, () => ui.Click(f, "保存为草稿ToolStripMenuItem_Click"));
+                int dd = int.Parse(One("select bh from xsdd where kh=@p0", kh));
+                Form c = Query<cx_xsdd>(main.销售订单查询ToolStripMenuItem_Click);
+                Assert.Equal("5|30|" + lf.set.默认出入库仓库, Cell(c, dd, "数量") + "|" + Cell(c, dd, "金额") + "|" + One("select ck from xsdd where bh=@p0", dd));
+                // 调入销售订单: the order query opens for choosing; 选择 takes the current order.
+                Dialog<cx_xsdd>(DialogResult.OK, p =>
+                {
+                    ui.Field<TextBox[]>(p, "tjtxt")[0].Text = "客户" + id;
+                    p.bcx.PerformClick();
+                    ui.Field<Button>(p, "bopen").PerformClick();
+                }, () => ui.Click(f, "调入草稿单ToolStripMenuItem_Click"));
+                Assert.Equal("甲" + id + " 3 5|乙" + id + " 2 7.5|30", Rows(f, 2));
+                m += Pay(f, 0) + Answer(DialogResult.OK, () => ui.Field<Button>(f, "butyes").PerformClick());
             });
-            Assert.StartsWith("修改单据成功", m);
-            Assert.Equal("-5|-1", Sl(a, b));
+            Assert.StartsWith("订单保存成功! \n", m);
+            Assert.Equal("30", One("select convert(float,je) from xsd where kh=@p0", kh));
+        }
+
+        [Fact]
+        public void InvoiceOffsetFromItsQueryKeepsItsPrices()
+        {
+            mainform main = Main();
+            string id = lf.GetTimeId();
+            Data(id);
+            int bh = Sale(id, 0, "甲" + id, 5m, 6m);
+            Run(() =>
+            {
+                input_xsd f = Open<input_xsd>(main.销售开单ToolStripMenuItem_Click);
+                // 对冲销售单: 销售出库查询 opens for choosing; a double click takes the invoice.
+                Dialog<cx_xsd>(DialogResult.OK, c =>
+                {
+                    DataGridView g = Select(c, bh);
+                    typeof(cx_xsd).GetMethod("dg1_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(c, new object[] { g, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, g.CurrentCell.RowIndex) });
+                }, () => ui.Click(f, "对冲销售单ToolStripMenuItem_Click"));
+                Assert.Equal("甲" + id + " -5 6|-30", Rows(f, 1));
+                Answer(DialogResult.Yes, () => f.Close());
+            });
         }
     }
 }
