@@ -17,10 +17,8 @@ public int bh;
 public Form helpoldform;
 public string helpoldwid="";
 public mainform main;
-System.Threading.SynchronizationContext uictx;
 public myform()  {
 InitializeComponent();
-uictx=System.Threading.SynchronizationContext.Current;
 }
 public void AutoSetSize(Form mdi) {
  // With a null mdi the form stays standalone and unsized.
@@ -96,9 +94,10 @@ public void FindSelecedControl(Control cc) {
 }
 
 protected override void Dispose(bool disposing) {
- // A window closed without Dispose (ShowDialog) reaches here from the garbage collector's finalizer thread,
- // where Mono's Form.Dispose works on the owner and can end the process: it is disposed on its UI thread instead.
- if (!disposing) { if (uictx!=null) uictx.Post(delegate { Dispose(); },null); return; }
+ // A window closed without Dispose (ShowDialog) reaches here from the garbage collector's finalizer thread
+ // (disposing false), where Mono's Form.Dispose works on the owner and fonts the collector may have freed
+ // and ends the process; as on Windows, that call leaves the window alone. A normal close disposes as before.
+ if (!disposing) return;
  if (components!=null) components.Dispose();
  base.Dispose(disposing);
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
@@ -43,13 +44,14 @@ namespace caltalia.Tests
         }
 
         [Fact]
-        public void ClosedDialogsAreDisposedOnTheWindowThreadWhenCollected()
+        public void ClosedDialogsLeftToTheCollectorKeepTheSessionUp()
         {
             mainform main = ui.Main();
-            int opened = 0, disposed = 0, th = 0;
+            int opened = 0;
+            Form last = null;
+            bool closedDisposed = false;
             ui.Run(() =>
             {
-                th = Thread.CurrentThread.ManagedThreadId;
                 Timer t = new Timer();
                 t.Interval = 100;
                 t.Tick += delegate
@@ -57,7 +59,7 @@ namespace caltalia.Tests
                     Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
                     if (f == null) return;
                     opened++;
-                    f.Disposed += delegate { if (Thread.CurrentThread.ManagedThreadId == th) disposed++; };
+                    last = f;
                     f.Close();
                 };
                 t.Start();
@@ -70,7 +72,15 @@ namespace caltalia.Tests
                     ui.Click(ui.Open<bbxs>(main.销售汇总报表ToolStripMenuItem_Click), "设置显示内容ToolStripMenuItem_Click");
                 }
                 t.Stop();
+                // A window closed normally is disposed then and there.
+                bbxs b = ui.Open<bbxs>(main.销售汇总报表ToolStripMenuItem_Click);
+                b.Disposed += delegate { closedDisposed = true; };
+                b.Close();
             });
+            // The collector finalizes a closed dialog on its own thread, as Dispose(false): the window is left alone.
+            Thread th = new Thread(() => typeof(Form).GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(last, new object[] { false }));
+            th.Start();
+            th.Join();
             for (int i = 0; i < 3; i++)
             {
                 GC.Collect();
@@ -78,8 +88,8 @@ namespace caltalia.Tests
                 ui.Run(() => Application.DoEvents());
             }
             Assert.Equal(20, opened);
-            // Those the collector found (setpass, reg, setwz at least; Mono keeps windows with a ComboBox) were disposed on the window thread.
-            Assert.InRange(disposed, 12, 20);
+            Assert.True(closedDisposed);
+            Assert.False(last.IsDisposed);
             ui.Run(() => Assert.Contains(main.MdiChildren, f => f is Form_dh));
         }
     }
