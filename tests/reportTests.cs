@@ -14,11 +14,11 @@ namespace caltalia.Tests
     /// </summary>
     public class reportTests
     {
-        /// <summary>The documents the reports read; the figures in the comments are what each report should show.</summary>
+        /// <summary>The names and numbers of the documents the reports read (the figures are in the comments of D).</summary>
         class Docs
         {
             public string id;
-            public int gys, a, b, kh, zh1, zh2, sr, zc, ck2, cgdd, rkd1, rkd2, rkthd, xsd, xsthd, zsd, dbd, syd, pdd, fy1, fy2, zz, sk, fk;
+            public int gys, a, b, kh, rkd1, rkd2, rkthd, xsd;
         }
         static Docs docs;
 
@@ -34,14 +34,14 @@ namespace caltalia.Tests
                 d.a = AddSp("报甲" + id, "报供" + id, 2m);
                 d.b = AddSp("报乙" + id, "报供" + id, 3m);
                 d.kh = Add<editkh>("客户", "khb", "报客" + id, f => { });
-                d.zh1 = Add<editzh>("账户", "zhb", "报账" + id, f => { });
-                d.zh2 = Add<editzh>("账户", "zhb", "报行" + id, f => { });
-                d.sr = Add<editfy>("收支", "fyb", "报收" + id, f => ui.Field<ComboBox>(f, "clx").Text = "收入");
-                d.zc = Add<editfy>("收支", "fyb", "报支" + id, f => ui.Field<ComboBox>(f, "clx").Text = "费用");
-                d.ck2 = Add<editck>("仓库", "ckb", "报仓" + id, f => { });
+                Add<editzh>("账户", "zhb", "报账" + id, f => { });
+                Add<editzh>("账户", "zhb", "报行" + id, f => { });
+                Add<editfy>("收支", "fyb", "报收" + id, f => ui.Field<ComboBox>(f, "clx").Text = "收入");
+                Add<editfy>("收支", "fyb", "报支" + id, f => ui.Field<ComboBox>(f, "clx").Text = "费用");
+                Add<editck>("仓库", "ckb", "报仓" + id, f => { });
                 string g = "报供" + id, k = "报客" + id, a = "报甲" + id, b = "报乙" + id;
                 // Order A 10 @2, B 5 @3; received through the order A 10, B 2 (3 outstanding); A 6 @2 in batch 20240105; A 1 returned.
-                d.cgdd = Doc<input_cgdd>(lf.main.采购订单ToolStripMenuItem_Click, "but1", "cgdd", f => Pick(f, "fastgys", g), a, 10m, 2m, b, 5m, 3m);
+                Doc<input_cgdd>(lf.main.采购订单ToolStripMenuItem_Click, "but1", "cgdd", f => Choose(f, "fastgys", g), a, 10m, 2m, b, 5m, 3m);
                 d.rkd1 = Doc<input_rkd>(lf.main.入库单ToolStripMenuItem_Click, "but1", "rkd", f =>
                 {
                     Dialog<cx_cgdd>(DialogResult.OK, c =>
@@ -57,33 +57,33 @@ namespace caltalia.Tests
                 });
                 d.rkd2 = Doc<input_rkd>(lf.main.入库单ToolStripMenuItem_Click, "but1", "rkd", f =>
                 {
-                    Pick(f, "fastgys", g);
+                    Choose(f, "fastgys", g);
                     dginput r = ui.Field<dginput>(f, "dginput1");
                     Row(r, 0, a, 6m, 2m);
                     r["批次", 0].Value = "20240105";
                 });
-                d.rkthd = Doc<input_rkthd>(lf.main.入库退货ToolStripMenuItem_Click, "but1", "rkthd", f => Pick(f, "fastgys", g), a, 1m, 2m);
-                // Sold A 4 @5, B 1 @6; A 1 @5 returned; B 1 given; A 2 moved to the new warehouse; A 1 lost; B counted 0 (book 0 after the sale and gift: 1).
-                d.xsd = Doc<input_xsd>(lf.main.销售开单ToolStripMenuItem_Click, "butyes", "xsd", f => Pick(f, "fastkh", k), a, 4m, 5m, b, 1m, 6m);
-                d.xsthd = Doc<input_xsthd>(lf.main.销售退货ToolStripMenuItem_Click, "butyes", "xsthd", f => Pick(f, "fastkh", k), a, 1m, 5m);
-                d.zsd = Doc<input_zsd>(lf.main.赠送录入ToolStripMenuItem_Click, "but1", "zsd", f => Pick(f, "fastkh", k), b, 1m, 3m);
-                d.dbd = Doc<input_dbd>(lf.main.仓库调拨ToolStripMenuItem_Click, "but1", "dbd", f => { Pick(f, "fastckout", "总仓"); Pick(f, "fastckint", "报仓" + id); }, a, 2m, 2m);
-                d.syd = Doc<input_syd>(lf.main.仓库损益ToolStripMenuItem_Click, "but1", "syd", f => { }, a, -1m, 2m);
-                d.pdd = Doc<input_pdd>(lf.main.仓库盘点ToolStripMenuItem_Click, "but1", "pdd", f =>
+                d.rkthd = Doc<input_rkthd>(lf.main.入库退货ToolStripMenuItem_Click, "but1", "rkthd", f => Choose(f, "fastgys", g), a, 1m, 2m);
+                // Sold A 4 @5, B 1 @6; A 1 @5 returned; B 1 given; A 2 moved to the new warehouse; A 1 lost; B counted 1 against a book stock of 0.
+                d.xsd = Doc<input_xsd>(lf.main.销售开单ToolStripMenuItem_Click, "butyes", "xsd", f => Choose(f, "fastkh", k), a, 4m, 5m, b, 1m, 6m);
+                Doc<input_xsthd>(lf.main.销售退货ToolStripMenuItem_Click, "butyes", "xsthd", f => Choose(f, "fastkh", k), a, 1m, 5m);
+                Doc<input_zsd>(lf.main.赠送录入ToolStripMenuItem_Click, "but1", "zsd", f => Choose(f, "fastkh", k), b, 1m, 3m);
+                Doc<input_dbd>(lf.main.仓库调拨ToolStripMenuItem_Click, "but1", "dbd", f => { Choose(f, "fastckout", "总仓"); Choose(f, "fastckint", "报仓" + id); }, a, 2m, 2m);
+                Doc<input_syd>(lf.main.仓库损益ToolStripMenuItem_Click, "but1", "syd", f => { }, a, -1m, 2m);
+                Doc<input_pdd>(lf.main.仓库盘点ToolStripMenuItem_Click, "but1", "pdd", f =>
                 {
-                    Pick(f, "fastck", "总仓");
+                    Choose(f, "fastck", "总仓");
                     dginput r = ui.Field<dginput>(f, "dginput1");
                     Row(r, 0, b, 0m, 3m);
                     r.CurrentCell = r["实盘数", 0];
                     r["实盘数", 0].Value = "1";
                     r.getje();
                 });
-                // Income 100 and expense 30 in account 1, 20 moved to account 2, 10 received from the customer and 15 paid to the supplier against their first documents.
-                d.fy1 = Money<input_fy2>(lf.main.收支录入ToolStripMenuItem_Click, "fymx", 100m, "fastfy", "报收" + id, "fastzh", "报账" + id);
-                d.fy2 = Money<input_fy2>(lf.main.收支录入ToolStripMenuItem_Click, "fymx", 30m, "fastfy", "报支" + id, "fastzh", "报账" + id);
-                d.zz = Money<input_zhzz>(lf.main.银行存取款ToolStripMenuItem_Click, "zzmx", 20m, "fastzhout", "报账" + id, "fastzhint", "报行" + id);
-                d.sk = Money<input_khskd>(lf.main.收款单录入ToolStripMenuItem_Click, "khskd", 10m, "fastkh", k, "fastzh", "报账" + id);
-                d.fk = Money<input_fkd>(lf.main.付款单录入ToolStripMenuItem_Click, "fkd", 15m, "fastgys", g, "fastzh", "报账" + id);
+                // Income 100 and expense 30 in 报账, 20 moved from it to 报行, 10 received from the customer and 15 paid to the supplier against their first documents.
+                Money<input_fy2>(lf.main.收支录入ToolStripMenuItem_Click, "fymx", 100m, "fastfy", "报收" + id, "fastzh", "报账" + id);
+                Money<input_fy2>(lf.main.收支录入ToolStripMenuItem_Click, "fymx", 30m, "fastfy", "报支" + id, "fastzh", "报账" + id);
+                Money<input_zhzz>(lf.main.银行存取款ToolStripMenuItem_Click, "zzmx", 20m, "fastzhout", "报账" + id, "fastzhint", "报行" + id);
+                Money<input_khskd>(lf.main.收款单录入ToolStripMenuItem_Click, "khskd", 10m, "fastkh", k, "fastzh", "报账" + id);
+                Money<input_fkd>(lf.main.付款单录入ToolStripMenuItem_Click, "fkd", 15m, "fastgys", g, "fastzh", "报账" + id);
                 docs = d;
                 return d;
             }
@@ -95,39 +95,36 @@ namespace caltalia.Tests
         /// </summary>
         static int Doc<T>(EventHandler menu, string save, string tb, Action<T> head, params object[] rows) where T : Form
         {
-            string m = "", max = One("select isnull(max(bh),0) from " + tb);
-            ui.Run(() =>
+            return Saved<T>(menu, tb, f =>
             {
-                T f = Open<T>(menu);
-                m = ui.Answer(DialogResult.OK, () =>
-                {
-                    head(f);
-                    dginput g = ui.Field<dginput>(f, "dginput1");
-                    for (int i = 0; i < rows.Length; i += 3) Row(g, i / 3, (string)rows[i], (decimal)rows[i + 1], (decimal)rows[i + 2]);
-                    ui.Field<Button>(f, save).PerformClick();
-                });
+                head(f);
+                dginput g = ui.Field<dginput>(f, "dginput1");
+                for (int i = 0; i < rows.Length; i += 3) Row(g, i / 3, (string)rows[i], (decimal)rows[i + 1], (decimal)rows[i + 2]);
+                ui.Field<Button>(f, save).PerformClick();
             });
-            Assert.Contains("成功", m);
-            string bh = One("select isnull(max(bh),0) from " + tb);
-            Assert.NotEqual(max, bh);
-            return int.Parse(bh);
         }
 
         /// <summary>Saves an amount through a money window (its lookups given as field, name pairs); returns the number in table tb.</summary>
         static int Money<T>(EventHandler menu, string tb, decimal je, params string[] fasts) where T : Form
         {
+            return Saved<T>(menu, tb, f =>
+            {
+                for (int i = 0; i < fasts.Length; i += 2) Choose(f, fasts[i], fasts[i + 1]);
+                ui.Field<TextBox>(f, "tje").Text = je.ToString();
+                // A receipt or payment is spread over the open documents, oldest first (分配).
+                if (f is input_khskd || f is input_fkd) ui.Field<Button>(f, "but1").PerformClick();
+                ui.Field<Button>(f, "bsave").PerformClick();
+            });
+        }
+
+        /// <summary>Opens a window through its menu handler and lets fill save a document; returns its new number in table tb.</summary>
+        static int Saved<T>(EventHandler menu, string tb, Action<T> fill) where T : Form
+        {
             string m = "", max = One("select isnull(max(bh),0) from " + tb);
             ui.Run(() =>
             {
                 T f = Open<T>(menu);
-                m = ui.Answer(DialogResult.OK, () =>
-                {
-                    for (int i = 0; i < fasts.Length; i += 2) Pick(f, fasts[i], fasts[i + 1]);
-                    ui.Field<TextBox>(f, "tje").Text = je.ToString();
-                    // A receipt or payment is spread over the open documents, oldest first (分配).
-                    if (f is input_khskd || f is input_fkd) ui.Field<Button>(f, "but1").PerformClick();
-                    ui.Field<Button>(f, "bsave").PerformClick();
-                });
+                m = ui.Answer(DialogResult.OK, () => fill(f));
             });
             Assert.Contains("成功", m);
             string bh = One("select isnull(max(bh),0) from " + tb);
@@ -136,12 +133,12 @@ namespace caltalia.Tests
         }
 
         /// <summary>Enters a window's lookup box, types a name and leaves the box (its own Leave handler and the window's run).</summary>
-        static void Pick(Form f, string box, string mc)
+        static void Choose(Form f, string box, string mc)
         {
-            Pick(ui.Field<fast>(f, box), mc);
+            Choose(ui.Field<fast>(f, box), mc);
         }
 
-        static void Pick(fast x, string mc)
+        static void Choose(fast x, string mc)
         {
             Raise(x.txt1, "OnEnter");
             x.txt1.Text = mc;
@@ -212,8 +209,8 @@ namespace caltalia.Tests
             ui.Run(() =>
             {
                 bb_rb f = Bb<bb_rb>("日报表ToolStripMenuItem_Click");
-                Pick(f, "fastck", "报仓" + d.id);
-                Pick(f, "fastzh", "报账" + d.id);
+                Choose(f, "fastck", "报仓" + d.id);
+                Choose(f, "fastzh", "报账" + d.id);
                 ui.Field<ToolStripItem>(f, "bcx").PerformClick();
                 DataGridView g = ui.Field<DataGridView>(f, "dg1");
                 Assert.Equal("0|,1|4,1|10,1|15,1|100,1|30,1|20", string.Join(",", new[] { "入库单", "调拨单", "收款单", "付款单", "收入单", "费用单", "存取款单" }.Select(t => Line(g, "业务类型", t, "单据数", "金额合计"))));
@@ -252,13 +249,13 @@ namespace caltalia.Tests
             ui.Run(() =>
             {
                 bb_kc_sum f = Bb<bb_kc_sum>("库存汇总报表ToolStripMenuItem_Click");
-                Pick(f, "fastck", "总仓");
+                Choose(f, "fastck", "总仓");
                 Dialog<cx_tj_sele>(DialogResult.OK, s => Tick(s, d.a, d.b), () => ui.Field<ToolStripItem>(f, "选择商品ToolStripMenuItem").PerformClick());
                 DataGridView g = ui.Field<DataGridView>(f, "dg1");
                 string[] c = { "期初数", "进货", "采购退货", "销售", "销售退货", "赠送", "转出", "转入", "损益", "期末数", "进价金额" };
                 Assert.Equal("0|16|1|4|1|0|2|0|-1|9|18", Line(g, "品名", "报甲" + d.id, c));
                 Assert.Equal("0|2|0|1|0|1|0|0|1|1|3", Line(g, "品名", "报乙" + d.id, c));
-                Pick(f, "fastck", "报仓" + d.id);
+                Choose(f, "fastck", "报仓" + d.id);
                 ui.Field<ToolStripItem>(f, "bcx").PerformClick();
                 Assert.Equal("0|0|0|0|0|0|0|2|0|2|4", Line(g, "品名", "报甲" + d.id, c));
                 Assert.Equal("", Line(g, "品名", "报乙" + d.id, c));
@@ -284,7 +281,7 @@ namespace caltalia.Tests
             ui.Run(() =>
             {
                 bb_kc_mx f = Bb<bb_kc_mx>("库存明细报表ToolStripMenuItem_Click");
-                Pick(F<fast>(f, "fast1"), "报甲" + d.id);
+                Choose(F<fast>(f, "fast1"), "报甲" + d.id);
                 Assert.Equal("", Query(f));
                 Assert.Equal("期初余额|||0,进货|10|0|10,进货|6|0|16,采购退货|0|1|15,销售|0|4|11,销售退货|1|0|12,转出|0|2|10,转入|2|0|12,损益|0|1|11,期末余额|19|8|11",
                     Rows(F<DataGridView>(f, "dg1"), "类型", "增加", "减少", "结余"));
@@ -298,7 +295,7 @@ namespace caltalia.Tests
             ui.Run(() =>
             {
                 bb_cb_spmx f = Bb<bb_cb_spmx>("成本明细表ToolStripMenuItem_Click");
-                Pick(f, "fastpm", "报乙" + d.id);
+                Choose(f, "fastpm", "报乙" + d.id);
                 ui.Field<ToolStripItem>(f, "bcx").PerformClick();
                 Assert.Equal("|||||0|0,进货|2|6|0|0|2|6,销售|0|0|1|3|1|3,赠送|0|0|1|3|0|0,盘点|1|3|0|0|1|3,|3|9|2|6|1|3",
                     Rows(ui.Field<DataGridView>(f, "dg1"), "类型", "入库数量", "入库金额", "出库数量", "出库金额", "结余数量", "结余金额"));
@@ -312,7 +309,7 @@ namespace caltalia.Tests
             ui.Run(() =>
             {
                 bb_db_sum f = Bb<bb_db_sum>("调拨汇总报表ToolStripMenuItem_Click");
-                Pick(f, "fastck2", "报仓" + d.id);
+                Choose(f, "fastck2", "报仓" + d.id);
                 ui.Field<ComboBox>(f, "c1").Text = "品名";
                 ui.Field<Button>(f, "but1").PerformClick();
                 Assert.Equal("报甲" + d.id + "|2|4|1,合计|2|4|1", Rows(ui.Field<DataGridView>(f, "dg1"), "品名", "数量", "金额", "单数"));
@@ -368,7 +365,7 @@ namespace caltalia.Tests
         static DataGridView Simple<T>(string handler, string mc) where T : Form
         {
             T f = Bb<T>(handler);
-            if (mc != null) Pick(F<fast>(f, "fast1"), mc);
+            if (mc != null) Choose(F<fast>(f, "fast1"), mc);
             Assert.Equal("", Query(f));
             return F<DataGridView>(f, "dg1");
         }
@@ -409,7 +406,7 @@ namespace caltalia.Tests
             ui.Run(() =>
             {
                 bb_gys_mx f = Bb<bb_gys_mx>("供应商对账明细报表ToolStripMenuItem_Click");
-                Pick(f, "fastgys", "报供" + d.id);
+                Choose(f, "fastgys", "报供" + d.id);
                 lf.main.sum.Text = "";
                 ui.Field<ToolStripItem>(f, "bcx").PerformClick();
                 Assert.Equal("", lf.main.sum.Text);
@@ -427,7 +424,7 @@ namespace caltalia.Tests
             ui.Run(() =>
             {
                 bb_gysfk_no f = Bb<bb_gysfk_no>("未付款单据ToolStripMenuItem_Click");
-                Pick(f, "fastgys", "报供" + d.id);
+                Choose(f, "fastgys", "报供" + d.id);
                 ui.Field<ToolStripItem>(f, "bcx").PerformClick();
                 Assert.Equal(d.rkd1 + "|26|15|11," + d.rkd2 + "|12|0|12," + d.rkthd + "|-2|0|-2,|36|15|21", Rows(ui.Field<DataGridView>(f, "dg1"), "单号", "应收金额", "已结金额", "未结金额"));
             });
