@@ -54,6 +54,13 @@ namespace caltalia.Tests
             return g.Rows.Cast<DataGridViewRow>().First(r => lf.dgcell_c(r.Cells[col]) == v).Index;
         }
 
+        /// <summary>Types a card number into the window's card box and leaves it, which looks the card up.</summary>
+        static void Card(Form f, string no)
+        {
+            Set(f, "tvip", no);
+            ui.Click(f, "tvip_Leave");
+        }
+
         /// <summary>Fills an entry window's party box and rows (name, quantity, price, ...), presses its save button; returns the messages.</summary>
         static string Enter(Form f, string box, string party, string save, params object[] rows)
         {
@@ -119,36 +126,98 @@ namespace caltalia.Tests
             return m;
         }
 
+        // 2 客户资料
         [Fact]
-        public void CardToppedUpTwiceShowsTwoNumbersAndBalance()
+        public void CustomerAddedEditedAndCopied()
         {
             ui.Main();
-            string id = lf.GetTimeId(), card = "卡" + id;
-            Assert.Contains("购物卡资料添加成功", Edit<edit_gwk>("购物卡", 0, "添加", f => { Set(f, "tmc", card); Set(f, "tje", 100); }));
-            string m = "";
-            ui.Run(() => m = Dialog<input_gwk>(DialogResult.OK, f =>
-            {
-                foreach (string je in new[] { "50", "-20" })
-                {
-                    Set(f, "tvip", card);
-                    ui.Click(f, "tvip_Leave");
-                    Set(f, "tje", je);
-                    Press(f, "bsave");
-                }
-                Set(f, "tvip", card);
-                ui.Click(f, "tvip_Leave");
-                Assert.Equal("130", ui.Field<Control>(f, "txtjf").Text);
-            }, () => ui.Click(lf.main, "购物卡充值ToolStripMenuItem_Click")));
-            Assert.Equal("购物卡业务保存成功! \n购物卡业务保存成功! \n", m);
+            string id = lf.GetTimeId(), a = "客户" + id, b = "客户乙" + id;
+            string m = Edit<editkh>("客户", 0, "添加", f => { Set(f, "tmc", a); Set(f, "tdh", "555"); Set(f, "tzk", 95); });
+            m += Edit<editkh>("客户", Bh("khb", a), "编辑", f => Set(f, "tdh", "666"));
+            m += Edit<editkh>("客户", Bh("khb", a), "复制客户", f => Set(f, "tmc", b));
+            Assert.Equal("客户资料添加成功! 窗口将关闭!\n客户资料修改成功! 窗口将关闭!\n客户资料添加成功! 窗口将关闭!\n", m);
+            Assert.Equal("2|666|95", One("select convert(varchar,count(*))+'|'+min(dh)+'|'+convert(varchar,convert(float,min(zk))) from khb where mc in (@p0,@p1) and dh=(select dh from khb where mc=@p1)", a, b));
+        }
+
+        // 4 员工资料
+        [Fact]
+        public void EmployeeAddedAndEdited()
+        {
+            ui.Main();
+            string y = "员工" + lf.GetTimeId();
+            string m = Edit<edityg>("员工", 0, "添加", f => { Set(f, "tmc", y); Set(f, "cbm", "测试部"); Set(f, "tzk", 90); });
+            m += Edit<edityg>("员工", Bh("ygb", y, "xm"), "编辑", f => Set(f, "cjb", "店长"));
+            Assert.Equal("员工资料添加成功! 窗口将关闭!\n员工资料修改成功! 窗口将关闭!\n", m);
+            Assert.Equal("测试部|店长|90|正常", One("select bmm+'|'+czjb+'|'+convert(varchar,convert(float,zk))+'|'+zt from ygb where xm=@p0", y));
+        }
+
+        // 5 收支资料
+        [Fact]
+        public void IncomeItemAddedAndEdited()
+        {
+            ui.Main();
+            string mc = "收支" + lf.GetTimeId();
+            string m = Edit<editfy>("收支", 0, "添加", f => { Set(f, "tmc", mc); C<ComboBox>(f, "clx").SelectedIndex = 1; });
+            m += Edit<editfy>("收支", Bh("fyb", mc), "编辑", f => Set(f, "tbz", "房租"));
+            Assert.Equal("收支资料添加成功! 窗口将关闭!\n收支资料修改成功! 窗口将关闭!\n", m);
+            Assert.Equal("收入|房租", One("select lx+'|'+bz from fyb where mc=@p0", mc));
+        }
+
+        // 6 账户资料
+        [Fact]
+        public void AccountAddedAndDeleted()
+        {
+            ui.Main();
+            string mc = "账户" + lf.GetTimeId();
+            string m = Edit<editzh>("账户", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tbm", "A1"); });
+            Assert.Equal("A1", One("select bm from zhb where mc=@p0", mc));
+            ui.Run(() => m += Menu(List("账户"), "dg1", Bh("zhb", mc), "删除", DialogResult.Yes));
+            Assert.Equal("账户资料添加成功! 窗口将关闭!\n" + mc + " 没有使用,是否确认删除?\n删除成功!\n", m);
+            Assert.Equal("0", One("select count(*) from zhb where mc=@p0", mc));
+        }
+
+        // 7 仓库资料
+        [Fact]
+        public void WarehouseAddedAndEdited()
+        {
+            ui.Main();
+            string mc = "仓库" + lf.GetTimeId();
+            string m = Edit<editck>("仓库", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tdh", "777"); });
+            m += Edit<editck>("仓库", Bh("ckb", mc), "编辑", f => Set(f, "tdz", "东街"));
+            Assert.Equal("仓库资料添加成功! 窗口将关闭!\n仓库资料修改成功! 窗口将关闭!\n", m);
+            Assert.Equal("777|东街|正常", One("select dh+'|'+dz+'|'+zt from ckb where mc=@p0", mc));
+        }
+
+        // 8 会员资料
+        [Fact]
+        public void MemberAddedAndEdited()
+        {
+            ui.Main();
+            string kh = "会员" + lf.GetTimeId();
+            string m = Edit<edit_vip>("会员", 0, "添加", f => { Set(f, "tkh", kh); Set(f, "txm", "张三"); Set(f, "tzk", 95); });
+            m += Edit<edit_vip>("会员", Bh("khb", kh), "编辑", f => Set(f, "tzk", 90));
+            Assert.Equal("会员资料添加成功! 窗口将关闭!\n会员资料修改成功! 窗口将关闭!\n", m);
+            Assert.Equal("会员|张三|90", One("select fl+'|'+lxr+'|'+convert(varchar,convert(float,zk)) from khb where mc=@p0", kh));
+        }
+
+        // 9 购物卡资料
+        [Fact]
+        public void CardAddedAndEditedShowsInList()
+        {
+            ui.Main();
+            string card = "卡" + lf.GetTimeId();
+            string m = Edit<edit_gwk>("购物卡", 0, "添加", f => { Set(f, "tmc", card); Set(f, "tdh", "555"); Set(f, "tje", 100); });
+            m += Edit<edit_gwk>("购物卡", Bh("gwk", card), "编辑", f => Set(f, "txm", "李四"));
+            Assert.Equal("购物卡资料添加成功! 窗口将关闭!\n购物卡资料修改成功! 窗口将关闭!\n", m);
             ui.Run(() =>
             {
-                DataGridView g = Query<cx_gwk>("充值查询ToolStripMenuItem_Click", card);
-                Assert.Equal(new[] { "50", "-20" }, Col(g, "金额"));
-                Assert.Equal(2, Col(g, "编号").Distinct().Count());
-                Assert.Contains("金额: 30", lf.main.sum.Text);
+                DataGridView g = ui.Field<DataGridView>(List("购物卡"), "dg1");
+                DataGridViewRow r = g.Rows[At(g, "卡号", card)];
+                Assert.Equal(new[] { "555", "李四", "100" }, new[] { "电话", "姓名", "余额" }.Select(c => lf.dgcell_c(r.Cells[c])));
             });
         }
 
+        // 10 商品批量调价
         [Fact]
         public void TypedAndRatioPricesSaved()
         {
@@ -177,6 +246,163 @@ namespace caltalia.Tests
             Assert.Equal("3|9", One("select convert(varchar,convert(float,jj))+'|'+convert(varchar,convert(float,dj2)) from spb where bh=@p0", b));
         }
 
+        // 11 品牌折扣设置
+        [Fact]
+        public void BrandDefaultDiscountSaved()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), pp = "牌" + id, m = "";
+            AddGys("供应商" + id);
+            int a = AddSp("甲" + id, "供应商" + id, 2m);
+            Assert.Contains("商品资料修改成功", Edit<editsp>("商品", a, "编辑", f => Set(f, "cpp", pp)));
+            // A painting error is caught here, as the program's own error dialog would hide the window.
+            string err = "";
+            ThreadExceptionEventHandler h = (o, e) => err += e.Exception.Message;
+            Application.ThreadException += h;
+            try
+            {
+                ui.Run(() => m = Dialog<set_xs_dj>(DialogResult.OK, f =>
+                {
+                    f.Refresh();
+                    Type(f.dg1, "折扣", At(f.dg1, "品牌", pp), "85");
+                    Press(f, "byes");
+                }, () => ui.Click(lf.main, "销售折扣设置ToolStripMenuItem_Click")));
+            }
+            finally { Application.ThreadException -= h; }
+            Assert.Equal("保存成功！\n", err + m);
+            Assert.Equal("85", One("select convert(float,zk) from khzkb where kh=0 and pp=@p0", pp));
+        }
+
+        // 12 期初应收款, 13 期初应付款
+        [Theory]
+        [InlineData("客户", "khb", "期初应收款")]
+        [InlineData("供应商", "gys", "期初应付款")]
+        public void OpeningBalanceMovesBalanceByDifference(string kind, string tb, string qc)
+        {
+            ui.Main();
+            string mc = kind + lf.GetTimeId(), m = "";
+            Assert.Contains("资料添加成功", Edit<Form>(kind, 0, "添加", f => Set(f, "tmc", mc)));
+            ui.Run(() => m = Dialog<edit_kh_qc>(DialogResult.OK, f =>
+            {
+                Set(f, "tfind", mc);
+                DataGridView g = C<DataGridView>(f, "dg1");
+                Assert.Equal(new[] { "名称", qc }, g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+                Assert.True(g.Columns["名称"].ReadOnly);
+                foreach (string v in new[] { "100", "60" })
+                {
+                    Type(g, qc, 0, v);
+                    Press(f, "butyes");
+                }
+            }, () => ui.Click(lf.main, qc + "ToolStripMenuItem_Click")));
+            Assert.Equal("保存完成! 修改了 1 个" + qc + "。\n保存完成! 修改了 1 个" + qc + "。\n", m);
+            Assert.Equal("60|60", One("select convert(varchar,convert(float,qcje))+'|'+convert(varchar,convert(float,je)) from " + tb + " where mc=@p0", mc));
+        }
+
+        // 14 积分业务录入, 15 积分业务查询
+        [Fact]
+        public void PointsEnteredShowInQueryWithTotal()
+        {
+            ui.Main();
+            string kh = "会员" + lf.GetTimeId(), m = "";
+            Edit<edit_vip>("会员", 0, "添加", f => Set(f, "tkh", kh));
+            ui.Run(() => m = Dialog<input_jf>(DialogResult.OK, f =>
+            {
+                foreach (string jf in new[] { "50", "-20" })
+                {
+                    Card(f, kh);
+                    C<ComboBox>(f, "clx").SelectedIndex = 1;
+                    Set(f, "tje", jf);
+                    Press(f, "bsave");
+                }
+                Card(f, kh);
+                Assert.Equal("30", C<Control>(f, "txtjf").Text);
+            }, () => ui.Click(lf.main, "积分业务录入ToolStripMenuItem_Click")));
+            Assert.Equal("积分业务保存成功! \n积分业务保存成功! \n", m);
+            ui.Run(() =>
+            {
+                DataGridView g = Query<cx_khjf>("积分业务查询ToolStripMenuItem_Click", kh);
+                Assert.Equal(new[] { "50", "-20" }, Col(g, "积分"));
+                Assert.Equal(new[] { "积分赠送", "积分赠送" }, Col(g, "业务类型"));
+                Assert.Contains("积分: 30", lf.main.sum.Text);
+            });
+        }
+
+        // 16 购物卡充值, 17 充值明细查询
+        [Fact]
+        public void CardToppedUpTwiceShowsTwoNumbersAndBalance()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), card = "卡" + id;
+            Assert.Contains("购物卡资料添加成功", Edit<edit_gwk>("购物卡", 0, "添加", f => { Set(f, "tmc", card); Set(f, "tje", 100); }));
+            string m = "";
+            ui.Run(() => m = Dialog<input_gwk>(DialogResult.OK, f =>
+            {
+                foreach (string je in new[] { "50", "-20" })
+                {
+                    Card(f, card);
+                    Set(f, "tje", je);
+                    Press(f, "bsave");
+                }
+                Card(f, card);
+                Assert.Equal("130", C<Control>(f, "txtjf").Text);
+            }, () => ui.Click(lf.main, "购物卡充值ToolStripMenuItem_Click")));
+            Assert.Equal("购物卡业务保存成功! \n购物卡业务保存成功! \n", m);
+            ui.Run(() =>
+            {
+                DataGridView g = Query<cx_gwk>("充值查询ToolStripMenuItem_Click", card);
+                Assert.Equal(new[] { "50", "-20" }, Col(g, "金额"));
+                Assert.Equal(2, Col(g, "编号").Distinct().Count());
+                Assert.Contains("金额: 30", lf.main.sum.Text);
+            });
+        }
+
+        // 21 Excel导入客户
+        [Fact]
+        public void CustomersImportedFromExcelLeaveDuplicateAndEmptyNames()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), a = "导入甲" + id, b = "导入乙" + id, m = "";
+            string file = Path.Combine(Path.GetTempPath(), "客户" + id + ".xls");
+            string[][] rows = { new[] { "名称", "电话", "期初余额" }, new[] { a, "111", "50" }, new[] { b, "222", "" }, new[] { a, "333", "" }, new[] { "", "444", "" } };
+            HSSFWorkbook wb = new HSSFWorkbook();
+            ISheet sh = wb.CreateSheet("客户");
+            for (int r = 0; r < rows.Length; r++)
+                for (int c = 0; c < 3; c++) (sh.GetRow(r) ?? sh.CreateRow(r)).CreateCell(c).SetCellValue(rows[r][c]);
+            using (FileStream fs = File.Create(file)) wb.Write(fs);
+            ui.Run(() =>
+            {
+                edit_khis f = Open<edit_khis>(lf.main.excel导入客户ToolStripMenuItem_Click);
+                OpenFile(file, () => Press(f, "but1"));
+                m = ui.Answer(DialogResult.OK, () => Press(f, "but2"));
+                DataGridView g = C<DataGridView>(f, "dg1");
+                Assert.Equal(new[] { "333", "444" }, Col(g, "电话"));
+                Assert.Equal(new[] { "名称有重复,忽略", "名称为空,忽略" }, Col(g, "导入备注"));
+            });
+            Assert.Equal("完成导入,成功导入 2 个客户,表格中剩下的是没有导入的,请检查导入备注!\n", m);
+            Assert.Equal("111|50|50", One("select dh+'|'+convert(varchar,convert(float,qcje))+'|'+convert(varchar,convert(float,je)) from khb where mc=@p0", a));
+            Assert.Equal("222", One("select dh from khb where mc=@p0", b));
+        }
+
+        // 24 导出基本资料
+        [Fact]
+        public void MasterDataExportedToExcel()
+        {
+            ui.Main();
+            string mc = "导出客户" + lf.GetTimeId(), m;
+            Edit<editkh>("客户", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tdh", "888"); });
+            ISheet s = ui.Workbook(() => Dialog<set_sp_out>(DialogResult.OK, f =>
+            {
+                C<ComboBox>(f, "clx").Text = "客户资料";
+                Press(f, "bcx");
+                Press(f, "but1");
+            }, () => ui.Click(lf.main, "导出商品资料ToolStripMenuItem_Click")), out m);
+            var cells = Enumerable.Range(0, s.LastRowNum + 1).Select(i => s.GetRow(i)).Where(r => r != null).Select(r => r.Cells.Select(c => c.ToString()).ToList());
+            Assert.Equal(new[] { "客户资料" }, cells.First());
+            Assert.Contains("电话", cells.ElementAt(1));
+            Assert.Contains("888", cells.Single(r => r.Contains(mc)));
+        }
+
+        // 25 以实际入库价调整进价
         [Fact]
         public void CostsTakenFromReceiptPrices()
         {
@@ -204,30 +430,27 @@ namespace caltalia.Tests
             Assert.Equal("2.5|3.6", One("select convert(varchar,convert(float,(select jj from spb where bh=@p0)))+'|'+convert(varchar,convert(float,(select jj from spb where bh=@p1)))", a, b));
         }
 
-        [Theory]
-        [InlineData("客户", "khb", "期初应收款")]
-        [InlineData("供应商", "gys", "期初应付款")]
-        public void OpeningBalanceMovesBalanceByDifference(string kind, string tb, string qc)
+        // 26 以实际发货价调整销售价
+        [Fact]
+        public void PricesTakenFromShipmentPrices()
         {
             ui.Main();
-            string mc = kind + lf.GetTimeId(), m = "";
-            Assert.Contains("资料添加成功", Edit<Form>(kind, 0, "添加", f => Set(f, "tmc", mc)));
-            ui.Run(() => m = Dialog<edit_kh_qc>(DialogResult.OK, f =>
+            string id = lf.GetTimeId(), kh = "客户" + id, m = "";
+            AddGys("供应商" + id);
+            int a = AddSp("甲" + id, "供应商" + id, 2m), b = AddSp("乙" + id, "供应商" + id, 3m);
+            Edit<editkh>("客户", 0, "添加", f => Set(f, "tmc", kh));
+            ui.Run(() => Assert.Contains("保存单据成功", Enter(Open<input_xsd>(lf.main.销售开单ToolStripMenuItem_Click), "fastkh", kh, "butyes", "甲" + id, 1m, 5m, "乙" + id, 2m, 5.5m)));
+            ui.Run(() => m = Dialog<set_xsj>(DialogResult.Yes, f =>
             {
-                Set(f, "tfind", mc);
                 DataGridView g = C<DataGridView>(f, "dg1");
-                Assert.Equal(new[] { "名称", qc }, g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
-                Assert.True(g.Columns["名称"].ReadOnly);
-                foreach (string v in new[] { "100", "60" })
-                {
-                    Type(g, qc, 0, v);
-                    Press(f, "butyes");
-                }
-            }, () => ui.Click(lf.main, qc + "ToolStripMenuItem_Click")));
-            Assert.Equal("保存完成! 修改了 1 个" + qc + "。\n保存完成! 修改了 1 个" + qc + "。\n", m);
-            Assert.Equal("60|60", One("select convert(varchar,convert(float,qcje))+'|'+convert(varchar,convert(float,je)) from " + tb + " where mc=@p0", mc));
+                foreach (string hh in new[] { "甲" + id, "乙" + id }) g["是否调价", At(g, "品名", hh)].Value = true;
+                Press(f, "but1");
+            }, () => ui.Click(lf.main, "以实际发货价调整销售价ToolStripMenuItem_Click")));
+            Assert.Equal("将以实际发货价调整 2 种商品的销售价 (价格1),是否继续? \n完成调价! 窗口将关闭!\n", m);
+            Assert.Equal("5|5.5", One("select convert(varchar,convert(float,(select dj1 from spb where bh=@p0)))+'|'+convert(varchar,convert(float,(select dj1 from spb where bh=@p1)))", a, b));
         }
 
+        // 27 退出系统
         /// <summary>
         /// Runs in a domain of its own, so the test run's windows stay: signs in and runs the main
         /// window's loop on a new thread as the program's Main does. Once it shows, an entry window
@@ -272,208 +495,6 @@ namespace caltalia.Tests
             AppDomain d = AppDomain.CreateDomain("退出系统", null, AppDomain.CurrentDomain.SetupInformation);
             d.DoCallBack(ExitInOwnDomain);
             Assert.Equal("入库单录入 存在 1 行数据, 是否放弃保存并退出?\nFalse|False|ended|0", d.GetData("exit"));
-        }
-
-        [Fact]
-        public void CustomerAddedEditedAndCopied()
-        {
-            ui.Main();
-            string id = lf.GetTimeId(), a = "客户" + id, b = "客户乙" + id;
-            string m = Edit<editkh>("客户", 0, "添加", f => { Set(f, "tmc", a); Set(f, "tdh", "555"); Set(f, "tzk", 95); });
-            m += Edit<editkh>("客户", Bh("khb", a), "编辑", f => Set(f, "tdh", "666"));
-            m += Edit<editkh>("客户", Bh("khb", a), "复制客户", f => Set(f, "tmc", b));
-            Assert.Equal("客户资料添加成功! 窗口将关闭!\n客户资料修改成功! 窗口将关闭!\n客户资料添加成功! 窗口将关闭!\n", m);
-            Assert.Equal("2|666|95", One("select convert(varchar,count(*))+'|'+min(dh)+'|'+convert(varchar,convert(float,min(zk))) from khb where mc in (@p0,@p1) and dh=(select dh from khb where mc=@p1)", a, b));
-        }
-
-        [Fact]
-        public void EmployeeAddedAndEdited()
-        {
-            ui.Main();
-            string y = "员工" + lf.GetTimeId();
-            string m = Edit<edityg>("员工", 0, "添加", f => { Set(f, "tmc", y); Set(f, "cbm", "测试部"); Set(f, "tzk", 90); });
-            m += Edit<edityg>("员工", Bh("ygb", y, "xm"), "编辑", f => Set(f, "cjb", "店长"));
-            Assert.Equal("员工资料添加成功! 窗口将关闭!\n员工资料修改成功! 窗口将关闭!\n", m);
-            Assert.Equal("测试部|店长|90|正常", One("select bmm+'|'+czjb+'|'+convert(varchar,convert(float,zk))+'|'+zt from ygb where xm=@p0", y));
-        }
-
-        [Fact]
-        public void IncomeItemAddedAndEdited()
-        {
-            ui.Main();
-            string mc = "收支" + lf.GetTimeId();
-            string m = Edit<editfy>("收支", 0, "添加", f => { Set(f, "tmc", mc); C<ComboBox>(f, "clx").SelectedIndex = 1; });
-            m += Edit<editfy>("收支", Bh("fyb", mc), "编辑", f => Set(f, "tbz", "房租"));
-            Assert.Equal("收支资料添加成功! 窗口将关闭!\n收支资料修改成功! 窗口将关闭!\n", m);
-            Assert.Equal("收入|房租", One("select lx+'|'+bz from fyb where mc=@p0", mc));
-        }
-
-        [Fact]
-        public void AccountAddedAndDeleted()
-        {
-            ui.Main();
-            string mc = "账户" + lf.GetTimeId();
-            string m = Edit<editzh>("账户", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tbm", "A1"); });
-            Assert.Equal("A1", One("select bm from zhb where mc=@p0", mc));
-            ui.Run(() => m += Menu(List("账户"), "dg1", Bh("zhb", mc), "删除", DialogResult.Yes));
-            Assert.Equal("账户资料添加成功! 窗口将关闭!\n" + mc + " 没有使用,是否确认删除?\n删除成功!\n", m);
-            Assert.Equal("0", One("select count(*) from zhb where mc=@p0", mc));
-        }
-
-        [Fact]
-        public void WarehouseAddedAndEdited()
-        {
-            ui.Main();
-            string mc = "仓库" + lf.GetTimeId();
-            string m = Edit<editck>("仓库", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tdh", "777"); });
-            m += Edit<editck>("仓库", Bh("ckb", mc), "编辑", f => Set(f, "tdz", "东街"));
-            Assert.Equal("仓库资料添加成功! 窗口将关闭!\n仓库资料修改成功! 窗口将关闭!\n", m);
-            Assert.Equal("777|东街|正常", One("select dh+'|'+dz+'|'+zt from ckb where mc=@p0", mc));
-        }
-
-        [Fact]
-        public void MemberAddedAndEdited()
-        {
-            ui.Main();
-            string kh = "会员" + lf.GetTimeId();
-            string m = Edit<edit_vip>("会员", 0, "添加", f => { Set(f, "tkh", kh); Set(f, "txm", "张三"); Set(f, "tzk", 95); });
-            m += Edit<edit_vip>("会员", Bh("khb", kh), "编辑", f => Set(f, "tzk", 90));
-            Assert.Equal("会员资料添加成功! 窗口将关闭!\n会员资料修改成功! 窗口将关闭!\n", m);
-            Assert.Equal("会员|张三|90", One("select fl+'|'+lxr+'|'+convert(varchar,convert(float,zk)) from khb where mc=@p0", kh));
-        }
-
-        [Fact]
-        public void CardAddedAndEditedShowsInList()
-        {
-            ui.Main();
-            string card = "卡" + lf.GetTimeId();
-            string m = Edit<edit_gwk>("购物卡", 0, "添加", f => { Set(f, "tmc", card); Set(f, "tdh", "555"); Set(f, "tje", 100); });
-            m += Edit<edit_gwk>("购物卡", Bh("gwk", card), "编辑", f => Set(f, "txm", "李四"));
-            Assert.Equal("购物卡资料添加成功! 窗口将关闭!\n购物卡资料修改成功! 窗口将关闭!\n", m);
-            ui.Run(() =>
-            {
-                DataGridView g = ui.Field<DataGridView>(List("购物卡"), "dg1");
-                DataGridViewRow r = g.Rows[At(g, "卡号", card)];
-                Assert.Equal(new[] { "555", "李四", "100" }, new[] { "电话", "姓名", "余额" }.Select(c => lf.dgcell_c(r.Cells[c])));
-            });
-        }
-
-        [Fact]
-        public void BrandDefaultDiscountSaved()
-        {
-            ui.Main();
-            string id = lf.GetTimeId(), pp = "牌" + id, m = "";
-            AddGys("供应商" + id);
-            int a = AddSp("甲" + id, "供应商" + id, 2m);
-            Assert.Contains("商品资料修改成功", Edit<editsp>("商品", a, "编辑", f => Set(f, "cpp", pp)));
-            // A painting error is caught here, as the program's own error dialog would hide the window.
-            string err = "";
-            System.Threading.ThreadExceptionEventHandler h = (o, e) => err += e.Exception.Message;
-            Application.ThreadException += h;
-            try
-            {
-                ui.Run(() => m = Dialog<set_xs_dj>(DialogResult.OK, f =>
-                {
-                    f.Refresh();
-                    Type(f.dg1, "折扣", At(f.dg1, "品牌", pp), "85");
-                    Press(f, "byes");
-                }, () => ui.Click(lf.main, "销售折扣设置ToolStripMenuItem_Click")));
-            }
-            finally { Application.ThreadException -= h; }
-            Assert.Equal("保存成功！\n", err + m);
-            Assert.Equal("85", One("select convert(float,zk) from khzkb where kh=0 and pp=@p0", pp));
-        }
-
-        [Fact]
-        public void PointsEnteredShowInQueryWithTotal()
-        {
-            ui.Main();
-            string kh = "会员" + lf.GetTimeId(), m = "";
-            Edit<edit_vip>("会员", 0, "添加", f => Set(f, "tkh", kh));
-            ui.Run(() => m = Dialog<input_jf>(DialogResult.OK, f =>
-            {
-                foreach (string jf in new[] { "50", "-20", "" })
-                {
-                    Set(f, "tvip", kh);
-                    ui.Click(f, "tvip_Leave");
-                    if (jf == "") break;
-                    C<ComboBox>(f, "clx").SelectedIndex = 1;
-                    Set(f, "tje", jf);
-                    Press(f, "bsave");
-                }
-                Assert.Equal("30", C<Control>(f, "txtjf").Text);
-            }, () => ui.Click(lf.main, "积分业务录入ToolStripMenuItem_Click")));
-            Assert.Equal("积分业务保存成功! \n积分业务保存成功! \n", m);
-            ui.Run(() =>
-            {
-                DataGridView g = Query<cx_khjf>("积分业务查询ToolStripMenuItem_Click", kh);
-                Assert.Equal(new[] { "50", "-20" }, Col(g, "积分"));
-                Assert.Equal(new[] { "积分赠送", "积分赠送" }, Col(g, "业务类型"));
-                Assert.Contains("积分: 30", lf.main.sum.Text);
-            });
-        }
-
-        [Fact]
-        public void CustomersImportedFromExcelLeaveDuplicateAndEmptyNames()
-        {
-            ui.Main();
-            string id = lf.GetTimeId(), a = "导入甲" + id, b = "导入乙" + id, m = "";
-            string file = Path.Combine(Path.GetTempPath(), "客户" + id + ".xls");
-            string[][] rows = { new[] { "名称", "电话", "期初余额" }, new[] { a, "111", "50" }, new[] { b, "222", "" }, new[] { a, "333", "" }, new[] { "", "444", "" } };
-            HSSFWorkbook wb = new HSSFWorkbook();
-            ISheet sh = wb.CreateSheet("客户");
-            for (int r = 0; r < rows.Length; r++)
-                for (int c = 0; c < 3; c++) (sh.GetRow(r) ?? sh.CreateRow(r)).CreateCell(c).SetCellValue(rows[r][c]);
-            using (FileStream fs = File.Create(file)) wb.Write(fs);
-            ui.Run(() =>
-            {
-                edit_khis f = Open<edit_khis>(lf.main.excel导入客户ToolStripMenuItem_Click);
-                OpenFile(file, () => Press(f, "but1"));
-                m = ui.Answer(DialogResult.OK, () => Press(f, "but2"));
-                DataGridView g = C<DataGridView>(f, "dg1");
-                Assert.Equal(new[] { "333", "444" }, Col(g, "电话"));
-                Assert.Equal(new[] { "名称有重复,忽略", "名称为空,忽略" }, Col(g, "导入备注"));
-            });
-            Assert.Equal("完成导入,成功导入 2 个客户,表格中剩下的是没有导入的,请检查导入备注!\n", m);
-            Assert.Equal("111|50|50", One("select dh+'|'+convert(varchar,convert(float,qcje))+'|'+convert(varchar,convert(float,je)) from khb where mc=@p0", a));
-            Assert.Equal("222", One("select dh from khb where mc=@p0", b));
-        }
-
-        [Fact]
-        public void MasterDataExportedToExcel()
-        {
-            ui.Main();
-            string mc = "导出客户" + lf.GetTimeId(), m;
-            Edit<editkh>("客户", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tdh", "888"); });
-            ISheet s = ui.Workbook(() => Dialog<set_sp_out>(DialogResult.OK, f =>
-            {
-                C<ComboBox>(f, "clx").Text = "客户资料";
-                Press(f, "bcx");
-                Press(f, "but1");
-            }, () => ui.Click(lf.main, "导出商品资料ToolStripMenuItem_Click")), out m);
-            var cells = Enumerable.Range(0, s.LastRowNum + 1).Select(i => s.GetRow(i)).Where(r => r != null).Select(r => r.Cells.Select(c => c.ToString()).ToList());
-            Assert.Equal(new[] { "客户资料" }, cells.First());
-            Assert.Contains("电话", cells.ElementAt(1));
-            Assert.Contains("888", cells.Single(r => r.Contains(mc)));
-        }
-
-        [Fact]
-        public void PricesTakenFromShipmentPrices()
-        {
-            ui.Main();
-            string id = lf.GetTimeId(), kh = "客户" + id, m = "";
-            AddGys("供应商" + id);
-            int a = AddSp("甲" + id, "供应商" + id, 2m), b = AddSp("乙" + id, "供应商" + id, 3m);
-            Edit<editkh>("客户", 0, "添加", f => Set(f, "tmc", kh));
-            ui.Run(() => Assert.Contains("保存单据成功", Enter(Open<input_xsd>(lf.main.销售开单ToolStripMenuItem_Click), "fastkh", kh, "butyes", "甲" + id, 1m, 5m, "乙" + id, 2m, 5.5m)));
-            ui.Run(() => m = Dialog<set_xsj>(DialogResult.Yes, f =>
-            {
-                DataGridView g = C<DataGridView>(f, "dg1");
-                foreach (string hh in new[] { "甲" + id, "乙" + id }) g["是否调价", At(g, "品名", hh)].Value = true;
-                Press(f, "but1");
-            }, () => ui.Click(lf.main, "以实际发货价调整销售价ToolStripMenuItem_Click")));
-            Assert.Equal("将以实际发货价调整 2 种商品的销售价 (价格1),是否继续? \n完成调价! 窗口将关闭!\n", m);
-            Assert.Equal("5|5.5", One("select convert(varchar,convert(float,(select dj1 from spb where bh=@p0)))+'|'+convert(varchar,convert(float,(select dj1 from spb where bh=@p1)))", a, b));
         }
 
         // Refusals and branches the jobs rest on.
