@@ -388,16 +388,16 @@ namespace caltalia.Tests
         public void MasterDataExportedToExcel()
         {
             ui.Main();
-            string mc = "导出客户" + lf.GetTimeId(), m;
-            Edit<editkh>("客户", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tdh", "888"); });
+            string mc = "导出仓" + lf.GetTimeId(), m;
+            Edit<editck>("仓库", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tdh", "888"); });
             ISheet s = ui.Workbook(() => Dialog<set_sp_out>(DialogResult.OK, f =>
             {
-                C<ComboBox>(f, "clx").Text = "客户资料";
+                C<ComboBox>(f, "clx").Text = "仓库资料";
                 Press(f, "bcx");
                 Press(f, "but1");
             }, () => ui.Click(lf.main, "导出商品资料ToolStripMenuItem_Click")), out m);
             var cells = Enumerable.Range(0, s.LastRowNum + 1).Select(i => s.GetRow(i)).Where(r => r != null).Select(r => r.Cells.Select(c => c.ToString()).ToList());
-            Assert.Equal(new[] { "客户资料" }, cells.First());
+            Assert.Equal(new[] { "仓库资料" }, cells.First());
             Assert.Contains("电话", cells.ElementAt(1));
             Assert.Contains("888", cells.Single(r => r.Contains(mc)));
         }
