@@ -232,7 +232,7 @@ namespace caltalia.Tests
             }
             finally { As("管理员", ""); }
         }
-    
+
         [Fact]
         public void StatusBarDoubleClickShowsTheAdvancedTabAlsoOnANewNavigationWindow()
         {
@@ -273,7 +273,7 @@ namespace caltalia.Tests
                 Assert.Equal("tabxs", Field<TabControl>(Dh(), "taball").SelectedTab.Name);
             });
         }
-    
+
         [Fact]
         public void AccountSetNameAndTypedSignInAreSavedAndUsed()
         {
@@ -310,7 +310,7 @@ namespace caltalia.Tests
             });
             Assert.Equal(0, lf.czfs);
         }
-    
+
         [Fact]
         public void PrintTemplateIsBackedUpUnderItsOwnName()
         {
@@ -362,7 +362,7 @@ namespace caltalia.Tests
             }
             finally { Directory.Delete(dir, true); }
         }
-    
+
         [Fact]
         public void OperatorIsSwitchedAndTheNewRightsLoad()
         {
@@ -462,7 +462,7 @@ namespace caltalia.Tests
             }
             finally { Directory.Delete(dir, true); }
         }
-    
+
         [Fact]
         public void UpdateIsPublishedOnlyWithAVersionAndAFolder()
         {
@@ -586,7 +586,7 @@ namespace caltalia.Tests
             Assert.Contains("; openport \"TSC TTP-244 Plus\"", s);
             Assert.Contains("SIZE 32 mm, 19 mm\nSPEED 4\nDENSITY 10\nGAP 0 mm, 0 mm\nCLS\nBARCODE 5,5,\"EAN13\",80,1,0,2,4,\"168000123456\"\nWINDOWSFONT 10,100,50,0,0,0,\"\",\"abcdefg\"\nPRINT 2,1\n; closeport", s);
         }
-    
+
         [Fact]
         public void StockRecalculationPutsAHandChangeRight()
         {
@@ -657,7 +657,7 @@ namespace caltalia.Tests
             Assert.Equal(" 是否重新计算门店库存? \n写入门店库存成功!\n", Recalc("lab57_Click", "update khkcb set sl=9 where hh=@p0", sp));
             Assert.Equal("2", One(sql, sp, "客" + id));
         }
-    
+
         [Fact]
         public void RecalculationsAnsweredNoLeaveTheBalances()
         {
@@ -671,7 +671,7 @@ namespace caltalia.Tests
             Assert.Equal(" 是否重新计算库存? \n 是否重新计算账户余额? \n 是否重新计算客户余额? \n 是否重新计算供应商余额? \n 是否重新计算门店库存? \n", m);
             Assert.Equal(was, One(sum));
         }
-    
+
         [Fact]
         public void MonthCloseWritesTheMovingAverageCostAndIsReopened()
         {
@@ -704,7 +704,7 @@ namespace caltalia.Tests
                 ui.Run(() => lf.gxjzrq());
             }
         }
-    
+
         [Fact]
         public void SalesEditIsFoundInTheChangeQuery()
         {
@@ -731,7 +731,7 @@ namespace caltalia.Tests
             });
             Assert.Contains("修改单据成功", m);
         }
-    
+
         [Fact]
         public void VouchersBalanceAndAreExportedToExcel()
         {
@@ -758,7 +758,7 @@ namespace caltalia.Tests
                 Assert.Contains(Enumerable.Range(0, sh.LastRowNum + 1).Select(r => sh.GetRow(r)).Where(r => r != null), r => r.Cells.Any(c => c.ToString() == "销售 客" + id));
             }
         }
-    
+
         [Fact]
         public void TillGetsTheMasterDataAndItsSalesAreUploaded()
         {
