@@ -68,15 +68,13 @@ namespace caltalia
                 using (SqlConnection con = new SqlConnection(constr()))
                 {
                     // 账套设置's 登录方式: 录入方式 lists no operator (the name is typed) and 更换操作员 asks to sign in again
-                    SqlDataAdapter da = new SqlDataAdapter("select setis from setis where name='登录方式'", con);
+                    con.Open();
+                    lf.czfs = "录入方式".Equals(new SqlCommand("select setis from setis where name='登录方式'", con).ExecuteScalar()) ? 1 : 0;
+                    if (lf.czfs == 1) return;
+                    SqlDataAdapter da = new SqlDataAdapter("select xm from ygb where zt='正常' order by bh", con);
                     DataTable dt = new DataTable();
                     da.Fill(dt);
-                    lf.czfs = dt.Rows.Count > 0 && dt.Rows[0][0].ToString() == "录入方式" ? 1 : 0;
                     tczy.Items.Clear();
-                    if (lf.czfs == 1) return;
-                    da.SelectCommand.CommandText = "select xm from ygb where zt='正常' order by bh";
-                    dt = new DataTable();
-                    da.Fill(dt);
                     foreach (DataRow r in dt.Rows) tczy.Items.Add(r["xm"].ToString());
                     if (tczy.Items.Count > 0) tczy.SelectedIndex = 0;
                 }
