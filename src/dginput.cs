@@ -1382,7 +1382,7 @@ namespace caltalia
                             }
                             else
                             {
-                                SendKeys.Send("{tab}");
+                                ProcessTabKey(Keys.Tab);
                             }
                             break;
                         default:
@@ -1398,7 +1398,7 @@ namespace caltalia
                             }
                             else
                             {
-                                SendKeys.Send("{tab}");
+                                ProcessTabKey(Keys.Tab);
                             }
                             break;
                     }

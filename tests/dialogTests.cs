@@ -76,6 +76,38 @@ namespace caltalia.Tests
 
     public class dialogTests
     {
+        /// <summary>Raises key k in the grid's cell editing box as the message loop hands it on.</summary>
+        static void Key(dginput d, Keys k)
+        {
+            Message m = Message.Create(d.EditingControl.Handle, 0x100, (IntPtr)k, IntPtr.Zero);
+            d.EditingControl.PreProcessMessage(ref m);
+        }
+
+        [Fact]
+        public void EnterInEntryGridPicksTypedProductAndMovesOn()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId();
+            int bh = ui.NewSp("回车" + id);
+            ui.Run(() =>
+            {
+                input_rkd f = ui.Open<input_rkd>(main, main.入库单ToolStripMenuItem_Click);
+                dginput d = ui.Field<dginput>(f, "dginput1");
+                d.CurrentCell = d["品名", 0];
+                d.BeginEdit(true);
+                d.Tchange.Text = id;
+                Key(d, Keys.Enter);
+                Assert.Equal("数量", d.CurrentCell.OwningColumn.Name);
+                Assert.Equal(bh, lf.dgcell_n(d["编号", 0]));
+                d.BeginEdit(true);
+                d.Tchange.Text = "3";
+                Key(d, Keys.Enter);
+                Assert.Equal(3m, lf.dgcell_n(d["数量", 0]));
+                Assert.Equal(d.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.DisplayIndex > d.Columns["数量"].DisplayIndex).OrderBy(c => c.DisplayIndex).First(), d.CurrentCell.OwningColumn);
+                ui.Answer(DialogResult.Yes, () => f.Close());
+            });
+        }
+
         [Fact]
         public void ProductPickerFillsEntryRows()
         {
