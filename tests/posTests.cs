@@ -166,7 +166,7 @@ namespace caltalia.Tests
         }
 
         [Fact]
-        public void PaymentRefusesShortCashAndLargeChangeAndStockBelowZeroSavesNothing()
+        public void PaymentRefusesPointsWithoutMemberShortCashLargeChangeAndStockBelowZero()
         {
             ui.Main();
             string id = lf.GetTimeId(), old = lf.set.是否允许负数出库, m = "";
@@ -181,6 +181,8 @@ namespace caltalia.Tests
                     m = ui.Answer(DialogResult.OK, () => Type(x, "甲" + id));
                     m += Dialog<pos_sk>(DialogResult.OK, f =>
                     {
+                        ui.Field<RadioButton>(f, "rjf").Checked = true;
+                        Assert.True(f.rxj.Checked);
                         f.txj.Text = "3";
                         f.butyes.PerformClick();
                         f.txj.Text = "200";
@@ -192,7 +194,7 @@ namespace caltalia.Tests
                 });
             }
             finally { lf.set.是否允许负数出库 = old; }
-            Assert.Equal("收到现金不足! 还差 2.0 元!\n找补金额不应该大于100!\n甲" + id + " 库存数量 0,出库数量 1,系统限制负数出库,请更改出库数量!\n", m);
+            Assert.Equal("没有可用积分,请选择其他付款方式! 或按 F7 录入会员卡!\n收到现金不足! 还差 2.0 元!\n找补金额不应该大于100!\n甲" + id + " 库存数量 0,出库数量 1,系统限制负数出库,请更改出库数量!\n", m);
             Assert.Equal("0", One("select count(*) from xsdmx where hh=@p0", a));
             Assert.Equal(0, Kc(a));
             Assert.Equal(cash, Cash());
