@@ -218,7 +218,7 @@ namespace caltalia.Tests
             });
             Assert.Equal("26", Money("khb.je", kh));
             Assert.Equal(-6m, Kc(a));
-            Assert.Equal("1", One("select count(*) from oldxsd where oldbh=@p0 and oldkh=@p1", bh, kh));
+            Assert.Equal("5>6", One("select convert(varchar,convert(float,oldsl))+'>'+convert(varchar,convert(float,newsl)) from oldxsdmx where bh=(select bh from oldxsd where oldbh=@p0 and oldkh=@p1)", bh, kh));
         }
 
         [Fact]
