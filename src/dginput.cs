@@ -307,6 +307,11 @@ namespace caltalia
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
             editis = false;
+            // Mono writes the typed search text into the cell after OnCellValidated has picked the product.
+            if (Columns[e.ColumnIndex].Name == "品名" && dgsele.CurrentRow != null && lf.dgcell_c(this["编号", e.RowIndex]) == lf.dgcell_c(dgsele.CurrentRow.Cells["编号"]))
+            {
+                this[e.ColumnIndex, e.RowIndex].Value = dgsele.CurrentRow.Cells["品名"].Value;
+            }
             base.OnCellEndEdit(e);
         }
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)

@@ -99,6 +99,7 @@ namespace caltalia.Tests
                 Key(d, Keys.Enter);
                 Assert.Equal("数量", d.CurrentCell.OwningColumn.Name);
                 Assert.Equal(bh, lf.dgcell_n(d["编号", 0]));
+                Assert.Equal("回车" + id, lf.dgcell_c(d["品名", 0]));
                 d.BeginEdit(true);
                 d.Tchange.Text = "3";
                 Key(d, Keys.Enter);
