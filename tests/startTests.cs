@@ -25,10 +25,15 @@ namespace caltalia.Tests
         [Fact]
         public void SignInWithWrongPasswordIsRefused()
         {
+            string czy = lf.czy;
             lf.czy = "";
-            string m = ui.SignIn("管理员", "wrong");
-            Assert.Contains("密码错误", m);
-            Assert.Equal("", lf.czy);
+            try
+            {
+                string m = ui.SignIn("管理员", "wrong");
+                Assert.Contains("密码错误", m);
+                Assert.Equal("", lf.czy);
+            }
+            finally { lf.czy = czy; }
         }
 
         [Fact]
