@@ -47,12 +47,10 @@ namespace caltalia
         private void gonew()
         {
             this.end = false;
-            // The fill loop updates the progress bar from the worker thread, so cross-thread
-            // checks are switched off.
             Control.CheckForIllegalCrossThreadCalls = false;
             this.go1.progressBar1.Maximum = this.dgis.Rows.Count * this.dgis.Columns.Count;
             this.go1.FormClosed += new FormClosedEventHandler(this.go1_FormClosed);
-            System.Windows.Forms.Application.Run(this.go1);
+            this.go1.Show();
         }
 
         private void go1_FormClosed(object sender, FormClosedEventArgs e)
@@ -160,12 +158,11 @@ namespace caltalia
                 {
                     MessageBox.Show("找不到任何打印机,无法进行预览或打印! 请先安装打印机驱动程序!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
-                // The progress form runs its own message loop on a separate thread, and only
-                // during preview. During direct print it is never started.
-                Thread thread = new Thread(new ThreadStart(this.gonew));
+                // The progress form is shown on this thread, which paints it after each column,
+                // and only during preview. During direct print it is never started.
                 if (!this.PrintIs)
                 {
-                    thread.Start();
+                    this.gonew();
                 }
                 int quantityColumn = 0;
                 int amountColumn = 0;
@@ -306,6 +303,7 @@ namespace caltalia
                         if (!this.PrintIs)
                         {
                             this.go1.progressBar1.Value = i * this.dgis.Rows.Count;
+                            System.Windows.Forms.Application.DoEvents();
                         }
                     }
                 }

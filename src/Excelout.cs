@@ -52,11 +52,9 @@ namespace caltalia
         private void gonew()
         {
             end = false;
-            // This is turned off so the export thread can set the progress bar that belongs to the
-            // other thread.
             Control.CheckForIllegalCrossThreadCalls = false;
             go1.FormClosed += new FormClosedEventHandler(go1_FormClosed);
-            Application.Run(go1);
+            go1.Show();
             
         }
         private void go1_FormClosed(object sender, FormClosedEventArgs e)
@@ -79,13 +77,12 @@ namespace caltalia
             excel.DisplayAlerts=false;
             sheet1.Cells[2, 2] = lf.dwmc;
             sheet1.Cells[5, 2] = "序";
-            // The progress window runs its own message loop on a separate thread, so it stays
-            // responsive while this thread fills cells.
-            // The maximum is set before the window's thread starts, or a progress value above the
-            // default 100 can come first.
+            // The progress window is shown on this thread, which lets it paint and close between
+            // columns (Mono's windows do not take calls from another thread).
+            // The maximum is set before the window shows, or a progress value above the default
+            // 100 can come first.
             go1.progressBar1.Maximum = dvis.ColumnCount * dvis.RowCount;
-            Thread thread = new Thread(new ThreadStart(gonew));
-            thread.Start();
+            gonew();
 
             int num = 0;
             // The outer loop walks display positions and the inner loop finds the column at each
@@ -120,6 +117,7 @@ namespace caltalia
                         // Progress counts finished display positions times rows. With 50 rows, j =
                         // 3 gives 150, out of a maximum of ColumnCount × RowCount.
                         go1.progressBar1.Value = j * dvis.RowCount;
+                        Application.DoEvents();
                     }
                 }
             }

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace caltalia
 {
     /// <summary>
-    /// 导出Excel的进度窗口,导出在另一个线程中更新 progressBar1.
-    /// 导出在窗口显示之前完成时,窗口显示后马上关闭.
+    /// 导出Excel的进度窗口,导出时更新 progressBar1.
+    /// 在窗口显示之前关闭时,窗口显示后马上关闭.
     /// </summary>
     public class go : Form
     {

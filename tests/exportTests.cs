@@ -136,6 +136,27 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void ClosingTheProgressWindowStopsTheExport()
+        {
+            dg g = ProductList(lf.GetTimeId(), "C" + lf.GetTimeId());
+            bool closed = false;
+            Timer t = new Timer { Interval = 10 };
+            t.Tick += delegate
+            {
+                go f = Application.OpenForms.OfType<go>().FirstOrDefault(x => x.Visible);
+                if (f == null || closed) return;
+                closed = true;
+                f.Close();
+            };
+            ui.Run(t.Start);
+            string m;
+            ISheet s = ui.Workbook(() => g.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "导出Excel").PerformClick(), out m);
+            ui.Run(t.Dispose);
+            Assert.True(closed);
+            Assert.Null(s);
+        }
+
+        [Fact]
         public void ServerSettingsAreReadBackAtTheNextStart()
         {
             string id = lf.GetTimeId();
