@@ -43,13 +43,19 @@ namespace caltalia.Tests
             host = c;
         }
 
-        /// <summary>Runs a on the UI thread and passes its exception on.</summary>
+        /// <summary>
+        /// Runs a on the UI thread and passes its exception on. The windows a left behind are
+        /// finalized while the UI thread waits: libgdiplus frees their fonts and formats unsafely
+        /// beside a thread that draws.
+        /// </summary>
         public static void Run(Action a)
         {
             Exception err = null;
             host.Invoke((MethodInvoker)delegate
             {
                 try { a(); } catch (Exception e) { err = e; }
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             });
             if (err != null) throw new Exception(err.Message, err);
         }
