@@ -345,10 +345,12 @@ namespace caltalia.Tests
             string shown = "";
             Run(() =>
             {
-                foreach (EventHandler h in new EventHandler[] { main.销售退货查询ToolStripMenuItem_Click, main.赠送单查询ToolStripMenuItem_Click, main.销售订单查询ToolStripMenuItem_Click })
+                EventHandler[] menus = { main.销售退货查询ToolStripMenuItem_Click, main.赠送单查询ToolStripMenuItem_Click, main.销售订单查询ToolStripMenuItem_Click };
+                Type[] kinds = { typeof(cx_xsthd), typeof(cx_zsd), typeof(cx_xsdd) };
+                for (int i = 0; i < menus.Length; i++)
                 {
-                    h(null, null);
-                    Form c = main.ActiveMdiChild;
+                    menus[i](null, null);
+                    Form c = main.MdiChildren.Last(x => x.GetType() == kinds[i] && x.Visible);
                     ContextMenuStrip m = ui.Field<DataGridView>(c, "dg1").ContextMenuStrip;
                     m.Show(c, 10, 10);
                     shown += c.Text + ":" + m.Items.Cast<ToolStripItem>().First(x => x.Text == "删除单据").Visible + " ";
