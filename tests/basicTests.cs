@@ -493,7 +493,8 @@ namespace caltalia.Tests
         public void ExitAsksAboutUnsavedEntryThenEndsTheLoop()
         {
             AppDomain d = AppDomain.CreateDomain("退出系统", null, AppDomain.CurrentDomain.SetupInformation);
-            d.DoCallBack(ExitInOwnDomain);
+            // The test run's UI thread waits meanwhile, so the two don't draw at once.
+            ui.Run(() => d.DoCallBack(ExitInOwnDomain));
             Assert.Equal("入库单录入 存在 1 行数据, 是否放弃保存并退出?\nFalse|False|ended|0", d.GetData("exit"));
         }
 

@@ -86,12 +86,8 @@ namespace caltalia.Tests
             Thread th = new Thread(() => typeof(Form).GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(last, new object[] { false }));
             th.Start();
             th.Join();
-            for (int i = 0; i < 3; i++)
-            {
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-                ui.Run(() => Application.DoEvents());
-            }
+            // Each Run ends by finalizing what is left.
+            for (int i = 0; i < 3; i++) ui.Run(() => Application.DoEvents());
             Assert.Equal(20, opened);
             Assert.True(closedDisposed);
             Assert.False(last.IsDisposed);

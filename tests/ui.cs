@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
@@ -24,8 +25,28 @@ namespace caltalia.Tests
         static readonly string port = Environment.GetEnvironmentVariable("CALTALIA_SQLSERVER_PORT") ?? "1433";
         static Control host;
 
+        // Finalizers run only at the end of Run, while the UI thread waits: in between, the
+        // collector's thread is held in the finalizer of a Hold. libgdiplus frees fonts and font
+        // families unsafely beside a thread that draws. A second domain (the 退出系统 test) sees the
+        // variable set and leaves the hold to the first.
+        static readonly bool holds = Environment.GetEnvironmentVariable("CALTALIA_TEST_HOLD") == null;
+        static readonly ManualResetEvent finalizing = new ManualResetEvent(true);
+        static readonly AutoResetEvent held = new AutoResetEvent(false);
+
+        class Hold
+        {
+            ~Hold() { held.Set(); finalizing.WaitOne(); }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void NewHold() { new Hold(); }
+
         static ui()
         {
+            Environment.SetEnvironmentVariable("CALTALIA_TEST_HOLD", "1");
+            EventHandler release = delegate { finalizing.Set(); };
+            AppDomain.CurrentDomain.DomainUnload += release;
+            AppDomain.CurrentDomain.ProcessExit += release;
             // The UI thread must not touch static fields while this static constructor runs.
             ManualResetEvent ready = new ManualResetEvent(false);
             Control c = null;
@@ -44,9 +65,8 @@ namespace caltalia.Tests
         }
 
         /// <summary>
-        /// Runs a on the UI thread and passes its exception on. The windows a left behind are
-        /// finalized while the UI thread waits: libgdiplus frees their fonts and formats unsafely
-        /// beside a thread that draws.
+        /// Runs a on the UI thread and passes its exception on. What a left behind is finalized
+        /// then, while the UI thread waits; then the collector's thread is held again.
         /// </summary>
         public static void Run(Action a)
         {
@@ -54,8 +74,17 @@ namespace caltalia.Tests
             host.Invoke((MethodInvoker)delegate
             {
                 try { a(); } catch (Exception e) { err = e; }
+                if (!holds) return;
+                finalizing.Set();
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
+                finalizing.Reset();
+                for (int i = 0; i < 5; i++)
+                {
+                    NewHold();
+                    GC.Collect(0);
+                    if (held.WaitOne(200)) break;
+                }
             });
             if (err != null) throw new Exception(err.Message, err);
         }
