@@ -32,10 +32,17 @@ namespace caltalia.Tests
         static readonly bool holds = Environment.GetEnvironmentVariable("CALTALIA_TEST_HOLD") == null;
         static readonly ManualResetEvent finalizing = new ManualResetEvent(true);
         static readonly AutoResetEvent held = new AutoResetEvent(false);
+        static int holding;
 
         class Hold
         {
-            ~Hold() { held.Set(); finalizing.WaitOne(); }
+            ~Hold()
+            {
+                Interlocked.Increment(ref holding);
+                held.Set();
+                finalizing.WaitOne();
+                Interlocked.Decrement(ref holding);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -79,11 +86,11 @@ namespace caltalia.Tests
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 finalizing.Reset();
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < 5 && Volatile.Read(ref holding) == 0; i++)
                 {
                     NewHold();
                     GC.Collect(0);
-                    if (held.WaitOne(200)) break;
+                    held.WaitOne(200);
                 }
             });
             if (err != null) throw new Exception(err.Message, err);
