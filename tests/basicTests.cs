@@ -408,7 +408,8 @@ namespace caltalia.Tests
         {
             ui.Main();
             string id = lf.GetTimeId();
-            DateTime day = new DateTime(2008, 1, 1).AddDays(DateTime.Now.Ticks % 3000);
+            // A day of its own, after 月结账's test's February 2008 (Mono's ticks step by 10).
+            DateTime day = new DateTime(2009, 1, 1).AddDays(DateTime.Now.Ticks / 10 % 3000);
             AddGys("供应商" + id);
             int a = AddSp("甲" + id, "供应商" + id, 2m), b = AddSp("乙" + id, "供应商" + id, 3m);
             ui.Run(() =>
