@@ -149,10 +149,6 @@ create table spb (
     qt3 varchar(100) default '',
     qt4 varchar(100) default '',
     qt5 varchar(100) default '',
-    kc decimal(18,4) default 0,
-    kc1 decimal(18,4) default 0,
-    kc2 decimal(18,4) default 0,
-    kc3 decimal(18,4) default 0,
     primary key (bh)
 )
 GO

@@ -1209,7 +1209,14 @@ namespace caltalia
 												tr.Commit();
 												// The row is removed locally instead of re-querying,
 												// so the filter and position in the list are kept.
-												this.dg1.Rows.Remove(this.dg1.CurrentCell.OwningRow);
+												// The bound row is deleted from the view, which drops it from the grid. No cell is current
+												// meanwhile (Mono's grid would enter the next row by a stale index); then the row that
+												// took its place becomes current, as Windows makes it.
+												int r = this.dg1.CurrentCell.RowIndex, c = this.dg1.CurrentCell.ColumnIndex;
+												DataRowView v = (DataRowView)this.dg1.CurrentCell.OwningRow.DataBoundItem;
+												this.dg1.CurrentCell = null;
+												v.Delete();
+												if (this.dg1.Rows.Count > 0) this.dg1.CurrentCell = this.dg1[c, Math.Min(r, this.dg1.Rows.Count - 1)];
 												MessageBox.Show("删除成功！", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 											}
 										}

@@ -229,7 +229,7 @@ namespace caltalia.Tests
             int kh = Data(id), a = Hh("甲" + id);
             int zh = int.Parse(One("select bh from zhb where mc=@p0", lf.set.默认现金账户));
             decimal zhje = lf.StringToDecimal(Money("zhb.je", zh));
-            int bh = Sale(id, 50, "甲" + id, 5m, 6m, "乙" + id, 4m, 10m);
+            int bh = Sale(id, 50, "甲" + id, 5m, 6m, "乙" + id, 4m, 10m), next = Sale(id, 40, "乙" + id, 4m, 10m);
             cx_xsd c = null;
             Run(() => c = Query<cx_xsd>(main.销售单查询ToolStripMenuItem_Click));
             string m;
@@ -244,11 +244,14 @@ namespace caltalia.Tests
                 m += Answer(DialogResult.No, () => ui.Click(c, "编辑ToolStripMenuItem_Click"));
                 m += Answer(DialogResult.Yes, () => { Select(c, bh); ui.Click(c, "取消审核ToolStripMenuItem_Click"); });
                 m += Menu(c, "dg1", bh, "删除", DialogResult.Yes);
+                DataGridView g = ui.Field<DataGridView>(c, "dg1");
+                Assert.DoesNotContain(bh.ToString(), g.Rows.Cast<DataGridViewRow>().Select(r => lf.dgcell_c(r.Cells["编号"])));
+                Assert.Equal(next.ToString(), lf.dgcell_c(g.CurrentRow.Cells["编号"]));
             });
             Assert.Equal("是否确定对选定的 1 行进行审核?\n\n经审核的单据将不能编辑!\n审核成功!\n此单据已经过审核,无法编辑! 是否进行查看? \n"
                 + "是否确定对选定的 1 行进行反审核?\n\n取消审核成功!\n确定删除此单? 客户:客户" + id + "\n删除成功！\n", m);
             Assert.Equal("0|0|0", Sl(a) + "|" + Money("khb.je", kh) + "|" + One("select convert(float,sl) from khkcb where kh=@p0 and hh=@p1", kh, a));
-            Assert.Equal(zhje, lf.StringToDecimal(Money("zhb.je", zh)));
+            Assert.Equal(zhje + 40, lf.StringToDecimal(Money("zhb.je", zh)));
             Assert.Equal("0|1", One("select convert(varchar,(select count(*) from xsd where bh=@p0))+'|'+convert(varchar,(select count(*) from oldxsd where oldbh=@p0 and oldkh=@p1))", bh, kh));
         }
 

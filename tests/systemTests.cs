@@ -789,7 +789,7 @@ namespace caltalia.Tests
                 }, () => main.数据同步ToolStripMenuItem_Click(null, null)));
                 Assert.StartsWith("无法连接前台数据!", m);
                 Assert.EndsWith("\n更新成功！\n上传销售数据成功！\n找不到销售单，无法上传销售数据！\n", m);
-                Assert.Equal("4", One("select convert(float,dj1) from [" + pos + "].dbo.spb where hh=@p0", "甲" + id));
+                Assert.Equal("4|5|5", One("select convert(varchar,convert(float,dj1))+'|'+convert(varchar,convert(float,kc))+'|'+convert(varchar,convert(float,kc1)) from [" + pos + "].dbo.spb where hh=@p0", "甲" + id));
                 Assert.Equal("POS-|现金销售|现金|8|1", One("select left(dh,4)+'|'+(select mc from khb where bh=xsd.kh)+'|'+(select mc from zhb where bh=xsd.zh)+'|'+convert(varchar,convert(float,xj))+'|'+convert(varchar,(select count(*) from xsdmx where bh=xsd.bh and hh=@p1)) from xsd where timeid=@p0", id, sp));
                 Assert.Equal(3m, Kc(sp));
                 Assert.Equal("1", One("select gx from [" + pos + "].dbo.xsd where timeid=@p0", id));

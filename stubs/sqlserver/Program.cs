@@ -1,7 +1,7 @@
 // Stand-in for SQL Server for the caltalia program: a small TDS server on 127.0.0.1 that hands every
 // statement to PostgreSQL. Each SQL Server database is a schema of one PostgreSQL database, so that
 // cross-database names (db.dbo.table) work; a database that does not exist yet is created from the
-// program's scripts in db/*.sql.
+// program's scripts in db/*.sql (a till's database, named ..._pos, then also gets db/till/*.sql).
 //
 // Usage: sqlserver-standin [port]   (or env CALTALIA_SQLSERVER_PORT; default 1433)
 //        sqlserver-standin --rewrite < batch.sql   prints the PostgreSQL a T-SQL batch becomes
@@ -152,7 +152,11 @@ static class Catalog
             Console.Error.WriteLine("creating database " + db + " from " + ScriptDir);
             new NpgsqlCommand("set search_path to " + Quote(schema) + ", public; set synchronous_commit to off", c).ExecuteNonQuery();
             int ok = 0, failed = 0;
-            foreach (var file in Directory.GetFiles(ScriptDir, "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal))
+            var files = Directory.GetFiles(ScriptDir, "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal).ToList();
+            // a till's (前台) database holds the back office's tables and the till's own columns
+            if (db.EndsWith("_pos", StringComparison.OrdinalIgnoreCase))
+                files.AddRange(Directory.GetFiles(Path.Combine(ScriptDir, "till"), "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal));
+            foreach (var file in files)
             {
                 var text = File.ReadAllText(file);
                 foreach (var batch in SplitGo(text))
