@@ -51,6 +51,8 @@ namespace caltalia.Tests
         static ui()
         {
             Environment.SetEnvironmentVariable("CALTALIA_TEST_HOLD", "1");
+            // A second domain runs its own message loop; a UI thread beside it would pump the same X display.
+            if (!holds) return;
             EventHandler release = delegate { finalizing.Set(); };
             AppDomain.CurrentDomain.DomainUnload += release;
             AppDomain.CurrentDomain.ProcessExit += release;
