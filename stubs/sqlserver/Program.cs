@@ -112,12 +112,22 @@ static class Catalog
     /// <summary>Makes sure the database exists; a new one gets the program's schema and first rows.</summary>
     static readonly HashSet<string> checkedDbs = new(StringComparer.OrdinalIgnoreCase);
 
-    /// <summary>A hash of the scripts in db/, kept as the comment of each schema made from them.</summary>
-    static string ScriptsHash()
+    /// <summary>The scripts a new database db is made from: db/*.sql, and for a till's (前台) database,
+    /// which holds the back office's tables and the till's own columns, then db/till/*.sql.</summary>
+    static List<string> Scripts(string db)
+    {
+        var files = Directory.GetFiles(ScriptDir, "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal).ToList();
+        if (db.EndsWith("_pos", StringComparison.OrdinalIgnoreCase))
+            files.AddRange(Directory.GetFiles(Path.Combine(ScriptDir, "till"), "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal));
+        return files;
+    }
+
+    /// <summary>A hash of the scripts database db is made from, kept as the comment of its schema.</summary>
+    static string ScriptsHash(string db)
     {
         if (ScriptDir == null || !Directory.Exists(ScriptDir)) return "";
         using var h = System.Security.Cryptography.SHA256.Create();
-        foreach (var f in Directory.GetFiles(ScriptDir, "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal))
+        foreach (var f in Scripts(db))
         {
             var b = Encoding.UTF8.GetBytes(Path.GetFileName(f) + "\n" + File.ReadAllText(f));
             h.TransformBlock(b, 0, b.Length, null, 0);
@@ -139,7 +149,7 @@ static class Catalog
                     using var q = new NpgsqlCommand("select obj_description(oid, 'pg_namespace') from pg_namespace where nspname=@n", c0);
                     q.Parameters.AddWithValue("n", SchemaOf(db));
                     var note = q.ExecuteScalar() as string;
-                    if (note != null && note.StartsWith("scripts ") && note != "scripts " + ScriptsHash())
+                    if (note != null && note.StartsWith("scripts ") && note != "scripts " + ScriptsHash(db))
                         Console.Error.WriteLine($"warning: database {db} was made from other db/*.sql scripts than the current ones; `bash stubs/start-db.sh --fresh` makes the databases anew");
                 }
                 return;
@@ -152,11 +162,7 @@ static class Catalog
             Console.Error.WriteLine("creating database " + db + " from " + ScriptDir);
             new NpgsqlCommand("set search_path to " + Quote(schema) + ", public; set synchronous_commit to off", c).ExecuteNonQuery();
             int ok = 0, failed = 0;
-            var files = Directory.GetFiles(ScriptDir, "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal).ToList();
-            // a till's (前台) database holds the back office's tables and the till's own columns
-            if (db.EndsWith("_pos", StringComparison.OrdinalIgnoreCase))
-                files.AddRange(Directory.GetFiles(Path.Combine(ScriptDir, "till"), "*.sql").OrderBy(f => Path.GetFileName(f), StringComparer.Ordinal));
-            foreach (var file in files)
+            foreach (var file in Scripts(db))
             {
                 var text = File.ReadAllText(file);
                 foreach (var batch in SplitGo(text))
@@ -191,7 +197,7 @@ static class Catalog
                          where a.attidentity <> '' and k.relnamespace = current_schema()::regnamespace loop
                   execute format('select setval(%L, coalesce((select max(%I) from %s), 0) + 1, false)', r.s, r.c, r.t);
                 end loop; end $$", c).ExecuteNonQuery();
-            new NpgsqlCommand("comment on schema " + Quote(schema) + " is 'scripts " + ScriptsHash() + "'", c).ExecuteNonQuery();
+            new NpgsqlCommand("comment on schema " + Quote(schema) + " is 'scripts " + ScriptsHash(db) + "'", c).ExecuteNonQuery();
             checkedDbs.Add(db);
             Console.Error.WriteLine($"database {db} created: {ok} statements, {failed} failed");
         }
