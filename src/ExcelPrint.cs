@@ -35,6 +35,7 @@ namespace caltalia
             catch (Exception exception)
             {
                 this.go1.Close();
+                this.quitExcel();
                 exception.ToString();
                 MessageBox.Show("通过 Excel 打印时发生错误！ \n\n" + exception.Message, lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -56,6 +57,23 @@ namespace caltalia
         private void go1_FormClosed(object sender, FormClosedEventArgs e)
         {
             this.end = true;
+        }
+
+        private void quitExcel()
+        {
+            if (this.excelapp != null)
+            {
+                try
+                {
+                    this.excelapp.DisplayAlerts = false;
+                    this.excelapp.Quit();
+                    Marshal.ReleaseComObject(this.excelapp);
+                }
+                catch
+                {
+                }
+                this.excelapp = null;
+            }
         }
 
         [DllImport("user32.dll", EntryPoint="SetActiveWindow")]
@@ -99,6 +117,7 @@ namespace caltalia
             if (!File.Exists(this.Excelname))
             {
                 this.go1.Dispose();
+                this.quitExcel();
                 MessageBox.Show("未找到打印格式: " + this.Excelname, lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
@@ -292,6 +311,7 @@ namespace caltalia
                             if (this.end)
                             {
                                 this.excelapp.Workbooks.Close();
+                                this.quitExcel();
                                 return;
                             }
                             string str12 = lf.dgcell_c(this.dgis[i, j]);
@@ -404,7 +424,7 @@ namespace caltalia
                             {
                                 if (((lf.set.打印小计数量 == "是") || s.Contains( "件数量")))
                                 {
-                                    worksheet.Cells[((d + num17) + num12) + num3, pieceColumn] = num15;
+                                    worksheet.Cells[(d + num17) + num12, pieceColumn] = num15;
                                 }
                             }
                             num15 = 0M;
@@ -412,7 +432,7 @@ namespace caltalia
                             {
                                 if ((lf.set.打印小计数量 == "是") || s.Contains( "数量"))
                                 {
-                                    worksheet.Cells[((d + num17) + num12) + num3, looseColumn] = d1;
+                                    worksheet.Cells[(d + num17) + num12, looseColumn] = d1;
                                 }
                             }
                             d1 = 0M;
@@ -451,6 +471,7 @@ namespace caltalia
                     // front instead.
                     worksheet.PrintOut(this.oMissing, this.oMissing, this.oMissing, false, this.oMissing, this.oMissing, this.oMissing, this.oMissing);
                     this.excelapp.Workbooks.Close();
+                    this.quitExcel();
                 }
                 else
                 {
