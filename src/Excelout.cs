@@ -14,6 +14,7 @@ namespace caltalia
     {
         DataGridView dvis;
         bool end;
+        Microsoft.Office.Interop.Excel._Application excel;
         public string bt = "";
         go go1 = new go();
         public excelout()
@@ -31,6 +32,7 @@ namespace caltalia
             catch (Exception e)
             {
                 go1.Close();
+                if (excel != null) excel.Quit();
                 MessageBox.Show(e.Message); 
             }
             finally
@@ -44,6 +46,7 @@ namespace caltalia
             catch (Exception e)
             {
                 go1.Close();
+                if (excel != null) excel.Quit();
                 MessageBox.Show(e.Message);
             }
             finally
@@ -63,7 +66,7 @@ namespace caltalia
         }
         private void dgvout()
         {
-            Microsoft.Office.Interop.Excel._Application excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
             object Missing = System.Reflection.Missing.Value;
             string sx = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "\\打印模板\\EXCEL表格导出.xlt";
             // ApplicationBase usually ends in a separator, so the joined path would hold a doubled
@@ -105,7 +108,7 @@ namespace caltalia
                         {
                             // The progress window sets end when it is closed. That cancels the
                             // export: the workbooks are closed and nothing is shown.
-                            if (end) { excel.Workbooks.Close();return; }
+                            if (end) { excel.Workbooks.Close(); excel.Quit(); return; }
                             // The leading apostrophe keeps text as text, so values like leading
                             // zeros are not turned into numbers. Newlines become spaces to keep
                             // each row on one line.
