@@ -287,6 +287,7 @@ namespace caltalia
                 thelp.Text = "";
                 tmc.Text = "";
                 tyy.Text = "";
+                conis.Dispose();
                 return;
             }
 
@@ -302,6 +303,7 @@ namespace caltalia
                 da = new System.Data.DataTable();
                 ad.Fill(da);
                 ad.Dispose();
+                conis.Dispose();
                 
                 // If the referenced entry is missing, the title and text are cleared but tyy still
                 // shows the reference.
@@ -314,6 +316,7 @@ namespace caltalia
             }
             tmc.Text =  da.Rows[0]["名称"].ToString();
             thelp.Text =  da.Rows[0]["帮助"].ToString();
+            conis.Dispose();
         }
 
         private void but1_Click(object sender, System.EventArgs e)
