@@ -33,7 +33,7 @@ namespace caltalia {
             if (!File.Exists(sourceFile)) {
                 throw new FileNotFoundException();
             }
-            using (var sourceStream = new FileStream(sourceFile, FileMode.Open)) {
+            using (var sourceStream = new FileStream(sourceFile, FileMode.Open, FileAccess.Read, FileShare.Read)) {
                 var buffer = new byte[0x10000];
                 // leaveOpen is true, so the outer using closes the source file.
                 using (var inflateStream = new GZipStream(sourceStream, CompressionMode.Decompress, true)) {
