@@ -118,7 +118,7 @@ namespace caltalia
                 decimal ckc = lf.dtcell_n(dt.Rows[c]["出库数量"]);
                 if (ckc > 0)
                 {
-                    for (int d = 0; d < dt.Rows.Count; d++)
+                    for (int d = 0; d < c; d++)
                     {
                         // Re-read on every pass because the previous pass may have raised this
                         // row's 已分配; zbfw is what is still unmatched.
