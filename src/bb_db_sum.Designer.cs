@@ -543,7 +543,7 @@ namespace caltalia
                 }
                 else 
                 {
-                    sql = sql.Replace("as 分组选择", "分组一,分组二");
+                    sql = sql.Replace("'' as 分组选择", "分组一,分组二");
                     sql = sql.Replace("with rollup", "");
                 } 
                 sql = sql.Replace("分组一", c);
@@ -568,7 +568,7 @@ namespace caltalia
                 }
                 else 
                 {
-                    sql = sql.Replace("as 分组选择", "分组一,分组二,分组三");
+                    sql = sql.Replace("'' as 分组选择", "分组一,分组二,分组三");
                     sql = sql.Replace("with rollup", "");
                 } 
                 sql = sql.Replace("分组一", c);
