@@ -205,22 +205,22 @@ namespace caltalia
             {
                 if (tou == "增加单数" || tou == "增加金额")
                 {
-                    tj = " dshk<>0 and rq>=@rq1 and rq<=@rq2 and ydlx=" + ydlx.ToString();
+                    tj = " dshk<>0 and rq>=@rq1 and rq<=@rq2 and ydlx != 2";
                 }
                 if (tou == "期初单数" || tou == "期初金额")
                 {
                     sql = sql.Replace("FROM tyd", "from tyd left join khjzb on tyd.fhrjzbh=khjzb.bh");
-                    tj = " tyd.rq<@rq1 and dshk<>0 and (khjzb.rq>=@rq1 or isnull(khjzb.rq,0)=0) and ydlx=" + ydlx.ToString();
+                    tj = " tyd.rq<@rq1 and dshk<>0 and (khjzb.rq>=@rq1 or isnull(khjzb.rq,0)=0) and ydlx != 2";
                 }
                 if (tou == "结账单数" || tou == "结账金额")
                 {
                     sql = sql.Replace("FROM tyd", "from tyd inner join khjzb on tyd.fhrjzbh=khjzb.bh");
-                    tj = " dshk<>0 and  tyd.rq<=@rq2 and khjzb.rq>=@rq1 and khjzb.rq<=@rq2 and ydlx=" + ydlx.ToString();
+                    tj = " dshk<>0 and  tyd.rq<=@rq2 and khjzb.rq>=@rq1 and khjzb.rq<=@rq2 and ydlx != 2";
                 }
                 if (tou == "期末单数" || tou == "期末金额")
                 {
                     sql = sql.Replace("FROM tyd", "from tyd left join khjzb on tyd.fhrjzbh=khjzb.bh");
-                    tj = " tyd.rq<=@rq2 and dshk<>0 and (khjzb.rq>@rq2 or isnull(khjzb.rq,0)=0) and ydlx=" + ydlx.ToString();
+                    tj = " tyd.rq<=@rq2 and dshk<>0 and (khjzb.rq>@rq2 or isnull(khjzb.rq,0)=0) and ydlx != 2";
                 }
 
                 if (mc.Contains("合计") == false) // 不是合计
