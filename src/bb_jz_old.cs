@@ -106,12 +106,14 @@ namespace caltalia
                 db.add("rq2", this.d2.Value.ToShortDateString());
                 if (db.GetRunRowNum() >= -1)
                 {
-                    // Every snapshot is deleted, so the first month's opening lookup finds
-                    // nothing, and each item starts from zero stock at d1.
-                    db.cmd.CommandText = "delete from spcb";
+                    // Snapshots dated d1 or later are deleted, so the first month's opening
+                    // lookup still finds the snapshot dated d1 - 1.
+                    db.cmd.CommandText = "delete from spcb where rq>=@rq1";
                     if (db.GetRunRowNum() >= -1)
                     {
                         int count = 0;
+                        bool anyOk = false;
+                        bool failed = false;
                         lf.ww.Show("", this);
                         lf.ww.bstop.Enabled = true;
                         foreach (DataRow row in goods.Rows)
@@ -149,6 +151,8 @@ namespace caltalia
                             {
                                 costAccounting = "先进先出法";
                             }
+                            bool costed = costAccounting == "固定成本法" || costAccounting.Contains("移动加权") || costAccounting.Contains("全月");
+                            this.jzok = false;
                             if (costAccounting == "固定成本法")
                             {
                                 this.gd(codeis, cbjis);
@@ -161,12 +165,19 @@ namespace caltalia
                             {
                                 this.qyjq(codeis, cbjis);
                             }
+                            if (this.jzok)
+                            {
+                                anyOk = true;
+                            }
+                            else if (costed)
+                            {
+                                failed = true;
+                            }
                         }
                         lf.ww.Hide();
-                        // jzok is set by whichever item finished last, so the closing date is
-                        // moved as soon as that one item succeeds. It must update exactly one
-                        // settings row.
-                        if (this.jzok)
+                        // The closing date is moved only when no costed item failed and at least
+                        // one succeeded. It must update exactly one settings row.
+                        if (anyOk && !failed)
                         {
                             db.cmd.CommandText = " update setis set setis=@jzrq where name='结账日期'";
                             db.add("jzrq", this.d2.Value.ToShortDateString());
@@ -284,6 +295,8 @@ namespace caltalia
                 if (db.GetRunRowNum() >= -1)
                 {
                     int count = 0;
+                    bool anyOk = false;
+                    bool failed = false;
                     lf.ww.Show("", this);
                     lf.ww.bstop.Enabled = true;
                     foreach (DataRow row in goods.Rows)
@@ -318,6 +331,8 @@ namespace caltalia
                         {
                             costAccounting = "先进先出法";
                         }
+                        bool costed = costAccounting == "固定成本法" || costAccounting.Contains("移动加权") || costAccounting.Contains("全月");
+                        this.jzok = false;
                         if (costAccounting == "固定成本法")
                         {
                             this.gd(codeis, cbjis);
@@ -330,9 +345,17 @@ namespace caltalia
                         {
                             this.qyjq(codeis, cbjis);
                         }
+                        if (this.jzok)
+                        {
+                            anyOk = true;
+                        }
+                        else if (costed)
+                        {
+                            failed = true;
+                        }
                     }
                     lf.ww.Hide();
-                    if (this.jzok)
+                    if (anyOk && !failed)
                     {
                         db.cmd.CommandText = "update setis set setis=@jzrq where name='结账日期'";
                         db.add("jzrq", this.rqis.ToShortDateString());
