@@ -329,8 +329,10 @@ namespace caltalia
             db.add("jzrq", lf.jzrq.ToShortDateString());
             string mind=db.GetOneString("no");
             if (mind!="no"){
-                d1.MinDate = DateTime.Parse(mind).AddDays(1);
-                d2.MinDate = DateTime.Parse(mind).AddDays(1);
+                DateTime mindt = DateTime.Parse(mind).AddDays(1);
+                if (mindt > lf.jzrq) { mindt = lf.jzrq; }
+                d1.MinDate = mindt;
+                d2.MinDate = mindt;
             }
             else{
                 d1.MinDate = lf.jzrq;
@@ -390,17 +392,17 @@ namespace caltalia
             }
             if (lbtj != "")
             {
-                sql = sql.Replace("_条件", "and spb.lb in(" + lbtj + ") ");
+                sql = sql.Replace("_条件", "and spb.lb in(" + lbtj + ") _条件");
             }
 
             if (pptj != "")
             {
-                sql = sql.Replace("_条件", "and spb.pp in(" + pptj + ") ");
+                sql = sql.Replace("_条件", "and spb.pp in(" + pptj + ") _条件");
             }
 
             if (spcxtj != "")
             {
-                sql = sql.Replace("_条件", "and spb.bh in(" + spcxtj + ") ");
+                sql = sql.Replace("_条件", "and spb.bh in(" + spcxtj + ") _条件");
             }
             sql = sql.Replace("_条件", "");
 
