@@ -224,9 +224,8 @@ namespace caltalia
                 db_class db_Class = new db_class(sql);
                 DataView dv = db_Class.GetDataView();
                 DataTable dv1 = dv.Table;////转成表格
+                if (dv1.Rows.Count == 0) return;
                 dv1.Columns.Add("_客户名称");
-                // Rows[0] assumes the customer query returned at least one row; with no customer
-                // chosen, bh is 0.
                 dv1.Rows[0]["_客户名称"] = fastkh.txt1.Text;
                 dv1.Columns.Add("_开始日期");
                 dv1.Rows[0]["_开始日期"] = d1.Value.ToShortDateString();
