@@ -263,6 +263,7 @@ namespace caltalia
         }
 
         string khcxtj = "";
+        bool nocb = false;
         public bb_khsk_lr()
         {
             string czstr = "客户报表";
@@ -275,10 +276,11 @@ namespace caltalia
                 return;
             }
             czstr = "进价查看";
-            // Missing cost or profit permission only shows a warning here; loading continues.
+            // Missing cost or profit permission shows a warning and hides cost and margin; loading continues.
             if (lf.czqx.Contains(czstr) == false && lf.czqx.Contains("所有") == false)
             {
                 MessageBox.Show("没有 [" + czstr + "] 的权限,将无法看到 <成本> <毛利> !", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                nocb = true;
 
             }
             else
@@ -287,6 +289,7 @@ namespace caltalia
                 if (lf.czqx.Contains(czstr) == false && lf.czqx.Contains("所有") == false)
                 {
                     MessageBox.Show("没有 [" + czstr + "] 的权限,将无法看到 <成本> <毛利> !", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    nocb = true;
 
                 }
             }
@@ -388,6 +391,11 @@ namespace caltalia
             {
                 ok = false;
                 return false;
+            }
+            if (nocb)
+            {
+                dv.Table.Columns.Remove("成本");
+                dv.Table.Columns.Remove("毛利");
             }
             // AddSum runs before binding so the grid shows its result along with the data rows.
             lf.AddSum(dv.Table);
