@@ -206,7 +206,7 @@ namespace caltalia
             for (int i = 1; i < dv.Table.Rows.Count; i++)  //插入新行的变量             
             {
                 string temp2 = dv.Table.Rows[i]["总店"].ToString();
-                string temp3 = dv.Table.Rows[i-1]["业务"].ToString();
+                string temp3 = dv.Table.Columns.Contains("业务") ? dv.Table.Rows[i-1]["业务"].ToString() : "";
                 if (temp2 == temp1&&temp2.Trim()!="")
                 {
                     n++;                   
@@ -216,7 +216,10 @@ namespace caltalia
                     if(n>0)
                     {
                         lf.AddSum(dv.Table, i, "总店", temp1, "客户");
-                        dv.Table.Rows[i]["业务"] = temp3;
+                        if (dv.Table.Columns.Contains("业务"))
+                        {
+                            dv.Table.Rows[i]["业务"] = temp3;
+                        }
                         // Skips the subtotal row just inserted, so it is not compared as a store
                         // row.
                         i++;
