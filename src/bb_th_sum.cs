@@ -8,6 +8,8 @@ namespace caltalia
     {
         #region 定义
 
+        private string zdtj = "";
+
         public bb_th_sum()
         {
             string bmmc = "应收应付报表";
@@ -59,6 +61,7 @@ namespace caltalia
             if (fastfhz.bh != 0) ckw = " and fhz=" + fastfhz.bh;
             string drw = "";
             if (fastdhz.bh != 0) drw = " and dhz=" + fastdhz.bh;
+            zdtj = ckw + drw;
             string sql1 = @"select shr as 名称,0 as 期初单数,0 as 期初金额,
                                                 count(*) as 增加单数,
                                                 sum(yfje) as 增加金额,0 as 结账单数,0 as 结账金额,0 as 期末单数,0 as 期末金额
@@ -146,6 +149,7 @@ namespace caltalia
             // The rollup row's name contains 合计, so it drops the consignee filter and lists every
             // consignee.
             if (name.Contains("合计") == false) tj += " and shr=@mc";
+            tj += zdtj;
             sql = sql.Replace("日期限制", tj);
             var db = new db_class(sql);
             db.add("rq1", d1.Value.ToShortDateString());

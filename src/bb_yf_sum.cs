@@ -20,6 +20,7 @@ namespace caltalia
         /// (fhr/khjzb), 2 or 3 means carrier (zzz/gysjzb).
         /// </summary>
         private int ydlx;
+        private string zdtj = "";
         private IContainer components;
         private dtxt d2;
         private lab lab3;
@@ -95,6 +96,7 @@ namespace caltalia
             {
                 dh = " and dhz=" + fastdhz.bh.ToString();
             }
+            zdtj = fh + dh;
 
             // Each of the four sub-queries fills only its own count and amount pair and zeros the
             // rest, so union all plus sum merges them into one row per name. This one is new
@@ -307,6 +309,7 @@ namespace caltalia
                     // Carriers are shown by name, so the name is turned back into its gys id.
                     rqx = rqx + " and zzz=(select bh from gys where mc=@mc)";
                 }
+                rqx = rqx + zdtj;
             }
             // If the header matched no branch, rqx stays "1=1" and no date limit applies.
             sql = sql.Replace("日期限制", rqx);
