@@ -71,11 +71,11 @@ namespace caltalia
             }
             if (!chfh.Checked && chth.Checked)
             {
-                // Returns only: quantity and amount are negated so returns reduce totals, while
-                // xsj still divides by the positive return quantity and cbj is left positive.
+                // Returns only: quantity, amount and cost are negated so returns reduce totals, while
+                // xsj still divides by the positive return quantity.
                 cx1 = @"select hh,count(*) as nn,sum(0-xsthdmx.sl) as sl,
                                     (case when sum(xsthdmx.sl)=0 then 0 else sum(xsthdmx.sl*dj)/sum(xsthdmx.sl) end) as xsj, 
-                                    sum((0-xsthdmx.sl)*dj) as xsje,sum(xsthdmx.sl*cbj) as cbj
+                                    sum((0-xsthdmx.sl)*dj) as xsje,sum((0-xsthdmx.sl)*cbj) as cbj
                                     from xsthd inner join xsthdmx on xsthd.bh=xsthdmx.bh where 日期限制 group by hh ";
             }
             if (chth.Checked && chfh.Checked)
@@ -243,7 +243,7 @@ namespace caltalia
         }
         private void but2_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < dg1.Rows.Count; i++)
+            for (int i = dg1.Rows.Count - 1; i >= 0; i--)
             {
                 System.Data.DataRowView myDRV = (System.Data.DataRowView)dg1.Rows[i].DataBoundItem;
                 myDRV.Row["是否选择"] = true;

@@ -123,7 +123,7 @@ namespace caltalia
         private void but2_Click(object sender, EventArgs e)
         {
             int count = dg1.Rows.Count;
-            for (int i = 0; i < count; i++)
+            for (int i = count - 1; i >= 0; i--)
             {
                 DataRowView dr = (DataRowView)dg1.Rows[i].DataBoundItem;
                 dr.Row["是否选择"] = true;
