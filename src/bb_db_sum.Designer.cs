@@ -591,7 +591,6 @@ namespace caltalia
             sql = sql.Replace("流水明细表", spsql0);
 
             db_class db = new db_class(sql);
-            Clipboard.SetDataObject(sql, true);
 
             dvkhdjb = db.GetDataView();
             if (dvkhdjb == null) return;

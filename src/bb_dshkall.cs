@@ -143,7 +143,6 @@ namespace caltalia
                 sql5 = sql5.Replace("_条件", fhz + dhz);
             }
 
-            Clipboard.SetDataObject(sql5, true);
             db_class cs = new db_class(sql5);
             // The dates are passed as date-only strings, so any time of day in the pickers is
             // dropped.

@@ -129,8 +129,6 @@ namespace caltalia
             sql = sql.Replace(@"调度汇总表", myfz);
 
             db_class mydb = new db_class(sql);
-            // Each query replaces the clipboard contents with the generated SQL.
-            Clipboard.SetDataObject(sql, true);
             dvkhdjb = mydb.GetDataView();
             if (dvkhdjb == null) return;
             // Columns are cleared so columns from a previous result layout do not linger after

@@ -106,7 +106,6 @@ namespace caltalia
             // This must run after the line above, because the four inserted subqueries are what
             // carry the placeholder.
             sql = sql.Replace("_发到货站", ckw + drw);
-            Clipboard.SetDataObject(sql, true);
             var db = new db_class(sql);
             db.add("rq1", d1.Value.ToShortDateString());
             db.add("rq2", d2.Value.ToShortDateString());

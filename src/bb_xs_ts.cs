@@ -130,7 +130,10 @@ namespace caltalia
 
 
             sqlarl = sqlarl.Replace("日期限制", "(rq>='" + d1.Value.ToShortDateString() + "' and rq<='" + d2.Value.ToShortDateString() + "') or isnull(rq,'')=''");
-            Clipboard.SetDataObject(sqlarl,true);
+            if (lx == 1)//只显示退货
+                sqlarl = sqlarl.Replace("xsd", "xsthd");
+            if (lx == 2)//显示全部 合并销售与退货
+                sqlarl = sqlarl + " union all " + sqlarl.Replace("xsd", "xsthd");
 
             // This first query fetches the distinct values of the column grouping. Each value
             // becomes one SUM(CASE…) column, so the number of columns follows the data. For
@@ -266,7 +269,7 @@ namespace caltalia
 
 
             // The full statement is fetched again because the sales/returns switch below rewrites
-            // table names in it. The copy used at 117 for the column values never gets that
+            // table names in it. The copy used at 117 for the column values gets the same table
             // rewrite.
             string sqlar = lf.getsqlall(sqlname); //这里用全部的流水表,没有新建一个,因为很多方式要对原始的流水表进行修改,所以要取得全部的流水表
             if (包含未销售客户ToolStripMenuItem.Checked)

@@ -245,7 +245,6 @@ namespace caltalia
             }
             sql = sql.Replace("流水表条件", str6);
             db_class class2 = new db_class(sql);
-            Clipboard.SetDataObject(sql, true);
             this.dvkhdjb = class2.GetDataView();
             if (this.dvkhdjb != null)
             {

@@ -202,7 +202,6 @@ namespace caltalia
 
             }
 
-            Clipboard.SetDataObject(sql, true);
             db_class dc = new db_class(sql);
             dc.add("rq1", d1.Value.ToShortDateString());
             dc.add("rq2", d2.Value.ToShortDateString());
