@@ -235,6 +235,8 @@ namespace caltalia
         {
             if (dg1.CurrentCell == null)
                 return;
+            if (lf.dgcell_c(dg1.CurrentRow.Cells["编号"]) == "")
+                return;
             string bh = dg1.CurrentRow.Cells["编号"].Value.ToString();
             db_class db = new db_class("select ddbh from tyd where bh=" + bh.ToString());
             string ddbh = db.GetOneString("0");
