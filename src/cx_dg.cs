@@ -153,6 +153,7 @@ namespace caltalia
                 tydh.Focus();
                 return;
             }
+            cxtjstr = "";
             tj = " and ydh like '%" + tydh.Text.Trim().Replace("'", "''") + "%' ";
             dgcx();
             tydh.Focus();
@@ -174,6 +175,7 @@ namespace caltalia
                 tdh.Focus();
                 return;
             }
+            cxtjstr = "";
             tj = " and dh =" + dh + "  ";
             dgcx();
             tdh.Focus();
@@ -220,6 +222,7 @@ namespace caltalia
             }
             // str(dh,10) turns the number into text so LIKE can match a digit run, for example
             // "123" matching 51234.
+            cxtjstr = "";
             tj = " and str(dh,10) like '%" + tdh.Text.Trim().Replace("'", "''") + "%'  ";
             dgcx();
             tdh.Focus();
