@@ -65,7 +65,7 @@ namespace caltalia
             {
                 // Rebuilds the grid only when the settings dialog set lf.edit to 1, so the new
                 // column layout takes effect.
-                dgcx(fastkh.bh);
+                dg1_CellDoubleClick(null, null);
             }
         }
 
