@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
+using System.Text.RegularExpressions;
 
 namespace caltalia
 {
@@ -35,9 +36,9 @@ namespace caltalia
                 {
                     sql = lf.getsql(sqlbs);
                 }
-                // Only uppercase SELECT is matched. The added bit column comes first, so it is the
+                // The first SELECT keyword is matched in any case. The added bit column comes first, so it is the
                 // only editable column once the loop below runs.
-                sql = sql.Replace("SELECT", "SELECT cast(0 as bit) as 是否选择,");
+                sql = new Regex(@"\bselect\b", RegexOptions.IgnoreCase).Replace(sql, "SELECT cast(0 as bit) as 是否选择,", 1);
                 db_class d = new db_class(sql);
                 if (!d.ok)
                 {
