@@ -319,6 +319,7 @@ namespace caltalia
         {
             // When fydis is set, the form works as a picker: the note is handed back with
             // lf.edit=1 and the form closes instead of opening the editor.
+            if (dg1.CurrentRow == null) { return; }
             string yddh = dg1.CurrentRow.Cells["运单号"].Value.ToString();
             lf.edit = 0;
             if (fydis != null)
@@ -360,9 +361,9 @@ namespace caltalia
                 if (!dt.Columns[i].ColumnName.Contains("号") && !dt.Columns[i].DataType.ToString().Contains("String"))
                 {
                     decimal num = 0;
-                    for (int j = 0; j < dt.Rows.Count; j++)
+                    for (int j = 0; j < dv.Count; j++)
                     {
-                        num = num + lf.StringToDecimal(dt.Rows[j][i].ToString());
+                        num = num + lf.StringToDecimal(dv[j][i].ToString());
                     }
                     s = s + dt.Columns[i].ColumnName + "        " + num.ToString() + "\n";
                 }
