@@ -1088,6 +1088,7 @@ namespace caltalia
 						DataView dvxsdmx = t.GetDataView();
 						if (dvxsdmx == null)
 						{
+							tr.Rollback();
 							this.ok = false;
 						}
 						else
@@ -1743,6 +1744,10 @@ namespace caltalia
 				lf.edit = 0;
 				string bhall = "";
 				int slct = this.dg1.SelectedRows.Count;
+				if (slct == 0)
+				{
+					return;
+				}
 				// bhall is one bill number, or a comma list such as "3,7,9" for several selected
 				// rows. bh keeps the current bill so it can be selected again after the reload.
 				if (slct == 1)
