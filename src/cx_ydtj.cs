@@ -154,12 +154,12 @@ namespace caltalia
             // number clause at all.
             if (tdh.getvalue()>0 && tdh2.getvalue()==0)
             {
-                tjstr += "and dh=" + tdh.getvalue().ToString();
+                tjstr += " and dh=" + tdh.getvalue().ToString();
             }
 
             if (tdh.getvalue() > 0 && tdh2.getvalue()>0)
             {
-                tjstr += "and dh>=" + tdh.getvalue().ToString() + " and dh<=" + tdh2.getvalue().ToString();
+                tjstr += " and dh>=" + tdh.getvalue().ToString() + " and dh<=" + tdh2.getvalue().ToString();
             }
 
             if (tshr.Text != "")
