@@ -317,10 +317,10 @@ namespace caltalia
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
             editis = true;
-            // After a non-TextBox editing control, Tchange becomes null and the next line throws.
-            // The null check below comes too late to prevent that.
+            // After a non-TextBox editing control, Tchange becomes null, so it is checked before
+            // use.
             Tchange = e.Control as TextBox;
-            Tchange.ImeMode = ImeMode.Hangul;            
+            if (Tchange != null) { Tchange.ImeMode = ImeMode.Hangul; }
             cname = Columns[CurrentCell.ColumnIndex].Name;
             if (Tchange != null && Tchis != Tchange)
             {
@@ -414,7 +414,7 @@ namespace caltalia
             }
             // PageDown and PageUp while editing move the selection in the product list without
             // leaving the cell.
-            if (e.KeyData == Keys.Next)
+            if (e.KeyData == Keys.Next && dgsele.CurrentCell != null)
             {
                 int row = dgsele.CurrentCell.RowIndex;
                 if (row < dgsele.Rows.Count - 1)
@@ -422,7 +422,7 @@ namespace caltalia
                     dgsele.CurrentCell = this.dgsele[0, row + 1];
                 }
             }
-            if (e.KeyData == Keys.Prior)
+            if (e.KeyData == Keys.Prior && dgsele.CurrentCell != null)
             {
                 int row = dgsele.CurrentCell.RowIndex;
                 if (row > 0)
@@ -589,19 +589,19 @@ namespace caltalia
                 {
                     if (dvspb.Table.Columns.Contains("条码"))
                     {
-                        // A quote in the typed text breaks this filter expression and throws.
-                        dvspb.RowFilter = "品名='" + temis2 + "' or 条码='"+temis2+"'";
+                        // A quote in the typed text is doubled so the filter expression stays valid.
+                        dvspb.RowFilter = "品名='" + temis2.Replace("'", "''") + "' or 条码='"+temis2.Replace("'", "''")+"'";
                     }
                     else
                     {
-                        dvspb.RowFilter = "品名='" + temis2 + "'";
+                        dvspb.RowFilter = "品名='" + temis2.Replace("'", "''") + "'";
                     }
                 }
                 else
                 {
                     // Concatenates the filter columns with spaces and matches the text anywhere.
                     // For example, "编码+品名" becomes 编码+' '+品名 like '%x%'.
-                    dvspb.RowFilter = tempis.Replace("+", "+' '+") + " like '%" + temis + "%'";
+                    dvspb.RowFilter = tempis.Replace("+", "+' '+") + " like '%" + temis.Replace("'", "''") + "%'";
                 }
 
                 if (dgsele.Columns["品名"].Width > 100 && dvspb.Count < 20 && dvspb.Count > 1)
@@ -1053,7 +1053,10 @@ namespace caltalia
                     decimal bz = lf.dgcell_n(Rows[CurrentCell.RowIndex].Cells["包装数"]);
                     if (bz != 0)
                     {
-                        Rows[CurrentCell.RowIndex].Cells["件数"].Value = lf.NumToString(decimal.Parse((sl / bz).ToString("F"+ lf.set.数量小数位限制)));
+                        decimal bzsis = 1;
+                        if (Columns.Contains("包装规格")) { bzsis = lf.dgcell_n(Rows[CurrentCell.RowIndex].Cells["包装规格"]); }
+                        if (bzsis == 0) { bzsis = 1; }
+                        Rows[CurrentCell.RowIndex].Cells["件数"].Value = lf.NumToString(decimal.Parse((sl / bz * bzsis).ToString("F"+ lf.set.数量小数位限制)));
                      }
                 }
                 getje();
@@ -1447,7 +1450,7 @@ namespace caltalia
                 base.OnKeyDown(e);
                 return;
             }
-            if (e.KeyData == Keys.Next && input)
+            if (e.KeyData == Keys.Next && input && dgsele.CurrentCell != null)
             {
                 int row = dgsele.CurrentCell.RowIndex;
                 if (row < dgsele.Rows.Count - 1)
@@ -1465,7 +1468,7 @@ namespace caltalia
                 base.OnKeyDown(ess);
                 return ;
             }
-            if (e.KeyData == Keys.Prior && input)
+            if (e.KeyData == Keys.Prior && input && dgsele.CurrentCell != null)
             {
                 int row = dgsele.CurrentCell.RowIndex;
                 if (row > 0)
@@ -1927,8 +1930,8 @@ namespace caltalia
             #endregion
 
             #region "多单位属性"
-            // Columns["单位"] is read before Contains, so a grid without a unit column throws here.
-            if (Columns["单位"].Tag == null && Columns.Contains("单位") && Columns["单位"].Visible && Columns["单位"].ReadOnly == false)
+            // Contains is checked before Columns["单位"] is read, so a grid without a unit column skips this.
+            if (Columns.Contains("单位") && Columns["单位"].Tag == null && Columns["单位"].Visible && Columns["单位"].ReadOnly == false)
             {
                 decimal hh = lf.dgcell_n(dgsele.CurrentRow.Cells["编号"]);
                 db_class obj = new db_class("select dwset,dw,dw2,dw3,bzs,bzs3 from spb where bh=" + hh);
