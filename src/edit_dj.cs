@@ -253,7 +253,7 @@ namespace caltalia
 
         private void but2_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < dg1.Rows.Count; i++)
+            for (int i = dg1.Rows.Count - 1; i >= 0; i--)
             {
                 DataRowView drv = (DataRowView)(dg1.Rows[i].DataBoundItem);
                 drv.Row["是否选择"]=true;
