@@ -176,33 +176,38 @@ namespace caltalia {
                 dg1.Columns[e.ColumnIndex].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             }
             string updsql = "";
-            if (dg1.Columns["地区"].Tag != null) { updsql += "dq=@dq,"; }
-            if (dg1.Columns["分类"].Tag != null) { updsql += "fl=@fl,"; }
-            if (dg1.Columns["业务员"].Tag != null) { updsql += "yw=@yw,"; }
-            if (dg1.Columns["联系人"].Tag != null) { updsql += "lxr=@lxr,"; }
-            if (dg1.Columns["电话"].Tag != null) { updsql += "dh=@dh,"; }
-            if (dg1.Columns["地址"].Tag != null) { updsql += "dz=@dz,"; }
-            if (dg1.Columns["编码"].Tag != null) { updsql += "bm=@bm,"; }
-            if (dg1.Columns["备注"].Tag != null) { updsql += "bz=@bz,"; }
-            if (dg1.Columns["期初余额"].Tag != null) { updsql += "je=je+(@qcje-qcje),qcje=@qcje,"; }
-            if (dg1.Columns["自定义1"].Tag != null) { updsql += "qt1=@qt1,"; }
-            if (dg1.Columns["自定义2"].Tag != null) { updsql += "qt2=@qt2,"; }
-            if (dg1.Columns["自定义3"].Tag != null) { updsql += "qt3=@qt3,"; }
-            if (dg1.Columns["自定义4"].Tag != null) { updsql += "qt4=@qt4,"; }
-            if (dg1.Columns["自定义5"].Tag != null) { updsql += "qt5=@qt5,"; }
-            if (dg1.Columns["自定义6"].Tag != null) { updsql += "qt6=@qt6,"; }
-            if (dg1.Columns["自定义7"].Tag != null) { updsql += "qt7=@qt7,"; }
-            if (dg1.Columns["自定义8"].Tag != null) { updsql += "qt8=@qt8,"; }
-            if (dg1.Columns["自定义11"].Tag != null) { updsql += "qt11=@qt11,"; }
-            if (dg1.Columns["自定义12"].Tag != null) { updsql += "qt12=@qt12,"; }
-            if (dg1.Columns["自定义13"].Tag != null) { updsql += "qt13=@qt13,"; }
-            if (dg1.Columns["自定义14"].Tag != null) { updsql += "qt14=@qt14,"; }
-            if (dg1.Columns["自定义15"].Tag != null) { updsql += "qt15=@qt15,"; }
-            if (dg1.Columns["自定义16"].Tag != null) { updsql += "qt16=@qt16,"; }
-            if (dg1.Columns["自定义9"].Tag != null) { updsql += "qt9=@qt9,"; }
-            if (dg1.Columns["自定义10"].Tag != null) { updsql += "qt10=@qt10,"; }
+            if (列已选("地区")) { updsql += "dq=@dq,"; }
+            if (列已选("分类")) { updsql += "fl=@fl,"; }
+            if (列已选("业务员")) { updsql += "yw=@yw,"; }
+            if (列已选("联系人")) { updsql += "lxr=@lxr,"; }
+            if (列已选("电话")) { updsql += "dh=@dh,"; }
+            if (列已选("地址")) { updsql += "dz=@dz,"; }
+            if (列已选("编码")) { updsql += "bm=@bm,"; }
+            if (列已选("备注")) { updsql += "bz=@bz,"; }
+            if (列已选("期初余额")) { updsql += "je=je+(@qcje-qcje),qcje=@qcje,"; }
+            if (列已选("自定义1")) { updsql += "qt1=@qt1,"; }
+            if (列已选("自定义2")) { updsql += "qt2=@qt2,"; }
+            if (列已选("自定义3")) { updsql += "qt3=@qt3,"; }
+            if (列已选("自定义4")) { updsql += "qt4=@qt4,"; }
+            if (列已选("自定义5")) { updsql += "qt5=@qt5,"; }
+            if (列已选("自定义6")) { updsql += "qt6=@qt6,"; }
+            if (列已选("自定义7")) { updsql += "qt7=@qt7,"; }
+            if (列已选("自定义8")) { updsql += "qt8=@qt8,"; }
+            if (列已选("自定义11")) { updsql += "qt11=@qt11,"; }
+            if (列已选("自定义12")) { updsql += "qt12=@qt12,"; }
+            if (列已选("自定义13")) { updsql += "qt13=@qt13,"; }
+            if (列已选("自定义14")) { updsql += "qt14=@qt14,"; }
+            if (列已选("自定义15")) { updsql += "qt15=@qt15,"; }
+            if (列已选("自定义16")) { updsql += "qt16=@qt16,"; }
+            if (列已选("自定义9")) { updsql += "qt9=@qt9,"; }
+            if (列已选("自定义10")) { updsql += "qt10=@qt10,"; }
             if (updsql != "") { updsql = updsql.Substring(0, updsql.Length - 1); }
             this.updateis = updsql;
+        }
+
+        private bool 列已选(string 列名) {
+            DataGridViewColumn col = dg1.Columns[列名];
+            return col != null && col.Tag != null;
         }
 
 
