@@ -108,10 +108,18 @@ namespace caltalia
             if (!mydb.ok)
                 return;
 
-            mydb.cmd.CommandText = "SELECT max(bh) from syd ";
+            // The number read, the voucher header, its lines, the cost update and the stock rebuild
+            // share this transaction and only take effect at Commit.
+            SqlTransaction myTran = lf.conis.BeginTransaction(IsolationLevel.Serializable);
+            mydb.cmd.Transaction = myTran;
+
+            mydb.cmd.CommandText = "SELECT max(bh) from syd with (updlock) ";
             string SqlMax = mydb.GetOneString("");
             if (SqlMax == null)
+            {
+                myTran.Rollback();
                 return;
+            }
 
             if (SqlMax == "")
                 SqlMax = "0";
@@ -119,11 +127,6 @@ namespace caltalia
             // The next voucher number is the highest existing bh plus one. For example, "41" gives
             // 42, and an empty result counts as 0, giving 1.
             int max = int.Parse(SqlMax) + 1;
-
-            // The voucher header, its lines, the cost update and the stock rebuild share this
-            // transaction and only take effect at Commit.
-            SqlTransaction myTran = lf.conis.BeginTransaction(IsolationLevel.Serializable);
-            mydb.cmd.Transaction = myTran;
 
 
             // Both the header and every line use ck 1.
@@ -158,7 +161,11 @@ namespace caltalia
                 mydb.add("name", pm);
                 string bh = mydb.GetOneString("*");
                 if (bh == null)
+                {
+                    myTran.Rollback();
+                    lf.ww.Hide();
                     return;
+                }
 
                 // "*" is the default passed to GetOneString, so it marks a name with no matching
                 // product.
