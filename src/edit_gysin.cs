@@ -24,11 +24,11 @@ namespace caltalia {
             if (fileDialog.ShowDialog() != DialogResult.OK) return;
             string path = fileDialog.FileName;
             OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + ";extended properties='Excel 8.0;hdr=Yes;IMEX=1';");
-            conn.Open();
             OleDbDataAdapter da = new OleDbDataAdapter("SELECT *,'' as 导入备注 FROM [Sheet1$]", conn);
             OleDbCommandBuilder cmUp2Exc = new OleDbCommandBuilder(da); //解决 Update 未知命令
             DataSet ds = new DataSet();
             try {
+                conn.Open();
                 da.Fill(ds, "ExcelInfo");
             } catch {
                 conn.Close();

@@ -63,7 +63,6 @@ namespace caltalia
             }
             string fileName = opfile.FileName;
             System.Data.OleDb.OleDbConnection selectCon = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source=" + fileName + ";" + "extended properties='Excel 8.0;hdr=Yes;IMEX=1';");
-            selectCon.Open();
 
             // The empty 导入备注 column gives the grid's 导入备注 column something to bind to, so each row
             // can carry its import result. hdr=Yes takes column names from the sheet's first row,
@@ -75,6 +74,7 @@ namespace caltalia
             DataSet myDataSet2 = new DataSet();
             try
             {
+                selectCon.Open();
                 diskCmd.Fill(myDataSet2, "ExcelInfo");//读取Excel表到dataset,此处的“ExcelInfo”是自己命名的
             }
             catch (Exception myex)

@@ -52,8 +52,6 @@ namespace caltalia
                             "extended properties='Excel 8.0;" +
                           "hdr=Yes;" +
                           "IMEX=1';");
-            excelConnection.Open();
-
             // The empty 导入备注 column is added in the query so each row has a cell for its import
             // result. The designer binds that column and keeps it hidden until the import has run.
             OleDbDataAdapter odda = new OleDbDataAdapter("SELECT *,'' as 导入备注 FROM [Sheet1$]", excelConnection);
@@ -63,6 +61,7 @@ namespace caltalia
 
             try
             {
+                excelConnection.Open();
                 odda.Fill(ds, "ExcelInfo");
 
             }

@@ -65,14 +65,13 @@ namespace caltalia
             OleDbConnection conn = new OleDbConnection
       ("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + f_name + ";extended properties='Excel 8.0;hdr=Yes;IMEX=1';");
 
-            conn.Open();
             // The extra empty column gives every row a slot for its import result, shown later in
             // 导入备注.
             OleDbDataAdapter ad = new OleDbDataAdapter(@"SELECT *,'' as 导入备注 FROM [Sheet1$] order by 日期,单号", conn);
             // The builder has to exist for the adapter to support updates.
             OleDbCommandBuilder cb = new OleDbCommandBuilder(ad);//这个必须添加 不然不能更新
             DataSet ds = new DataSet();
-            try { ad.Fill(ds, "ExcelInfo"); }
+            try { conn.Open(); ad.Fill(ds, "ExcelInfo"); }
             catch (Exception ee)
             {
                 conn.Close();

@@ -42,7 +42,6 @@ namespace caltalia
             string filename = openfile.FileName;
             OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" +
                 filename + ";extended properties='Excel 8.0;hdr=Yes;IMEX=1';"); // 表示第一行为列名
-            conn.Open();
             // The extra empty 导入备注 column gives every sheet row a cell for its result and binds to
             // the grid's frozen 导入备注 column.
             OleDbDataAdapter sda = new OleDbDataAdapter("SELECT *,'' as 导入备注 FROM [Sheet1$]", conn);
@@ -50,6 +49,7 @@ namespace caltalia
             DataSet dataset = new DataSet();
             try
             {
+                conn.Open();
                 sda.Fill(dataset, "ExcelInfo");
             }
             catch
