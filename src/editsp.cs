@@ -409,8 +409,8 @@ namespace caltalia
                 // Reads the last N characters of every other product's code as an integer and adds
                 // 1, where N is 固定编码方式位数. Example: N = 4 and highest tail "0012" → 13 → prefix +
                 // "0013".
-                db = new db_class("select isnull(max(cast(right(bm,"+lf.set.固定编码方式位数+") as int)),0)+1 from spb where bh<>" + bh);
-                String myno = db.GetOneString("", "");
+                db_class dbno = new db_class("select isnull(max(cast(right(bm,"+lf.set.固定编码方式位数+") as int)),0)+1 from spb where bh<>" + bh);
+                String myno = dbno.GetOneString("", "");
                 // An empty result means the query gave no number, for instance when some code's
                 // tail is not numeric. The code then stays empty and the save still continues.
                 if (myno != "")
@@ -426,12 +426,12 @@ namespace caltalia
             {
                 // Same numbering, but counted only over this supplier's products and prefixed with
                 // the supplier's own code.
-                db = new db_class("select isnull(max(cast(right(bm,"+lf.set.供应商编码方式位数+") as int)),0)+1 from spb where gys="+fastgys.bh+" and bh<>" + bh);
-                String myno = db.GetOneString("", "");
+                db_class dbno = new db_class("select isnull(max(cast(right(bm,"+lf.set.供应商编码方式位数+") as int)),0)+1 from spb where gys="+fastgys.bh+" and bh<>" + bh);
+                String myno = dbno.GetOneString("", "");
                 if (myno != "")
                 {
-                    db.cmd.CommandText = "select isnull(bm,'') from gys where bh="+fastgys.bh;
-                    String gysno = db.GetOneString("");
+                    dbno.cmd.CommandText = "select isnull(bm,'') from gys where bh="+fastgys.bh;
+                    String gysno = dbno.GetOneString("");
                     // Without a supplier code the product is saved with an empty code.
                     if (gysno != "")
                     {
