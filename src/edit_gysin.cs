@@ -161,6 +161,7 @@ namespace caltalia {
         }
 
         private void dg1_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
+            if (e.ColumnIndex < 0) { return; }
             string 列名 = dg1.Columns[e.ColumnIndex].Name;
             string 不处理 = "地区 分类 业务员 联系人 电话 地址  编码 备注 期初余额 自定义1 自定义2 自定义3 自定义4 自定义5 自定义6 自定义7 自定义8 自定义11 自定义12 自定义13 自定义14 自定义15 自定义16 自定义9 自定义10";
             if (!不处理.Contains(列名)) {

@@ -265,6 +265,7 @@ namespace caltalia
         /// </summary>
         private void dg1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0) return;
             string mc = dg1.Columns[e.ColumnIndex].Name;
             if (mc == "品名") return; //品名是不能替换的,因为与原来的客户定价品名不符,无法执行
             // This is a substring test against the space-separated list, so any column name found

@@ -171,6 +171,7 @@ namespace caltalia
                 // A null result ends the whole import, and later rows keep an empty remark. The
                 // "*" default is treated as no row found.
                 if (jg == null) { return; }
+                add = false;
                 // A name already held by another product has three outcomes. With chmc it switches
                 // this row to the update path. With neither mode the row is skipped. With chbh the
                 // number checks below decide.
@@ -355,6 +356,7 @@ namespace caltalia
         //选择替换列
         private void dg1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0) { return; }
             // Once a column has been picked, another sheet can no longer be opened in this form.
             this.but1.Enabled = false;
             //可替换编辑
@@ -545,6 +547,7 @@ namespace caltalia
         {
             // Checking looks up every row's 品名 among all products and marks only the missing ones.
             // Rows that are found keep whatever remark they already had.
+            if (dv == null) { return; }
             dv.RowFilter = "";
             lf.ww.Show("", this.main);
             for (int aaa = 0; aaa < dg1.Rows.Count; aaa++)
