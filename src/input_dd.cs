@@ -205,7 +205,9 @@ namespace caltalia
         private void 复制选定行ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (dg1.CurrentCell == null) return;
-            Clipboard.SetDataObject(dg1.GetClipboardContent().GetText());
+            DataObject cc = dg1.GetClipboardContent();
+            if (cc == null) return;
+            Clipboard.SetDataObject(cc.GetText());
         }
 
 
