@@ -1290,7 +1290,7 @@ namespace caltalia
 
         private void dg1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dg1.CurrentCell == null)
+            if (dg1.CurrentCell == null || e.RowIndex < 0)
             {
                 return;
             }
