@@ -405,17 +405,17 @@ namespace caltalia
 
 			//调入部门和品牌
             db_class db = new db_class("SELECT bmm from ygb group by bmm order by 1");
-			if (!db.ok) { base.Dispose(); return; }
+			if (!db.ok) { ok = false; base.Dispose(); return; }
 			
 			DataView dv = db.GetDataView ();
-			if (dv == null) { base.Dispose(); return; }
+			if (dv == null) { ok = false; base.Dispose(); return; }
 			
 			for(int i=0;i < dv.Table.Rows.Count;i++)
 				cbm.Items.Add(dv.Table.Rows[i][0].ToString());
 				
 			db.cmd.CommandText = "SELECT pp from spb group by pp order by 1";
 			dv = db.GetDataView ();
-			if (dv == null) { base.Dispose(); return; }
+			if (dv == null) { ok = false; base.Dispose(); return; }
 
 			for(int i=0;i < dv.Table.Rows.Count;i++)
 				cpp.Items.Add(dv.Table.Rows[i][0].ToString());
