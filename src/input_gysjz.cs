@@ -125,8 +125,14 @@ namespace caltalia
                 if (fastgys.bh == 0) sql = sql.Replace("SELECT", "SELECT \'0\' as 选择,");
                 else sql = sql.Replace("SELECT", "SELECT \'1\' as 选择,");
             } 
+            else
+            {
+                sql = sql.Replace("日期限制", "gysjzbh=@gysjzbh");
+                sql = sql.Replace("SELECT", "SELECT \'1\' as 选择,");
+            }
 
             db_class db = new db_class(sql);
+            if (bh != 0) db.add("gysjzbh", bh);
             if (db.ok == false) { ok = false; return false; }
             dv = db.GetDataView();
             // A null view opens the layout dialog for this query so it can be set up again.
@@ -366,6 +372,7 @@ namespace caltalia
             lf.edit = 1;
             MessageBox.Show("保存结账数据成功！", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Information);
             fastgys.clear();
+            dgcx();
             fastgys.Focus();
         }
 
