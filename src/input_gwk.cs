@@ -124,6 +124,8 @@ namespace caltalia {
         private void input_gwk_KeyDown(object sender, KeyEventArgs e) {
             // The save shortcut is matched by key name against the configured setting.
             if (e.KeyCode.ToString() == lf.set.快捷键_保存) {
+                if (tvip.Focused)
+                    tvip_Leave(null, null);
                 bsave_Click(null, null);
             }
             if (e.KeyCode == Keys.F5)

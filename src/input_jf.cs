@@ -463,6 +463,10 @@ namespace caltalia
         {
             if (e.KeyCode.ToString() == lf.set.快捷键_保存)
             {
+                if (tvip.Focused)
+                {
+                    tvip_Leave(null, null);
+                }
                 bsave_Click(null, null);
             }
             if (e.KeyCode == Keys.F5)
