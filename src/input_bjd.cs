@@ -774,9 +774,8 @@ namespace caltalia
             
             for(int i=0 ; i < dginput1.Rows.Count ;i++)
             {
-                // Processing stops at the first row whose source value is 0. That row and every
-                // row after it keep their prices.
-                if (lf.dgcell_n(dginput1[c2, i] )== 0) { return; }
+                // A row whose source value is 0 is skipped and keeps its price.
+                if (lf.dgcell_n(dginput1[c2, i] )== 0) { continue; }
                 dginput1.CurrentCell = dginput1[c1, i];
                 // c4 is the number of decimal places. For example, 12.5 multiplied by 2 with c4
                 // "2" gives "25.00". Amounts are recomputed row by row.

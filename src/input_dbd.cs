@@ -2064,13 +2064,12 @@ namespace caltalia
                 return;
             }
 
-            // The loop stops at the first row whose source column is 0. Rows below that row keep
-            // their old values.
+            // A row whose source column is 0 is skipped and keeps its old value.
             for (int i = 0; i < dginput1.Rows.Count; i++)
             {
                 if(lf.dgcell_n(dginput1[c2, i])==0)
                 {
-                    return;
+                    continue;
                 }
                 dginput1.CurrentCell = dginput1[c1, i];
 

@@ -363,9 +363,9 @@ namespace caltalia
 			int i;
 			for (i=0;i<this.dginput1.Rows.Count;i++)
 			{
-				// The first row whose source value is zero ends the whole adjustment, and later
-				// rows stay unchanged.
-				if (lf.dgcell_n(this.dginput1[this.c2,i])==0) return;
+				// A row whose source value is zero is skipped and keeps its price, and later
+				// rows are still adjusted.
+				if (lf.dgcell_n(this.dginput1[this.c2,i])==0) continue;
 				this.dginput1.CurrentCell=this.dginput1[this.c1,i];
 				if (this.c3=="乘以")
 				{

@@ -316,13 +316,12 @@ namespace caltalia
                 MessageBox.Show(c1 + " 列被隐藏，无法调价，请点设置表格内容！", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            // The loop stops at the first row whose source column is 0 or blank, so rows after a
-            // gap are left unadjusted.
+            // A row whose source column is 0 or blank is skipped and keeps its price.
             for (int i = 0; i < this.dginput1.Rows.Count; i++)
             {
                 if (lf.dgcell_n(this.dginput1[c2, i]) == 0)
                 {
-                    break;
+                    continue;
                 }
                 this.dginput1.CurrentCell = this.dginput1[c1, i];
 

@@ -843,11 +843,10 @@ namespace caltalia
             for (int i = 0; i < dginput1.Rows.Count; i++)
             {
 
-                // The loop stops at the first row whose source price is zero. Rows below it are
-                // left unchanged, including any filled rows after a blank one.
+                // A row whose source price is zero is skipped and keeps its price.
                 if (lf.dgcell_n(dginput1[c2, i]) == 0)
                 {
-                    return;
+                    continue;
                 }
                 dginput1.CurrentCell = dginput1[c1, i];
 

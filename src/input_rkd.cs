@@ -1377,12 +1377,12 @@ namespace caltalia
                 MessageBox.Show("找不到对应的列名!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
-            // Stops at the first row whose source value is zero, leaving later rows unchanged.
+            // A row whose source value is zero is skipped and keeps its price.
             for (int i = 0; i < dginput1.Rows.Count; i++)
             {
                 if (lf.dgcell_n(dginput1[c2, i]) == 0)
                 {
-                    return;
+                    continue;
                 }
                 dginput1.CurrentCell = dginput1[c1, i];
                 // Non-price sources are per base unit, so the result is multiplied back by package

@@ -3509,7 +3509,7 @@ namespace caltalia
             {
                 if (lf.dgcell_n(dginput1[c2, i]) == 0)
                 {
-                    return;
+                    continue;
                 }
 
                 dginput1.CurrentCell = dginput1[c1, i];

@@ -908,10 +908,10 @@ namespace caltalia
 
 			for(int i=0;i<dginput1.Rows.Count ;i++)
 			{
-				// Processing stops at the first row whose source column is zero, so rows below it
-				// are left unchanged. Usually this is the trailing empty row.
+				// A row whose source column is zero, such as the trailing empty row, is skipped
+				// and keeps its value.
 				if(lf.dgcell_n(dginput1[c2,i])==0)
-				{return;}
+				{continue;}
 				dginput1.CurrentCell = dginput1[c1,i];
 				if(c3=="乘以")
 				{

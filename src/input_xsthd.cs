@@ -1188,11 +1188,10 @@ namespace caltalia
 
            for (int i = 0; i < dginput1.Rows.Count; i++)
            {
-               // The first row whose source value is 0 ends the whole run, and later rows keep
-               // their prices.
+               // A row whose source value is 0 is skipped and keeps its price.
                if (lf.dgcell_n(dginput1[c2, i]) == 0)
                {
-                   return;
+                   continue;
                }
 
                dginput1.CurrentCell = dginput1[c1, i];
