@@ -165,6 +165,8 @@ namespace caltalia
 			csb1=new db_class(comstr);
 			SqlTransaction tran=lf.conis.BeginTransaction(IsolationLevel.Serializable);
 			csb1.cmd.Transaction=tran;
+			try
+			{
 			int r,i;
 			r=csb1.GetRunRowNum();
 			// A negative count is treated as a failure. A customer with no saved prices deletes
@@ -240,6 +242,11 @@ namespace caltalia
 			// lf.edit becomes 1 only after a successful commit, so callers can tell whether prices
 			// changed.
 			tran.Commit();
+			}
+			finally
+			{
+				tran.Dispose();
+			}
 			lf.edit=1;
 			MessageBox.Show("修改定价成功,窗口将关闭!",lf.ts,MessageBoxButtons.OK,MessageBoxIcon.Information);
 			this.dginput1.clear();			

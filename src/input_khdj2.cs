@@ -113,6 +113,8 @@ namespace caltalia
             SqlTransaction st = lf.conis.BeginTransaction(IsolationLevel.Serializable);
             sq1.cmd.Transaction = st;
 
+            try
+            {
             int i = 1;
             string sp = "";
             for (int i100 = 0; i100 < this.dginput1.Rows.Count; i100++)
@@ -189,6 +191,11 @@ namespace caltalia
                 }
             }
             st.Commit();
+            }
+            finally
+            {
+                st.Dispose();
+            }
 
             // lf.edit is reset to 0 at the start and set to 1 only after a successful commit, so
             // callers can tell a completed save from an aborted one.
