@@ -803,7 +803,7 @@ namespace caltalia
                 //重新计算上次结账日期!
                 lf.gxjzrq();
                 //判断单据日期是否在结账之前
-                if (vrq.Date.CompareTo(lf.jzrq) <= 0 && bh == 0)
+                if (vrq.Date.CompareTo(lf.jzrq) <= 0 && (bh == 0 || Convert.ToDateTime(dvqkb.Table.Rows[0]["rq"].ToString()).CompareTo(lf.jzrq) > 0))
                 {
                     MessageBox.Show("上次结账日期为 " + lf.jzrq.ToShortDateString() + " ,不能录入此日期之前的单据!\n\n请更改单据日期或在 [系统-月结账] 中,进行反结账!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     drq.Focus();

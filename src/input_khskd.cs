@@ -223,7 +223,7 @@ namespace caltalia
                     if (Convert.ToDateTime(dvqkb.Table.Rows[0]["rq"].ToString()).CompareTo(lf.jzrq) <= 0)
                     {
                         MessageBox.Show("月结账日期为 " + lf.jzrq.ToShortDateString() + " ,此单已月结,无法完全编辑! \n\n如要编辑,请先在 [系统-月结账] 中进行反结账!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        fastkh.Enabled = false; fastzh.Enabled = false; drq.Enabled = false; tje.Enabled = false; tzr.Enabled = false;
+                        fastkh.Enabled = false; fastzh.Enabled = false; drq.Enabled = false; tje.Enabled = false; tzr.Enabled = false; 折让名称.ReadOnly = true; 金额.ReadOnly = true;
                     }
                 }
             }
@@ -243,9 +243,9 @@ namespace caltalia
             lf.gxjzrq();
             if (lf.set.月结账功能 == "是")
             {
-                // Closed-period dates are refused only for new receipts. Edits of closed receipts
-                // are restricted in the constructor instead.
-                if (drq.Value.Date.CompareTo(lf.jzrq) <= 0 && bh == 0)
+                // Closed-period dates are refused for new receipts and for edits of open receipts.
+                // Edits of closed receipts are restricted in the constructor instead.
+                if (drq.Value.Date.CompareTo(lf.jzrq) <= 0 && (bh == 0 || Convert.ToDateTime(dvqkb.Table.Rows[0]["rq"].ToString()).CompareTo(lf.jzrq) > 0))
                 {
                     MessageBox.Show("上次结账日期为 " + lf.jzrq.ToShortDateString() + " ,不能录入此日期之前的单据!\n\n请更改单据日期或在 [系统-月结账] 中,进行反结账!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     drq.Focus();
