@@ -121,7 +121,7 @@ lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Error);
             SqlTransaction ts = lf.conis.BeginTransaction(IsolationLevel.Serializable);
             db.cmd.Transaction = ts;
 
-            int bn = 0;
+            int bn = this.bh;
             if (this.bh == 0)
             {
                 db.cmd.CommandText = "select max(bh) as bh from khzhd";
@@ -148,11 +148,8 @@ lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Error);
             db.add("spnew", this.fast商品名称.bh);
             db.add("jsr", this.fast经手人.bh);
             db.add("bz", this.txt备注内容.Text.Trim());
-            if (this.bh == 0)
-            {
-                db.add("czy", lf.czybh);
-                db.add("timeid", lf.GetTimeId());
-            }
+            db.add("czy", lf.czybh);
+            db.add("timeid", lf.GetTimeId());
 
             if (db.GetRunRowNum() != 1)
             {
