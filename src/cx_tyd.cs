@@ -128,7 +128,7 @@ namespace caltalia
         }
         private void 复制选定行ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (dg1.CurrentCell == null) { return; }
+            if (dg1.CurrentCell == null || dg1.GetClipboardContent() == null) { return; }
             Clipboard.SetDataObject(dg1.GetClipboardContent().GetText());
         }
         public bool dgcx()

@@ -870,7 +870,7 @@ namespace caltalia
 
 		private void 复制选定行ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (this.dg1.CurrentCell != null)
+			if (this.dg1.CurrentCell != null && this.dg1.GetClipboardContent() != null)
 			{
 				Clipboard.SetDataObject(this.dg1.GetClipboardContent().GetText(), true);
 			}

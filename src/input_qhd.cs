@@ -624,6 +624,7 @@ namespace caltalia
         {
             if (dg1.CurrentCell == null) return;
             DataObject d = dg1.GetClipboardContent();
+            if (d == null) return;
             // Copies the selected row as plain text only.
             Clipboard.SetDataObject(d.GetText());
         }

@@ -1156,7 +1156,7 @@ namespace caltalia {
 		private void 复制选定行ToolStripMenuItem_Click(object sender, EventArgs e) {
 			if (lf.czqx == "") {
 				MessageBox.Show("没有足够的操作权限!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-			} else if (dg1.CurrentCell != null) {
+			} else if (dg1.CurrentCell != null && dg1.GetClipboardContent() != null) {
 				Clipboard.SetDataObject(dg1.GetClipboardContent().GetText(), copy: true);
 			}
 		}
