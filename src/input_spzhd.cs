@@ -100,7 +100,7 @@ namespace caltalia
             // any failed step rolls back the whole order. For example, if max(bh) returns 57, the
             // new order is 58.
             myc.cmd.Transaction = mt;
-            int id = 0;
+            int id = this.bh;
             if (this.bh == 0)
             {
                 myc.cmd.CommandText = "select max(bh) as bh from spzhd";
@@ -123,7 +123,7 @@ namespace caltalia
             myc.add("bz", this.tbz.Text.Trim());
             myc.add("gys", this.fastgys.bh);
             myc.add("cb", tcb.getvalue());
-            if (this.bh == 0) { myc.add("czy", lf.czybh); myc.add("timeid", lf.GetTimeId()); }
+            myc.add("czy", lf.czybh); myc.add("timeid", lf.GetTimeId());
             if (myc.GetRunRowNum() != 1) { mt.Rollback(); MessageBox.Show("写组合单错误！", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
             //写单据明细，第一行为生产商品，其后为材料
             int k = 1;
@@ -214,7 +214,7 @@ namespace caltalia
             string cmdtext = @"select spb.hh as 材料名称, 
             (select convert(float,sum(sl))  from kcb where hh=spzhb.spold ) as 库存数量 ,
             @sl as 生产数量,convert(float,sl) as 单位用量,
-            convert(float,sl*@sl) as 生产用量,0 as  不足数量,
+            convert(float,sl*@sl) as 生产用量,convert(float,0) as  不足数量,
             convert(float,cb) as 单位成本,convert(float,cb*@sl) as 生产成本,
             spold as 编号
             from spb inner join spzhb on spb.bh=spzhb.spold where spnew=" + this.fastsp.bh;
