@@ -356,7 +356,7 @@ namespace caltalia
 
         private void 复制选定行ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (dg1.CurrentCell == null)
+            if (dg1.CurrentCell == null || dg1.GetClipboardContent() == null)
             {
                 return;
             }
@@ -520,6 +520,8 @@ namespace caltalia
             // back, so one bad row saves nothing.
             System.Data.SqlClient.SqlTransaction mt = lf.conis.BeginTransaction(System.Data.IsolationLevel.Serializable);
             mdb.cmd.Transaction = mt;
+            try
+            {
             // Clears any filter so rows hidden from view are also checked and written.
             dv.RowFilter = "";
             for (int k = 0; k < dg1.Rows.Count; k++)
@@ -635,6 +637,12 @@ namespace caltalia
                 }
             }
 
+            }
+            catch
+            {
+                mt.Rollback();
+                throw;
+            }
             mt.Commit();
             // lf.edit = 1 tells the form that opened this one that data changed. The edit and
             // display-settings handlers below use the same flag to reload.
