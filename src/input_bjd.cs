@@ -311,6 +311,8 @@ namespace caltalia
             // Every failure path must roll back before returning.
             trans = lf.conis.BeginTransaction(IsolationLevel.Serializable);
             dbconn.cmd.Transaction = trans;
+            try
+            {
 
             int zdbh = 0;
             if (bh != 0)
@@ -455,6 +457,15 @@ namespace caltalia
             }
 
             trans.Commit();
+            }
+            catch
+            {
+                if (trans.Connection != null)
+                {
+                    trans.Rollback();
+                }
+                throw;
+            }
             // lf.edit = 1 tells the opener that data changed.
             lf.edit = 1;
             if (bh != 0)

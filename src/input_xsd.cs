@@ -2483,6 +2483,8 @@ namespace caltalia
             db_d.cmd.Transaction = transaction;
             int bh1 = 0;
             string sh = "0";
+            try
+            {
 
             if (bh != 0)
             {
@@ -3204,6 +3206,15 @@ namespace caltalia
 
             }
 
+            }
+            catch
+            {
+                if (transaction.Connection != null)
+                {
+                    transaction.Rollback();
+                }
+                throw;
+            }
 
             try
             {

@@ -361,6 +361,8 @@ namespace caltalia
 			//开启事务
 			SqlTransaction tran=lf.conis.BeginTransaction (IsolationLevel.Serializable);
 			db.cmd.Transaction =tran;
+			try
+			{
 
 			int musebh=0;
 			if(bh!=0)
@@ -580,6 +582,19 @@ namespace caltalia
 		
 			// lf.edit = 1 tells the calling window that data changed and its lists need reloading.
 			tran.Commit    ();
+			}
+			catch
+			{
+				if(tran.Connection!=null)
+				{
+					tran.Rollback();
+				}
+				throw;
+			}
+			finally
+			{
+				tran.Dispose();
+			}
 			lf.edit =1;
 			if(bh!=0)
 			{

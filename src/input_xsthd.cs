@@ -504,6 +504,8 @@ namespace caltalia
            int bhnew = 0;
            string jsfs;
            jsfs = "0";
+           try
+           {
            if (bh != 0)  //退货单编辑的显示
            {
                bhnew = bh;
@@ -1034,6 +1036,15 @@ namespace caltalia
            }
 
            ts1.Commit();
+           }
+           catch
+           {
+               if (ts1.Connection != null)
+               {
+                   ts1.Rollback();
+               }
+               throw;
+           }
            lf.edit = 1;  //给父代窗口调用,指示本窗口内容已经发生更改了
 
            if (bh != 0)  //退货单编辑窗口，则退出不再处理新退货单
