@@ -4125,9 +4125,9 @@ namespace caltalia
 
             xssk.tjeold.Text = jeold.ToString();
             xssk.txj.Text = xjis.ToString();
+            xssk.nzr.Value = zrl;
             xssk.tzr.Text = zris.ToString();
 
-            xssk.nzr.Value = zrl;
             xssk.nzr_ValueChanged(null, null);
 
             if (skris > 0)

@@ -201,10 +201,15 @@ namespace caltalia
             {
                 // Percentage discount is taken from the current receivable and written into the
                 // discount box, which fires its TextChanged and recalculates. The box is then
-                // locked; setting the percentage back to zero does not unlock it or clear the
+                // locked; setting the percentage back to zero unlocks it and clears the
                 // amount.
                 tzr.Text = (tjesum.getvalue() * nzr.Value / 100).ToString("F2");
                 tzr.Enabled = false;
+            }
+            else if (!tzr.Enabled)
+            {
+                tzr.Text = "0";
+                tzr.Enabled = true;
             }
         }
     }
