@@ -3874,7 +3874,7 @@ namespace caltalia
             decimal zk =lf.StringToDecimal( dv.Table.Rows[0]["zk"].ToString());
             // On a new slip, a customer discount outside 价格1 mode becomes a discount rate.
             // Example: zk 95 gives zrl 5.
-            if (bh == 0 && zk > 0 && ckxzs!="价格1")
+            if (bh == 0 && zk > 0 && zk <= 100 && ckxzs!="价格1")
             {
                 zrl =100-zk;
                 

@@ -1387,7 +1387,7 @@ namespace caltalia
 
            decimal n1;
            n1 = lf.StringToDecimal(myview.Table.Rows[0]["zk"].ToString());
-           if (n1 > 0 && jg!="价格1")
+           if (n1 > 0 && n1 <= 100 && jg!="价格1")
            {
                
                // Allowance rate equals 100 minus the customer discount, so a discount of 95 gives
