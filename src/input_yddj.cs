@@ -346,7 +346,7 @@ namespace caltalia
                         break;
                 }
 
-                // Stored as text, where "" selects 其他. Values not listed leave the designer
+                // Stored as text, where "3" or "" selects 其他. Values not listed leave the designer
                 // default 自提 checked.
                 string thfs = dvqkb.Table.Rows[0]["thfs"].ToString();
                 switch (thfs)
@@ -357,6 +357,7 @@ namespace caltalia
                     case "2":
                         rsh.Checked = true;
                         break;
+                    case "3":
                     case "":
                         rqt.Checked = true;
                         break;
@@ -1979,7 +1980,7 @@ namespace caltalia
             // 
             this.drq.Font = new System.Drawing.Font("宋体", 11F);
             this.drq.Location = new System.Drawing.Point(65, 68);
-            this.drq.MaxDate = new System.DateTime(2020, 12, 31, 0, 0, 0, 0);
+            this.drq.MaxDate = System.Windows.Forms.DateTimePicker.MaximumDateTime;
             this.drq.MinDate = new System.DateTime(2009, 1, 1, 0, 0, 0, 0);
             this.drq.Name = "drq";
             this.drq.Size = new System.Drawing.Size(134, 24);
