@@ -1164,19 +1164,19 @@ namespace caltalia {
 		private void 查看禁用品名ToolStripMenuItem_Click(object sender, EventArgs e) {
 			us = "not zt like '%查%'";
 			setdg("资料_商品表", lf.@set.商品资料默认筛选内容, msp);
-			us = "zt like '%查%' or zt='正常'";
+			us = "(zt like '%查%' or zt='正常')";
 		}
 
 		private void 查看禁用客户ToolStripMenuItem_Click(object sender, EventArgs e) {
 			us = "zt='禁用'";
 			setdg("资料_客户表", "名称", mkh);
-			us = "zt='正常'";
+			us = "(zt like '%查%' or zt='正常')";
 		}
 
 		private void 查看禁用供应商ToolStripMenuItem_Click(object sender, EventArgs e) {
 			us = "zt='禁用'";
 			setdg("资料_供应商表", "名称", mgys);
-			us = "zt='正常'";
+			us = "(zt like '%查%' or zt='正常')";
 		}
 
 		private void name_Load(object sender, EventArgs e) {
@@ -1266,7 +1266,7 @@ namespace caltalia {
 			}
 			for (int i = 0; i < count; i++) {
 				int num = (int)dg1.SelectedRows[i].Cells["编号"].Value;
-				db_class db_class = new db_class("select count(*)\r\n                        +(select count(*) from xsthdmx where hh=@bh)\r\n                        +(select count(*) from cgddmx where hh=@bh)\r\n                        +(select count(*) from rkdmx where hh=@bh)\r\n                        +(select count(*) from rkthdmx where hh=@bh)\r\n                        +(select count(*) from dbdmx where hh=@bh)\r\n                        +(select count(*) from sydmx where hh=@bh)\r\n                        from xsdmx where hh=@bh");
+				db_class db_class = new db_class("select count(*)\r\n                        +(select count(*) from xsthdmx where hh=@bh)\r\n                        +(select count(*) from cgddmx where hh=@bh)\r\n                        +(select count(*) from rkdmx where hh=@bh)\r\n                        +(select count(*) from rkthdmx where hh=@bh)\r\n                        +(select count(*) from dbdmx where hh=@bh)\r\n                        +(select count(*) from sydmx where hh=@bh)\r\n                        +(select count(*) from pddmx where hh=@bh)\r\n                        +(select count(*) from zsdmx where hh=@bh)\r\n                        +(select count(*) from bjdmx where hh=@bh)\r\n                        from xsdmx where hh=@bh");
 				db_class.add("bh", num);
 				string text3 = db_class.GetOneString("0");
 				if (text3 == null) {
@@ -1286,19 +1286,19 @@ namespace caltalia {
 		private void 查看禁用员工_Click(object sender, EventArgs e) {
 			us = "zt='禁用'";
 			setdg("资料_员工表", "姓名", myg);
-			us = "zt='正常'";
+			us = "(zt like '%查%' or zt='正常')";
 		}
 
 		private void 查看禁用收支_Click(object sender, EventArgs e) {
 			us = "zt='禁用'";
 			setdg("资料_收支表", "名称", mfy);
-			us = "zt='正常'";
+			us = "(zt like '%查%' or zt='正常')";
 		}
 
 		private void 查看禁用账户_Click(object sender, EventArgs e) {
 			us = "zt='禁用'";
 			setdg("资料_账户表", "名称", mzh);
-			us = "zt='正常'";
+			us = "(zt like '%查%' or zt='正常')";
 		}
 
 		private void 明细对账单ToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -1369,7 +1369,7 @@ namespace caltalia {
 		private void 查询重复条码ToolStripMenuItem_Click(object sender, EventArgs e) {
 			us = "tm in (select tm as nn from spb group by tm HAVING count(*)>1)";
 			setdg("资料_商品表", lf.@set.商品资料默认筛选内容, msp);
-			us = "zt like '%查%' or zt='正常'";
+			us = "(zt like '%查%' or zt='正常')";
 			if (dg1.Rows.Count == 0) {
 				MessageBox.Show("检查完成! 未发现条码重复!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -1523,7 +1523,7 @@ namespace caltalia {
 		private void 检查进价异常ToolStripMenuItem_Click(object sender, EventArgs e) {
 			us = "zt like '%查%' and (jj<=0 or jj>dj1)";
 			setdg("资料_商品表", lf.@set.商品资料默认筛选内容, msp);
-			us = "zt like '%查%' or zt='正常'";
+			us = "(zt like '%查%' or zt='正常')";
 			if (dg1.Rows.Count == 0) {
 				MessageBox.Show("检查完成! 未发现异常!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -1534,7 +1534,7 @@ namespace caltalia {
 		private void 检查销售价异常ToolStripMenuItem_Click(object sender, EventArgs e) {
 			us = "zt like '%查%' and (dj1<=0 or jj>dj1)";
 			setdg("资料_商品表", lf.@set.商品资料默认筛选内容, msp);
-			us = "zt like '%查%' or zt='正常'";
+			us = "(zt like '%查%' or zt='正常')";
 			if (dg1.Rows.Count == 0) {
 				MessageBox.Show("检查完成! 未发现异常!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -1669,7 +1669,7 @@ namespace caltalia {
 		private void 查看缺货商品ToolStripMenuItem_Click(object sender, EventArgs e) {
 			us = "zt like '%查%' and (select isnull(sum(sl),0) from kcb where hh=spb.bh)<=kcxx";
 			setdg("资料_商品表", lf.@set.商品资料默认筛选内容, msp);
-			us = "zt like '%查%' or zt='正常'";
+			us = "(zt like '%查%' or zt='正常')";
 		}
 
 		private void 销售品种分析ToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -1760,6 +1760,9 @@ namespace caltalia {
 		}
 
 		private void 积分处理ToolStripMenuItem_Click(object sender, EventArgs e) {
+			if (dg1.CurrentRow == null) {
+				return;
+			}
 			int num = (int)dg1.CurrentRow.Cells["编号"].Value;
 			lf.edit = 0;
 			input_jf input_jf = new input_jf(num);
@@ -1802,7 +1805,7 @@ namespace caltalia {
 		private void 查看禁用ToolStripMenuItem_Click(object sender, EventArgs e) {
 			us = "zt='禁用'";
 			setdg("资料_购物卡", "卡号", mgwk);
-			us = "zt='正常'";
+			us = "(zt like '%查%' or zt='正常')";
 		}
 
 		private void 查询明细ToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -1855,9 +1858,10 @@ namespace caltalia {
 			int num3 = int.Parse(oneString) + 1;
 			SqlTransaction sqlTransaction = lf.conis.BeginTransaction(IsolationLevel.Serializable);
 			db_class.cmd.Transaction = sqlTransaction;
-			db_class.cmd.CommandText = "INSERT into syd (bh, rq, ck) \r\n                                    values (@bh, @rq, 1)";
+			db_class.cmd.CommandText = "INSERT into syd (bh, rq, ck) \r\n                                    values (@bh, @rq, @ck)";
 			db_class.add("bh", num3);
 			db_class.add("rq", DateTime.Now.Date.ToShortDateString());
+			db_class.add("ck", num2);
 			if (db_class.GetRunRowNum() != 1) {
 				sqlTransaction.Rollback();
 				MessageBox.Show("添加损益单错误！", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -1949,6 +1953,9 @@ namespace caltalia {
 		}
 
 		private void 积分明细查询ToolStripMenuItem_Click(object sender, EventArgs e) {
+			if (dg1.CurrentRow == null) {
+				return;
+			}
 			string sqlstr = " select '销售' as 类型, rq 日期, jf 积分,bz as 备注 from xsd where kh=@kh union all\r\n                                select lx,rq,jf,bz from khjfb where kh=@kh order by rq";
 			db_class db_class = new db_class(sqlstr);
 			if (!db_class.ok) {
@@ -1973,6 +1980,9 @@ namespace caltalia {
 		}
 
 		private void 清除密码ToolStripMenuItem_Click(object sender, EventArgs e) {
+			if (dg1.CurrentRow == null) {
+				return;
+			}
 			int num = int.Parse(dg1.CurrentRow.Cells["编号"].Value.ToString());
 			string text = "所有";
 			if (!lf.czqx.Contains(text)) {
