@@ -150,6 +150,8 @@ namespace caltalia
 			SqlTransaction tran=con_pos.BeginTransaction(IsolationLevel.Serializable);
 			
 			cmd.Transaction=tran;
+			try
+			{
 			// All four tables are emptied first, so rows deleted or deactivated in the back office
 			// also disappear from the till.
 			cmd.CommandText="delete from spb;delete from gys;delete from ygb;delete from tjmx";
@@ -304,6 +306,14 @@ namespace caltalia
 				}
 			}
 
+			}
+			catch (Exception cc)
+			{
+				lf.ww.Hide();
+				tran.Rollback();
+				MessageBox.Show("更新前台资料错误！\n\n错误提示："+cc.Message,lf.ts,MessageBoxButtons.OK,MessageBoxIcon.Error);
+				return;
+			}
 			tran.Commit();
 			MessageBox.Show("更新成功！",lf.ts,MessageBoxButtons.OK,MessageBoxIcon.Information);
 
