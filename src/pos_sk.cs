@@ -206,6 +206,7 @@ namespace caltalia
             {
                 ryh.Enabled = false;
                 rjf.Enabled = false;
+                rgwk.Enabled = false;
                 txj.Enabled = false;
 
                 butyes.Focus();
