@@ -195,7 +195,7 @@ namespace caltalia
             // The StringBuilder is reused for every key. A missing x/y/w/h/z key leaves the field
             // at its previous value, which is 0 on the first load. A non-numeric value makes
             // int.Parse throw and aborts Load.
-            if (sb.ToString() != "0") { tm1_v = 1; }
+            tm1_v = sb.ToString() != "0" ? 1 : 0;
             GetPrivateProfileString("tm01", "x", "", sb, 200, FileName);
             if (sb.ToString() != "") { tm1_x = int.Parse(sb.ToString()); }
             GetPrivateProfileString("tm01", "y", "", sb, 200, FileName);
@@ -208,7 +208,7 @@ namespace caltalia
 
 
             GetPrivateProfileString("tm02", "v", "", sb, 200, FileName);
-            if (sb.ToString() != "0") { tm2_v = 1; }
+            tm2_v = sb.ToString() != "0" ? 1 : 0;
             GetPrivateProfileString("tm02", "x", "", sb, 200, FileName);
             if (sb.ToString() != "") { tm2_x = int.Parse(sb.ToString()); }
             GetPrivateProfileString("tm02", "y", "", sb, 200, FileName);
@@ -220,7 +220,7 @@ namespace caltalia
 
 
             GetPrivateProfileString("tm03", "v", "", sb, 200, FileName);
-            if (sb.ToString() != "0") { tm3_v = 1; }
+            tm3_v = sb.ToString() != "0" ? 1 : 0;
             GetPrivateProfileString("tm03", "x", "", sb, 200, FileName);
             if (sb.ToString() != "") { tm3_x = int.Parse(sb.ToString()); }
             GetPrivateProfileString("tm03", "y", "", sb, 200, FileName);
@@ -233,7 +233,7 @@ namespace caltalia
 
 
             GetPrivateProfileString("txt01", "v", "", sb, 200, FileName);
-            if (sb.ToString() != "0") { txt1_v = 1; }
+            txt1_v = sb.ToString() != "0" ? 1 : 0;
             GetPrivateProfileString("txt01", "x", "", sb, 200, FileName);
             if (sb.ToString() != "") { txt1_x = int.Parse(sb.ToString()); }
             GetPrivateProfileString("txt01", "y", "", sb, 200, FileName);
@@ -243,7 +243,7 @@ namespace caltalia
             GetPrivateProfileString("txt01", "h", "", sb, 200, FileName);
             if (sb.ToString() != "") { txt1_h = int.Parse(sb.ToString()); }
             GetPrivateProfileString("txt02", "v", "", sb, 200, FileName);
-            if (sb.ToString() != "0") { txt2_v = 1; }
+            txt2_v = sb.ToString() != "0" ? 1 : 0;
             GetPrivateProfileString("txt02", "x", "", sb, 200, FileName);
             if (sb.ToString() != "") { txt2_x = int.Parse(sb.ToString()); }
             GetPrivateProfileString("txt02", "y", "", sb, 200, FileName);
@@ -256,7 +256,7 @@ namespace caltalia
 
 
             GetPrivateProfileString("txt03", "v", "", sb, 200, FileName);
-            if (sb.ToString() != "0") { txt3_v = 1; }
+            txt3_v = sb.ToString() != "0" ? 1 : 0;
             GetPrivateProfileString("txt03", "x", "", sb, 200, FileName);
             if (sb.ToString() != "") { txt3_x = int.Parse(sb.ToString()); }
             GetPrivateProfileString("txt03", "y", "", sb, 200, FileName);
@@ -269,7 +269,7 @@ namespace caltalia
 
 
             GetPrivateProfileString("dj01", "v", "", sb, 200, FileName);
-            if (sb.ToString() != "0") { dj1_v = 1; }
+            dj1_v = sb.ToString() != "0" ? 1 : 0;
             GetPrivateProfileString("dj01", "x", "", sb, 200, FileName);
             if (sb.ToString() != "") { dj1_x = int.Parse(sb.ToString()); }
             GetPrivateProfileString("dj01", "y", "", sb, 200, FileName);
@@ -283,7 +283,7 @@ namespace caltalia
 
 
             GetPrivateProfileString("dj02", "v", "", sb, 200, FileName);
-            if (sb.ToString() != "0") { dj2_v = 1; }
+            dj2_v = sb.ToString() != "0" ? 1 : 0;
             GetPrivateProfileString("dj02", "x", "", sb, 200, FileName);
             if (sb.ToString() != "") { dj2_x = int.Parse(sb.ToString()); }
             GetPrivateProfileString("dj02", "y", "", sb, 200, FileName);
@@ -297,7 +297,7 @@ namespace caltalia
 
 
             GetPrivateProfileString("dj03", "v", "", sb, 200, FileName);
-            if (sb.ToString() != "0") { dj3_v = 1; }
+            dj3_v = sb.ToString() != "0" ? 1 : 0;
             GetPrivateProfileString("dj03", "x", "", sb, 200, FileName);
             if (sb.ToString() != "") { dj3_x = int.Parse(sb.ToString()); }
             GetPrivateProfileString("dj03", "y", "", sb, 200, FileName);
@@ -535,7 +535,7 @@ namespace caltalia
                     // The second line is whatever remains of the full name after every occurrence
                     // of the trimmed first-line text is removed.
                     string _temp = lf.SubString(mc0001, txt1_w).Trim();
-                    string _temp2 = mc0001.Replace(_temp, "");
+                    string _temp2 = _temp == "" ? mc0001 : mc0001.Replace(_temp, "");
                     // The second line is drawn only with auto wrap on and a non-blank remainder,
                     // at the same x and t_h lower.
                     if (t_auto == 1 && _temp2.Trim() != "")
@@ -547,7 +547,7 @@ namespace caltalia
                 {
                     TM.windowsfont(txt2_x, txt2_y, txt2_h, 0, 2, 0, "宋体", lf.SubString(mc0002, txt2_w));
                     string _temp = lf.SubString(mc0002, txt2_w).Trim();
-                    string _temp2 = mc0002.Replace(_temp, "");
+                    string _temp2 = _temp == "" ? mc0002 : mc0002.Replace(_temp, "");
                     if (t_auto == 1 && _temp2.Trim() != "")
                     {TM.windowsfont(txt2_x, txt2_y + t_h, txt2_h, 0, 2, 0, "宋体", _temp2); }
                     
@@ -556,7 +556,7 @@ namespace caltalia
                 {
                     TM.windowsfont(txt3_x, txt3_y, txt3_h, 0, 2, 0, "宋体", lf.SubString(mc0003, txt3_w));
                     string _temp = lf.SubString(mc0003, txt3_w).Trim();
-                    string _temp2 = mc0003.Replace(_temp, "");
+                    string _temp2 = _temp == "" ? mc0003 : mc0003.Replace(_temp, "");
                     if (t_auto == 1 && _temp2.Trim() != "")
                     {TM.windowsfont(txt3_x, txt3_y + t_h, txt3_h, 0, 2, 0, "宋体", _temp2); }
                 }
