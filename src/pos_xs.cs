@@ -633,6 +633,7 @@ namespace caltalia
                         // discount column is written.
                         if (lf.czyzk > 0 && dj / odj2 * 100 < lf.czyzk)
                         {
+                            dg1.CurrentRow.Cells["单价"].Value = odj;
                             MessageBox.Show("当前操作员前台折扣被限制为 " + lf.czyzk + " ,请更改折扣!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             ttm.Clear();
                             ttm.Focus();
@@ -1233,9 +1234,10 @@ namespace caltalia
             decimal hkje = zje - this._jf;
             decimal khgz = 0;
             decimal khxj = this.tje.getvalue() - decimal.Parse(s);
-            decimal xjje = hkje;
+            decimal xjje = lf.StringToDecimal(mypos_sk.txj.Text);
             if ((xjje + this._jf) < zje)
             {
+                hkje = xjje;
                 khgz = zje - xjje - this._jf;
                 // An on-account remainder of 1 or less is not put on account; it is moved into the
                 // rounding amount instead.
