@@ -196,7 +196,7 @@ namespace caltalia
             }
 
             string si = txt1.Text.Trim();
-            string sf = si.Replace("*", "[*]");
+            string sf = si.Replace("[", "[[]").Replace("*", "[*]");
             sf = sf.Replace("%", "[%]");
             sf = sf.Replace("'", "''");
             dvis.RowFilter = dg1.Columns[0].Name + " like '%" + sf + "%'";

@@ -246,7 +246,7 @@ namespace caltalia
                     // until the button is used.
                     if (c2.Text == "包含有")
                     {
-                        dv11.RowFilter = c1.Text.Trim() + " like '%" + filstr + "%'";
+                        dv11.RowFilter = c1.Text.Trim() + " like '%" + filstr.Replace("'", "''") + "%'";
                     }
 
                     if (c2.Text == "=")
@@ -351,31 +351,34 @@ namespace caltalia
         {
             string Swhe = "";
             string filstr = c3.Text.Trim();
+            // LIKE patterns escape brackets, wildcards and apostrophes.
+            string likestr = filstr.Replace("[", "-- --").Replace("]", "++ ++").Replace("-- --", "[[]").Replace("++ ++", "[]]");
+            likestr = likestr.Replace("*", "[*]").Replace("%", "[%]").Replace("'", "''");
             filstr = filstr.Replace("*", "[*]");
             filstr = filstr.Replace("%", "[%]");
 
             switch (c2.Text.Trim())
             {
                 case "包含有":
-                    Swhe = c1.Text.Trim() + " like " + "'%" + filstr + "%'";
+                    Swhe = c1.Text.Trim() + " like " + "'%" + likestr + "%'";
                     break;
 
                 case "不包含":
-                    Swhe = "not " + c1.Text.Trim() + " like " + "'%" + filstr + "%'";
+                    Swhe = "not " + c1.Text.Trim() + " like " + "'%" + likestr + "%'";
                     break;
 
                 case "全等于":
-                    Swhe = c1.Text.Trim() + " = " + "'" + filstr + "'";
+                    Swhe = c1.Text.Trim() + " = " + "'" + filstr.Replace("'", "''") + "'";
                     break;
 
                 case "开头为":
-                    Swhe = c1.Text.Trim() + " like " + "'" + filstr + "%'";
+                    Swhe = c1.Text.Trim() + " like " + "'" + likestr + "%'";
                     break;
 
                 case "为空":
                     // The isnull sentinel matches DBNull values, and len()=0 matches empty
                     // strings.
-                    Swhe = "len(" + c1.Text.Trim() + ")= 0 or isnull(" + c1.Text.Trim() + ",'nullis')='nullis'";
+                    Swhe = "(len(" + c1.Text.Trim() + ")= 0 or isnull(" + c1.Text.Trim() + ",'nullis')='nullis')";
                     break;
 
                 default:
