@@ -516,7 +516,9 @@ namespace caltalia
 
 			//写前台上传状态
 			cmd.CommandText="update xsd set gx=1 ";
-			if (cmd.ExecuteNonQuery()<1)
+			int n;
+			try { n = cmd.ExecuteNonQuery(); } catch { n = -1; }
+			if (n<1)
 			{
 				tran.Rollback();
 				tran_pos.Rollback();

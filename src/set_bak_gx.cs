@@ -197,7 +197,9 @@ namespace caltalia
                 add("cd", dv.Table.Rows[i]["cd"].ToString());
                 add("bzs", dv.Table.Rows[i]["bzs"].ToString());
                 // Each insert must add exactly one row, or the whole update is rolled back.
-                if (cmd.ExecuteNonQuery() != 1)
+                int n;
+                try { n = cmd.ExecuteNonQuery(); } catch { n = -1; }
+                if (n != 1)
                 {
                     ts.Rollback();
                     MessageBox.Show("更新商品资料错误！", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -228,7 +230,9 @@ namespace caltalia
                 add("zt", dv.Table.Rows[i]["zt"].ToString());
                 add("zk", dv.Table.Rows[i]["zk"].ToString());
 
-                if (cmd.ExecuteNonQuery() != 1)
+                int n;
+                try { n = cmd.ExecuteNonQuery(); } catch { n = -1; }
+                if (n != 1)
                 {
                     ts.Rollback();
                     MessageBox.Show("更新员工资料错误！", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -259,7 +263,9 @@ namespace caltalia
                 add("bz", dv.Table.Rows[i]["bz"].ToString());
                 add("zt", dv.Table.Rows[i]["zt"].ToString());
 
-                if (cmd.ExecuteNonQuery() != 1)
+                int n;
+                try { n = cmd.ExecuteNonQuery(); } catch { n = -1; }
+                if (n != 1)
                 {
                     ts.Rollback();
                     MessageBox.Show("更新供应商资料错误！", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -290,7 +296,9 @@ namespace caltalia
                 add("tj", dv.Table.Rows[i]["tj"].ToString());
                 add("lsj", dv.Table.Rows[i]["lsj"].ToString());
 
-                if (cmd.ExecuteNonQuery() != 1)
+                int n;
+                try { n = cmd.ExecuteNonQuery(); } catch { n = -1; }
+                if (n != 1)
                 {
                     ts.Rollback();
                     MessageBox.Show("更新特价错误！", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -497,7 +505,9 @@ namespace caltalia
 
             //写销售单修改过标志
             cmd.CommandText = "update xsd set gx=1 ";
-            if (cmd.ExecuteNonQuery() < 1)
+            int n;
+            try { n = cmd.ExecuteNonQuery(); } catch { n = -1; }
+            if (n < 1)
             {
                 ts.Rollback();
                 tspos.Rollback();
