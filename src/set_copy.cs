@@ -50,7 +50,7 @@ namespace caltalia{
                 for (int i = 1;i < txtsz.Length;i++){
                     dg1.Rows.Add();
                     string[] cstz = txtsz[i].Split('\t');
-                    for (int ii = 0;ii < cstz.Length;ii++){
+                    for (int ii = 0;ii < cstz.Length && ii < dg1.Columns.Count;ii++){
                         dg1[ii,i - 1].Value = cstz[ii].Trim();
                     }
                 }}
@@ -63,7 +63,7 @@ namespace caltalia{
                 for (int i = 0;i < txtsz.Length;i++){
                     dg1.Rows.Add();
                     string[] cstz = txtsz[i].Split('\t');
-                    for (int ii = 0;ii < cstz.Length;ii++){
+                    for (int ii = 0;ii < cstz.Length && ii < dg1.Columns.Count;ii++){
                         dg1[ii,i].Value = cstz[ii].Trim();
                     }
                 }
