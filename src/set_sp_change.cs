@@ -32,6 +32,12 @@ namespace caltalia
                 fastsp.Focus();
                 return;
             }
+            if (fastsp.bh == fastsp2.bh)
+            {
+                MessageBox.Show("原品名 与 新品名 不能相同!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                fastsp2.Focus();
+                return;
+            }
 
             DialogResult dr = MessageBox.Show("是否确认把 "+ fastsp.txt1.Text +" 合并到 " + fastsp2.txt1.Text + " ?",lf.ts,MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2);
             if (dr == DialogResult.No)
