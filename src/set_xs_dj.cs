@@ -251,6 +251,10 @@ namespace caltalia
 
 		private void but2_Click(object sender, EventArgs e)
 		{
+			if (this.dg2.CurrentCell == null)
+			{
+				return;
+			}
 			// Replaces every brand discount of the customer selected in dg2, including rows for
 			// brands no longer listed in dg3.
 			db_class db_class = new db_class("delete from khzkb where kh=@kh");
