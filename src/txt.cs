@@ -70,6 +70,7 @@ namespace caltalia
                 //  e.Handled ::= 是否要中断原先的事件处理
             }
 
+            base.OnKeyPress(e);
         }//重载KeyPress
 
         //获取焦点时改变输入法且全选
