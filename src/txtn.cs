@@ -77,7 +77,7 @@ namespace caltalia
                 e.Handled = true;
 
             //录入指定长度控制
-            if (this.Text.Length > tnn) e.Handled = true;
+            if (this.Text.Length - this.SelectionLength >= tnn) e.Handled = true;
 
             //录入为-
             if (e.KeyChar == 45)
