@@ -692,6 +692,14 @@ namespace caltalia.Tests
                 Assert.Equal(d2.ToShortDateString() + "|" + d2.ToShortDateString(), One("select setis from setis where name='结账日期'") + "|" + lf.jzrq.ToShortDateString());
                 Assert.Equal("3|2,4", One("select convert(varchar,convert(float,cbj)) from xsdmx where hh=@p0", sp) + "|" + string.Join(",", new[] { 2, 4 }.Select(j => One("select convert(float,cbj) from rkdmx where hh=@p0 and dj=@p1", sp, j))));
                 Assert.Equal("15|3|2", One("select convert(varchar,convert(float,sl))+'|'+convert(varchar,convert(float,dj))+'|'+convert(varchar,lx) from spcb where hh=@p0 and rq=@p1", sp, d2));
+                // With the closing date its only snapshot, the stock balance report still opens on it (its cost rewrite declined).
+                ui.Run(() =>
+                {
+                    ui.Answer(DialogResult.No, () => Click(main, "库存收支平衡报表ToolStripMenuItem_Click"));
+                    bb_kh_all r = Child<bb_kh_all>();
+                    Assert.Equal(d2, Field<DateTimePicker>(r, "d1").Value.Date);
+                    r.Close();
+                });
                 Assert.StartsWith("上次结账日期为 " + d2.ToShortDateString() + " ,不能录入此日期之前的单据!", Doc(false, "供" + id, d2, "甲" + id, 1m, 2m));
                 ui.Run(() => m = Dialog<bb_jz_old>(DialogResult.Yes, f => Field<but>(f, "but4").PerformClick(), () => Click(main, "月结账ToolStripMenuItem_Click")));
                 Assert.Equal("是否进行反结账? 原结账日期:" + d2.ToShortDateString() + "  反结后结账日期:" + d1.AddDays(-1).ToShortDateString() + " \n\n\n完成反结账! \n", m);
