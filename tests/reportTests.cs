@@ -513,6 +513,22 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void ProductSalesAnalysisSelectAllTicksEveryUntickedProductShown()
+        {
+            Docs d = D;
+            ui.Run(() =>
+            {
+                bb_xs_sp f = Bb<bb_xs_sp>("商品销售分析ToolStripMenuItem_Click");
+                DataGridView g = ui.Field<DataGridView>(f, "dg1");
+                Assert.True(g.Rows.Count >= 2);
+                // 未选商品 shows the unticked products; 全部选择 must tick them all, so none is left.
+                ui.Field<Button>(f, "but4").PerformClick();
+                ui.Field<Button>(f, "but2").PerformClick();
+                Assert.Equal(0, g.Rows.Count);
+            });
+        }
+
+        [Fact]
         public void IncomeAndExpenseSummaryOfAnAccountGroupsByItem()
         {
             Docs d = D;
