@@ -574,6 +574,35 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void CustomerProfitWithoutTheSalespersonColumnSubtotalsTheBranchesOfAHeadStore()
+        {
+            Docs d = D;
+            int zd = Add<editkh>("客户", "khb", "报总" + d.id, f => { });
+            int x = Add<editkh>("客户", "khb", "报分甲" + d.id, f => { });
+            int y = Add<editkh>("客户", "khb", "报分乙" + d.id, f => { });
+            AddSp("报丙" + d.id, "报供" + d.id, 2m);
+            One("update khb set zdbh=@p0 where bh in (@p1,@p2)", zd, x, y);
+            Doc<input_xsd>(lf.main.销售开单ToolStripMenuItem_Click, "butyes", "xsd", f => Choose(f, "fastkh", "报分甲" + d.id), "报丙" + d.id, 1m, 5m);
+            Doc<input_xsd>(lf.main.销售开单ToolStripMenuItem_Click, "butyes", "xsd", f => Choose(f, "fastkh", "报分乙" + d.id), "报丙" + d.id, 1m, 6m);
+            // The user hides the 业务 column through 设置显示内容.
+            One("update sqlb set 显示='否' where 名称='报表_客户销售利润' and 列名='业务'");
+            try
+            {
+                ui.Run(() =>
+                {
+                    bb_khxsd_lr f = Bb<bb_khxsd_lr>("客户销售利润分析报表ToolStripMenuItem_Click");
+                    Dialog<cx_tj_sele>(DialogResult.OK, s => Tick(s, x, y), () => ui.Field<ToolStripItem>(f, "选择客户ToolStripMenuItem").PerformClick());
+                    DataGridView g = ui.Field<DataGridView>(f, "dg1");
+                    Assert.Equal("5|6", Line(g, "客户", "报分甲" + d.id, "销售金额") + "|" + Line(g, "客户", "报分乙" + d.id, "销售金额"));
+                });
+            }
+            finally
+            {
+                One("update sqlb set 显示='是' where 名称='报表_客户销售利润' and 列名='业务'");
+            }
+        }
+
+        [Fact]
         public void BalanceSheetCashAndTotalRiseByAnIncomeEnteredBetweenTwoQueries()
         {
             Docs d = D;
