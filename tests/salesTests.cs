@@ -222,6 +222,25 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void ApostropheTypedInTheProductNameThenCorrectedSavesTheInvoice()
+        {
+            Main();
+            string id = lf.GetTimeId();
+            Data(id);
+            Run(() =>
+            {
+                input_xsd f = Open<input_xsd>(lf.main.销售开单ToolStripMenuItem_Click);
+                dginput g = ui.Field<dginput>(f, "dginput1");
+                g.CurrentCell = g["品名", 0];
+                g.BeginEdit(true);
+                Assert.Equal("找不到对应商品！\n", Answer(DialogResult.OK, () => g.Tchange.Text = "甲'"));
+                Fill(f, "客户" + id, "甲" + id, 2m, 4m);
+                Assert.Contains("成功", Pay(f, 8) + Answer(DialogResult.OK, () => ui.Field<Button>(f, "butyes").PerformClick()));
+            });
+            Assert.Equal("2|8", One("select convert(varchar,convert(float,(select sum(sl) from xsdmx where bh=xsd.bh)))+'|'+convert(varchar,convert(float,je)) from xsd where kh=(select bh from khb where mc=@p0)", "客户" + id));
+        }
+
+        [Fact]
         public void SalesInvoicePrintedAuditedAndDeletedFromItsQuery()
         {
             mainform main = Main();
