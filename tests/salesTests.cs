@@ -275,6 +275,23 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void BulkEditWithNoRowSelectedDoesNothing()
+        {
+            mainform main = Main();
+            string id = lf.GetTimeId();
+            Data(id);
+            int bh = Sale(id, 20, "甲" + id, 5m, 4m);
+            string m = "";
+            Run(() =>
+            {
+                cx_xsd c = Query<cx_xsd>(main.销售单查询ToolStripMenuItem_Click);
+                Select(c, bh).ClearSelection();
+                m = Answer(DialogResult.OK, () => ui.Click(c, "批量修改ToolStripMenuItem_Click"));
+            });
+            Assert.Equal("", m);
+        }
+
+        [Fact]
         public void SalesReturnSavedThenChangedFromItsQuery()
         {
             mainform main = Main();
