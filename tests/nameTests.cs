@@ -23,5 +23,26 @@ namespace caltalia.Tests
                 Assert.Contains(dg1.Rows.Cast<DataGridViewRow>(), r => r.Cells["名称"].Value.ToString() == "总仓");
             });
         }
+
+        [Fact]
+        public void NewProductWithoutCodeIsSavedWithTheSupplierCode()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), bm = "G" + id.Substring(8), old = lf.set.自动生成编码, m = "";
+            ui.Run(() => m = ui.Dialog<editgys>(DialogResult.OK, f =>
+            {
+                ui.Field<TextBox>(f, "tmc").Text = "供应商" + id;
+                ui.Field<TextBox>(f, "tbm").Text = bm;
+                ui.Field<Button>(f, "butyes").PerformClick();
+            }, () => ui.Menu(ui.List("供应商"), "dg1", 0, "添加")));
+            Assert.Contains("供应商资料添加成功", m);
+            lf.set.自动生成编码 = "使用供应商编码";
+            try
+            {
+                int sp = ui.AddSp("甲" + id, "供应商" + id, 2m);
+                Assert.Equal(bm + "0001", ui.One("select bm from spb where bh=@p0", sp));
+            }
+            finally { lf.set.自动生成编码 = old; }
+        }
     }
 }
