@@ -228,6 +228,35 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void DoubleClickOnAColumnHeaderOfThePaymentGridChangesNothing()
+        {
+            Main();
+            string id = lf.GetTimeId();
+            Zh("账户" + id);
+            int gys = AddGys("供应商" + id);
+            AddSp("甲" + id, "供应商" + id, 2m);
+            Run(() =>
+            {
+                input_rkd f = Open<input_rkd>(lf.main.入库单ToolStripMenuItem_Click);
+                Answer(DialogResult.OK, () =>
+                {
+                    Pick(Field<fast>(f, "fastgys"), "供应商" + id);
+                    Row(Field<dginput>(f, "dginput1"), 0, "甲" + id, 10m, 2m);
+                    Field<Button>(f, "but1").PerformClick();
+                });
+            });
+            string m = Pay<input_fkd>(lf.main.付款单录入ToolStripMenuItem_Click, "fastgys", "供应商" + id, "账户" + id, "5", f =>
+            {
+                DataGridView g = Field<DataGridView>(f, "dg1");
+                typeof(input_fkd).GetMethod("dg1_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { g, new DataGridViewCellEventArgs(g.Columns["本次结算金额"].Index, -1) });
+                自动分配(f);
+            });
+            Assert.StartsWith("付款保存成功!", m);
+            Assert.Equal("15", Je("gys", gys));
+        }
+
+        [Fact]
         public void OtherReceivableAndPayableMoveBalancesAndShowInQuery()
         {
             Main();
