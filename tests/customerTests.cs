@@ -534,6 +534,39 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void BulkPriceChangeGoesPastARowWithoutASourcePrice()
+        {
+            Docs d = D;
+            string id = lf.GetTimeId(), m = "";
+            int kh = Kh("调" + id, "价格1");
+            AddSp("调甲" + id, "客供" + d.id, 2m);
+            AddSp("调乙" + id, "客供" + d.id, 3m);
+            ui.Run(() =>
+            {
+                input_khdj f = Open<input_khdj>(lf.main.客户定价录入ToolStripMenuItem_Click);
+                m = Answer(DialogResult.OK, () =>
+                {
+                    Pick(f, "fastkh", "调" + id);
+                    ui.Field<Button>(f, "bstart").PerformClick();
+                    dginput g = ui.Field<dginput>(f, "dginput1");
+                    Put(g, 0, "调甲" + id, "单价", 5m, "零售价", 0m);
+                    Put(g, 1, "调乙" + id, "单价", 7m, "零售价", 10m);
+                });
+                // 单价 = 零售价 × 0.8: the first row has no retail price and keeps its 单价.
+                m += Dialog<setdjall>(DialogResult.Yes, s =>
+                {
+                    s.c1.Text = "单价";
+                    s.c2.Text = "零售价";
+                    s.n.Value = 0.8m;
+                    s.bok.PerformClick();
+                }, () => ui.Click(f, "价格批量调整_Click"));
+                m += Answer(DialogResult.OK, () => ui.Field<Button>(f, "butyes").PerformClick());
+            });
+            Assert.Contains("修改定价成功", m);
+            Assert.Equal("调甲" + id + "|5,调乙" + id + "|8", Sql("select spb.hh,dj from khdjb inner join spb on spb.bh=khdjb.hh where kh=@p0 order by spb.hh", kh));
+        }
+
+        [Fact]
         public void InvoiceForAPricedCustomerWithoutPricesIsNotOpened()
         {
             string id = lf.GetTimeId();
