@@ -222,6 +222,30 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void AssemblyShowsAFractionalShortfall()
+        {
+            Main();
+            string id = lf.GetTimeId(), m = "", sz = "";
+            Sps(id, 2m, "成", "甲");
+            string[] rows;
+            Recipe(out rows, "成" + id, "甲" + id, 1.5m);
+            Syd("甲" + id, 1m);
+            Run(() =>
+            {
+                input_spzhd f = Open<input_spzhd>(stockMenu("组装与折分录入ToolStripMenuItem_Click"));
+                m = Answer(DialogResult.OK, () =>
+                {
+                    Field<TextBox>(f, "tsl").Text = "1";
+                    Pick(Field<fast>(f, "fastsp"), "成" + id);
+                    Click(f, "fastsp_Leave");
+                });
+                sz = lf.dgcell_c(Field<DataGridView>(f, "dg1")["不足数量", 0]);
+            });
+            Assert.Equal("", m);
+            Assert.Equal("0.5", sz);
+        }
+
+        [Fact]
         public void LossAndGainMoveStockAndShowInQuery()
         {
             Main();
