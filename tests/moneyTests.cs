@@ -199,6 +199,33 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void ReceiptEditMovedIntoAClosedMonthIsRefused()
+        {
+            Main();
+            string id = lf.GetTimeId(), m = "", was = One("select setis from setis where name='结账日期'");
+            Zh("账户" + id);
+            int kh = stockKh("客户" + id);
+            Pay<input_khskd>(lf.main.收款单录入ToolStripMenuItem_Click, "fastkh", "客户" + id, "账户" + id, "50", f => { });
+            int bh = int.Parse(One("select max(bh) from khskd where kh=@p0", kh));
+            One("update setis set setis=@p0 where name='结账日期'", DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd"));
+            try
+            {
+                stockQuery<cx_khskd>(lf.main.收款单查询ToolStripMenuItem_Click, (c, dg1, dg2) => m = stockOpen<input_khskd>(c, bh, f =>
+                {
+                    Field<DateTimePicker>(f, "drq").Value = DateTime.Today.AddDays(-20);
+                    Field<Button>(f, "bsave").PerformClick();
+                }), "客户" + id);
+            }
+            finally
+            {
+                One("update setis set setis=@p0 where name='结账日期'", was);
+                Run(() => lf.gxjzrq());
+            }
+            Assert.StartsWith("上次结账日期为 ", m);
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), One("select convert(varchar(10),rq,120) from khskd where bh=@p0", bh));
+        }
+
+        [Fact]
         public void PaymentAllocatedToReceiptsLowersTheSupplierBalanceAndShowsInQuery()
         {
             Main();
