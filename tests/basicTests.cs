@@ -327,6 +327,30 @@ namespace caltalia.Tests
             });
         }
 
+        [Fact]
+        public void PointsSavedByKeyGoToTheCardTyped()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), a = "会员甲" + id, b = "会员乙" + id, m = "";
+            Edit<edit_vip>("会员", 0, "添加", f => Set(f, "tkh", a));
+            Edit<edit_vip>("会员", 0, "添加", f => Set(f, "tkh", b));
+            ui.Run(() => m = Dialog<input_jf>(DialogResult.OK, f =>
+            {
+                Card(f, a);
+                C<ComboBox>(f, "clx").SelectedIndex = 1;
+                Set(f, "tje", "40");
+                // Another card is typed and the save key pressed while the card box keeps the focus.
+                Control t = C<Control>(f, "tvip");
+                t.Focus();
+                t.Text = b;
+                Assert.True(t.Focused);
+                typeof(input_jf).GetMethod("input_jf_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { f, new KeyEventArgs((Keys)Enum.Parse(typeof(Keys), lf.set.快捷键_保存)) });
+            }, () => ui.Click(lf.main, "积分业务录入ToolStripMenuItem_Click")));
+            Assert.Equal("积分业务保存成功! \n", m);
+            Assert.Equal("0|40", One("select convert(varchar,(select count(*) from khjfb where kh=(select bh from khb where mc=@p0)))+'|'+convert(varchar,(select convert(float,isnull(sum(jf),0)) from khjfb where kh=(select bh from khb where mc=@p1)))", a, b));
+        }
+
         // 16 购物卡充值, 17 充值明细查询
         [Fact]
         public void CardToppedUpTwiceShowsTwoNumbersAndBalance()
