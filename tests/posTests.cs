@@ -127,6 +127,38 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void SuspendedSaleWithoutCashGoesOnAccount()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), card = "卡" + id;
+            AddGys("供应商" + id);
+            AddSp("甲" + id, "供应商" + id, 2.5m);
+            AddVip(card);
+            decimal cash = Cash();
+            string m = "";
+            ui.Run(() =>
+            {
+                pos_xs x = Till();
+                m = ui.Answer(DialogResult.OK, () => Type(x, "甲" + id));
+                m += Dialog<pos_vip>(DialogResult.OK, f =>
+                {
+                    ui.Field<TextBox>(f, "tvip").Text = card;
+                    Press(f, "butyes");
+                }, () => Key(x, Keys.F7));
+                m += Dialog<pos_sk>(DialogResult.OK, f =>
+                {
+                    Assert.Equal("0", f.txj.Text);
+                    f.butyes.PerformClick();
+                }, () => Key(x, Keys.F11));
+                Assert.Equal(0, ui.Field<DataGridView>(x, "dg1").Rows.Count);
+            });
+            Assert.Equal("", m);
+            Assert.Equal("5|0|5", One("select convert(varchar,convert(float,je))+'|'+convert(varchar,convert(float,xj))+'|'+convert(varchar,convert(float,gz)) from xsd where kh=(select bh from khb where mc=@p0)", card));
+            Assert.Equal("5", One("select convert(varchar,convert(float,je)) from khb where mc=@p0", card));
+            Assert.Equal(cash, Cash());
+        }
+
+        [Fact]
         public void TillRefusesUnknownCodeEmptyKeysAndWrongDialogInput()
         {
             ui.Main();
