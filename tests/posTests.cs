@@ -159,6 +159,31 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void PriceBelowTheOperatorDiscountFloorIsNotKept()
+        {
+            ui.Main();
+            string id = lf.GetTimeId();
+            AddGys("供应商" + id);
+            int a = AddSp("甲" + id, "供应商" + id, 2.5m);
+            decimal old = lf.czyzk;
+            string m = "";
+            ui.Run(() =>
+            {
+                pos_xs x = Till();
+                lf.czyzk = 90;
+                try
+                {
+                    m = ui.Answer(DialogResult.OK, () => Type(x, "甲" + id));
+                    m += ui.Answer(DialogResult.OK, () => { Type(x, "3", false); Key(x, Keys.Next); });
+                    m += Dialog<pos_sk>(DialogResult.OK, f => f.butyes.PerformClick(), () => Key(x, Keys.F12));
+                }
+                finally { lf.czyzk = old; }
+            });
+            Assert.Equal("当前操作员前台折扣被限制为 90 ,请更改折扣!\n", m);
+            Assert.Equal("5", One("select convert(varchar,convert(float,dj)) from xsdmx where bh=(select max(bh) from xsdmx where hh=@p0) and hh=@p0", a));
+        }
+
+        [Fact]
         public void TillRefusesUnknownCodeEmptyKeysAndWrongDialogInput()
         {
             ui.Main();
