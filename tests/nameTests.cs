@@ -44,5 +44,31 @@ namespace caltalia.Tests
             }
             finally { lf.set.自动生成编码 = old; }
         }
+
+        [Fact]
+        public void BatchDeleteKeepsAProductUsedOnlyOnAQuotation()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId(), m = "";
+            ui.AddGys("供应商" + id);
+            int a = ui.AddSp("甲" + id, "供应商" + id, 2m);
+            ui.Run(() =>
+            {
+                Form f = ui.Open<input_bjd>(main.报价单ToolStripMenuItem_Click);
+                m = ui.Answer(DialogResult.OK, () =>
+                {
+                    ui.Pick(ui.Field<fast>(f, "fastkh"), "现金销售");
+                    ui.Row(ui.Field<dginput>(f, "dginput1"), 0, "甲" + id, 1m, 4m);
+                    ui.Field<Button>(f, "butyes").PerformClick();
+                });
+                name n = ui.List("商品");
+                DataGridView g = ui.Field<dg>(n, "dg1");
+                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => (int)lf.dgcell_n(r.Cells["编号"]) == a).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                m += ui.Answer(DialogResult.Yes, () => ui.Click(n, "删除选定商品ToolStripMenuItem_Click"));
+            });
+            Assert.Contains("保存单据成功", m);
+            Assert.Contains("完成操作!", m);
+            Assert.Equal("1", ui.One("select count(*) from spb where bh=@p0", a));
+        }
     }
 }
