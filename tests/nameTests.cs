@@ -70,5 +70,26 @@ namespace caltalia.Tests
             Assert.Contains("完成操作!", m);
             Assert.Equal("1", ui.One("select count(*) from spb where bh=@p0", a));
         }
+
+        [Fact]
+        public void ClearingAWarehouseRecordsTheLossSlipInThatWarehouse()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), m = "";
+            int ck = 0;
+            ui.Run(() =>
+            {
+                name n = ui.List("仓库");
+                m = ui.Dialog<editck>(DialogResult.OK, f =>
+                {
+                    ui.Field<TextBox>(f, "tmc").Text = "仓库" + id;
+                    ui.Field<Button>(f, "butyes").PerformClick();
+                }, () => ui.Menu(n, "dg1", 0, "添加"));
+            });
+            ck = int.Parse(ui.One("select bh from ckb where mc=@p0", "仓库" + id));
+            ui.Run(() => m += ui.Menu(ui.List("仓库"), "dg1", ck, "清空库存", DialogResult.Yes));
+            Assert.Contains("库存清空成功!", m);
+            Assert.Equal(ck.ToString(), ui.One("select ck from syd where bh=(select max(bh) from syd)"));
+        }
     }
 }
