@@ -312,6 +312,34 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void ReturnAndInvoiceTakeACustomerWhoseDiscountIsAbove100()
+        {
+            mainform main = Main();
+            string id = lf.GetTimeId(), m = "";
+            Run(() => m = Dialog<editkh>(DialogResult.OK, f =>
+            {
+                ui.Field<TextBox>(f, "tmc").Text = "客户" + id;
+                ui.Field<ComboBox>(f, "cjg").Text = "价格2";
+                ui.Field<TextBox>(f, "tzk").Text = "150";
+                ui.Field<Button>(f, "butyes").PerformClick();
+            }, () => Menu(List("客户"), "dg1", 0, "添加")));
+            Assert.Contains("客户资料添加成功", m);
+            Run(() =>
+            {
+                Form t = Open<input_xsthd>(main.销售退货ToolStripMenuItem_Click);
+                Pick(ui.Field<fast>(t, "fastkh"), "客户" + id);
+                ui.Click(t, "fastkh_Leave");
+                Assert.Equal(0m, ui.Field<NumericUpDown>(t, "nzr").Value);
+                input_xsd f = Open<input_xsd>(main.销售开单ToolStripMenuItem_Click);
+                Pick(ui.Field<fast>(f, "fastkh"), "客户" + id);
+                ui.Click(f, "fastkh_Leave");
+                Pay(f, 0);
+                Answer(DialogResult.Yes, () => { t.Close(); f.Close(); });
+            });
+            Assert.Equal("150|价格2", One("select convert(varchar,convert(float,zk))+'|'+jg from khb where mc=@p0", "客户" + id));
+        }
+
+        [Fact]
         public void TwoInvoicesSummedPerProduct()
         {
             Main();
