@@ -256,6 +256,24 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void PastedRowWithMoreCellsThanTheHeaderIsTaken()
+        {
+            mainform main = ui.Main();
+            string id = lf.GetTimeId();
+            ui.NewSp("贴C" + id);
+            ui.Run(() =>
+            {
+                input_rkd f = ui.Open<input_rkd>(main, main.入库单ToolStripMenuItem_Click);
+                Clipboard.SetText("品名\t数量\r\n贴C" + id + "\t5\t备注");
+                ui.Modal<set_copy>(() => ui.Field<ToolStripMenuItem>(f, "粘贴ToolStripMenuItem").PerformClick(), c => ui.Field<but>(c, "butyes").PerformClick());
+                dginput d = ui.Field<dginput>(f, "dginput1");
+                Assert.Equal("贴C" + id, lf.dgcell_c(d["品名", 0]));
+                Assert.Equal(5m, lf.dgcell_n(d["数量", 0]));
+                ui.Answer(DialogResult.Yes, () => f.Close());
+            });
+        }
+
+        [Fact]
         public void LayoutDialogsRefuseToHideEveryColumnOrANarrowColumn()
         {
             mainform main = ui.Main();
