@@ -544,6 +544,23 @@ namespace caltalia.Tests
         }
 
         [Fact]
+        public void ProductMergedIntoItselfRefused()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), m = "";
+            AddGys("供应商" + id);
+            int a = AddSp("并" + id, "供应商" + id, 2m);
+            ui.Run(() => m = Dialog<set_sp_change>(DialogResult.Yes, f =>
+            {
+                Pick(ui.Field<fast>(f, "fastsp"), "并" + id);
+                Pick(ui.Field<fast>(f, "fastsp2"), "并" + id);
+                Press(f, "bsave");
+            }, () => ui.Click(List("商品"), "合并商品ToolStripMenuItem_Click")));
+            Assert.Equal("原品名 与 新品名 不能相同!\n", m);
+            Assert.Equal("1", One("select count(*) from spb where bh=@p0", a));
+        }
+
+        [Fact]
         public void PointsAndTopUpWithoutCardRefused()
         {
             ui.Main();
