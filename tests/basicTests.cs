@@ -273,6 +273,26 @@ namespace caltalia.Tests
             Assert.Equal("85", One("select convert(float,zk) from khzkb where kh=0 and pp=@p0", pp));
         }
 
+        [Fact]
+        public void CustomerDiscountSaveWithNoCustomerShownLeavesSavesWorking()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), pp = "牌" + id, m = "";
+            AddGys("供应商" + id);
+            int a = AddSp("乙" + id, "供应商" + id, 2m);
+            Assert.Contains("商品资料修改成功", Edit<editsp>("商品", a, "编辑", f => Set(f, "cpp", pp)));
+            ui.Run(() => m = Dialog<set_xs_dj>(DialogResult.OK, f =>
+            {
+                f.Refresh();
+                // No customer has a discount for the new brand, so the customer list shows none.
+                f.dg1.CurrentCell = f.dg1["品牌", At(f.dg1, "品牌", pp)];
+                Assert.Null(f.dg2.CurrentCell);
+                Press(f, "but2");
+                Assert.Equal("1", One("select count(*) from spb where bh=@p0", a));
+            }, () => ui.Click(lf.main, "销售折扣设置ToolStripMenuItem_Click")));
+            Assert.Equal("", m);
+        }
+
         // 12 期初应收款, 13 期初应付款
         [Theory]
         [InlineData("客户", "khb", "期初应收款")]
