@@ -352,8 +352,7 @@ namespace caltalia
             string Swhe = "";
             string filstr = c3.Text.Trim();
             // LIKE patterns escape brackets, wildcards and apostrophes.
-            string likestr = filstr.Replace("[", "-- --").Replace("]", "++ ++").Replace("-- --", "[[]").Replace("++ ++", "[]]");
-            likestr = likestr.Replace("*", "[*]").Replace("%", "[%]").Replace("'", "''");
+            string likestr = System.Text.RegularExpressions.Regex.Replace(filstr, @"[\[\]*%]", "[$0]").Replace("'", "''");
             filstr = filstr.Replace("*", "[*]");
             filstr = filstr.Replace("%", "[%]");
 
