@@ -100,7 +100,7 @@ namespace caltalia
         {
             if (this.dg1.CurrentCell != null)
             {
-                Clipboard.SetDataObject((object) this.dg1.GetClipboardContent().GetText(), true);
+                Clipboard.SetDataObject(this.dg1.GetClipboardContent().GetText(), true);
             }
         }
 

@@ -63,7 +63,7 @@ namespace caltalia
         {
             if (this.dg1.CurrentCell == null)
                 return;
-            Clipboard.SetDataObject((object)this.dg1.GetClipboardContent().GetText(), true);
+            Clipboard.SetDataObject(this.dg1.GetClipboardContent().GetText(), true);
         }
 
         private bool dgcx()
@@ -147,7 +147,7 @@ namespace caltalia
 
         private void dg1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            this.查看单据ToolStripMenuItem_Click((object)null, (EventArgs)null);
+            this.查看单据ToolStripMenuItem_Click(null, null);
         }
         private void butyes_Click(object sender, EventArgs e)
         {
