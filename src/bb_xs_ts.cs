@@ -269,7 +269,7 @@ namespace caltalia
 
 
             // The full statement is fetched again because the sales/returns switch below rewrites
-            // table names in it. The copy used at 117 for the column values gets the same table
+            // table names in it. The copy used above for the column values gets the same table
             // rewrite.
             string sqlar = lf.getsqlall(sqlname); //这里用全部的流水表,没有新建一个,因为很多方式要对原始的流水表进行修改,所以要取得全部的流水表
             if (包含未销售客户ToolStripMenuItem.Checked)
