@@ -95,7 +95,7 @@ namespace caltalia
             {
                 // The saved setting has seven comma-separated fields: row group 1, 2, 3, column
                 // group, measure, the include-unsold-customers flag (1 or 0) and the start date.
-                // This is the order written at 275, so both places must change together.
+                // This is the order in which the query saves it, so both places must change together.
                 string[] temp = setis.Split(',');
                 c1.Text = temp[0];
                 c2.Text = temp[1];
