@@ -212,7 +212,7 @@ namespace caltalia
 
                 Microsoft.Office.Interop.Excel._Application excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
                 object Missing = System.Reflection.Missing.Value;
-                excel.Workbooks.Add(AppDomain.CurrentDomain.SetupInformation.ApplicationBase+ "EXCEL表格导出.xlt");
+                excel.Workbooks.Add((AppDomain.CurrentDomain.SetupInformation.ApplicationBase+ "\\打印模板\\EXCEL表格导出.xlt").Replace("\\\\", "\\"));
                 excel.Caption = "超管软件表格导出";
                 Worksheet sheet1 = (Worksheet)excel.Sheets[1];
                 Worksheet sheet2 = (Worksheet)excel.Sheets[2];

@@ -2094,10 +2094,14 @@ namespace caltalia
             string sqlspb2 = sqlspb;
             if (ztis != "")
             {
-                // The supplier filter is only added when ztis is set.
                 sqlspb2 = sqlspb2.Replace("zt='正常'", ztis+" and gys="+gysbh);
             }
+            else
+            {
+                sqlspb2 = sqlspb2.Replace("zt='正常'", "zt='正常' and gys=@gys");
+            }
             db_class obj = new db_class(sqlspb2);
+            obj.add("gys", gysbh);
 
             dvspb = obj.GetDataView();
             if (dvspb == null)

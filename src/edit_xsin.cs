@@ -104,19 +104,21 @@ namespace caltalia
             db_class c = new db_class(sql);
             if (!c.ok)
             {
+                lf.ww.Hide();
                 return;
             }
             c.cmd.CommandTimeout = 999;
 
             c.cmd.CommandText = "SELECT max(bh) from xsd ";
             string s = c.GetOneString("");
-            if (s == null) { return; }
+            if (s == null) { lf.ww.Hide(); return; }
             // An empty result from max() means no sales headers yet, so numbering starts from 0
             // and the first imported header gets 1.
             if (s == "") { s = "0"; }
             Int32 xsd_bh = Int32.Parse(s);
-            // Kept to select which headers the totals update touches after the loop.
-            Int32 xsd_bh_last = xsd_bh;
+            // Headers this run created, whose totals are computed after the loop; sheet numbers
+            // kept by ch1 may lie below the current maximum.
+            List<string> xsds = new List<string>();
 
             //----事务开始,进行转移-----
             SqlTransaction ts = lf.conis.BeginTransaction(IsolationLevel.Serializable);
@@ -143,16 +145,10 @@ namespace caltalia
                 // GetOneString returns null on a database error and the given default "*" when no
                 // row matches, so "*" means the product is missing, not failed.
                 string string_task = c.GetOneString("*");  //error 返回空,  无数据返回 *
-                // Returns here leave the wait window shown, the transaction uncommitted and the
-                // edit flag at 0.
-                if (string_task == null) { return; }
+                if (string_task == null) { lf.ww.Hide(); ts.Rollback(); return; }
                 if (string_task == "*")
                 {
                     dg1["导入备注", i].Value = "找不到对应品名,忽略";
-                    // A skipped row still records its order number, so a following row with the
-                    // same number adds its line to the header of an earlier row of that order
-                    // without creating a new one.
-                    oldorder = bh;
                     continue;
                 }
                 Int32 kh = 0;
@@ -162,13 +158,13 @@ namespace caltalia
                 c.cmd.CommandText = sql;
                 c.add("mc", kh_temp);
                 string string_task1 = c.GetOneString("*");  //error 返回空,  无数据返回 *
-                if (string_task1 == null) { return; }
+                if (string_task1 == null) { lf.ww.Hide(); ts.Rollback(); return; }
                 if (string_task1 == "*")
                 {
                     c.cmd.Parameters.Clear();
                     c.cmd.CommandText = "SELECT max(bh) from khb ";
                     string s_kh = c.GetOneString("");
-                    if (s_kh == null) { return; }
+                    if (s_kh == null) { lf.ww.Hide(); ts.Rollback(); return; }
                     if (s_kh == "") { s_kh = "0"; }
                     // A new customer takes the current maximum number plus one; an empty table
                     // yields 1.
@@ -217,10 +213,12 @@ namespace caltalia
 
                     if (c.GetRunRowNum() != 1)
                     {
+                        lf.ww.Hide();
                         ts.Rollback();
                         MessageBox.Show("添加销售单错误！", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         return;
                     }
+                    xsds.Add(ch1.Checked ? bh : xsd_bh.ToString());
                 }
 
                 x++;
@@ -239,6 +237,7 @@ namespace caltalia
                 c.add("ord", x);
                 if (c.GetRunRowNum() != 1)
                 {
+                    lf.ww.Hide();
                     ts.Rollback();
                     MessageBox.Show("添加销售单明细错误！ ", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return;
@@ -247,24 +246,29 @@ namespace caltalia
                 dg1["导入备注", i].Value = "成功";
             }
 
-            // Recomputes quantity and amount totals for every header numbered above the starting
-            // maximum, which covers only the headers this run created when numbers come from the
-            // counter.
+            // Recomputes quantity and amount totals for each header this run created.
             c.cmd.CommandText = @"update xsd set sl=(select sum(sl) from xsdmx where xsdmx.bh=xsd.bh),
                                                         je=(select sum(sl*dj) from xsdmx where xsdmx.bh=xsd.bh),
                                                         xj=(select sum(sl*dj) from xsdmx where xsdmx.bh=xsd.bh)
-                                                        where bh>" + xsd_bh_last + "";
-            if (c.GetRunRowNum() < 0)
+                                                        where bh=@bh";
+            foreach (string xsdbh in xsds)
             {
-                ts.Rollback();
-                MessageBox.Show("写汇总数据错误！ ", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                return;
+                c.cmd.Parameters.Clear();
+                c.add("bh", xsdbh);
+                if (c.GetRunRowNum() < 0)
+                {
+                    lf.ww.Hide();
+                    ts.Rollback();
+                    MessageBox.Show("写汇总数据错误！ ", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return;
+                }
             }
 
             //-------开始汇总库存表-----
             c.cmd.CommandText = " delete from kcb ; insert into kcb (hh,ck,sl) " + lf.SqlKc.Replace("条件限制", "");
             if (c.GetRunRowNum() < 0)
             {
+                lf.ww.Hide();
                 ts.Rollback();
                 MessageBox.Show("写入库存错误!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
@@ -279,6 +283,8 @@ namespace caltalia
             dg1.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
 
             MessageBox.Show("完成导入,请检查导入备注!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            // The imported rows would be inserted again by a second run; a new file enables it.
+            but2.Enabled = false;
             lf.edit = 1;     //正常操作退出
         }
 

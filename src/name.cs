@@ -1128,6 +1128,11 @@ namespace caltalia {
 		}
 
 		private void delzh(int bhis) {
+			string qx = "账户资料查看";
+			if (!lf.czqx.Contains(qx) && !lf.czqx.Contains("所有")) {
+				MessageBox.Show("没有 [" + qx + "] 的权限,无法进行操作!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
 			if (bhis == 1) {
 				MessageBox.Show("不能删除第一账户! 请编辑或添加!", lf.ts, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;

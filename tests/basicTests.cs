@@ -171,8 +171,17 @@ namespace caltalia.Tests
             string mc = "账户" + lf.GetTimeId();
             string m = Edit<editzh>("账户", 0, "添加", f => { Set(f, "tmc", mc); Set(f, "tbm", "A1"); });
             Assert.Equal("A1", One("select bm from zhb where mc=@p0", mc));
-            ui.Run(() => m += Menu(List("账户"), "dg1", Bh("zhb", mc), "删除", DialogResult.Yes));
-            Assert.Equal("账户资料添加成功! 窗口将关闭!\n" + mc + " 没有使用,是否确认删除?\n删除成功!\n", m);
+            // An operator without the account right that adding and editing ask for can't delete either.
+            ui.Run(() =>
+            {
+                name f = List("账户");
+                string qx = lf.czqx;
+                lf.czqx = "账户资料";
+                try { m += Menu(f, "dg1", Bh("zhb", mc), "删除", DialogResult.Yes); }
+                finally { lf.czqx = qx; }
+                m += Menu(f, "dg1", Bh("zhb", mc), "删除", DialogResult.Yes);
+            });
+            Assert.Equal("账户资料添加成功! 窗口将关闭!\n没有 [账户资料查看] 的权限,无法进行操作!\n" + mc + " 没有使用,是否确认删除?\n删除成功!\n", m);
             Assert.Equal("0", One("select count(*) from zhb where mc=@p0", mc));
         }
 
@@ -425,6 +434,43 @@ namespace caltalia.Tests
             Assert.Equal("完成导入,成功导入 2 个客户,表格中剩下的是没有导入的,请检查导入备注!\n", m);
             Assert.Equal("111|50|50", One("select dh+'|'+convert(varchar,convert(float,qcje))+'|'+convert(varchar,convert(float,je)) from khb where mc=@p0", a));
             Assert.Equal("222", One("select dh from khb where mc=@p0", b));
+        }
+
+        // 23 Excel导入销售单 (the sheet is read through Jet, so the test puts the rows in the grid as 打开文件 does)
+        [Fact]
+        public void SalesImportedOncePerSheetWithAHeaderForEachOrder()
+        {
+            ui.Main();
+            string id = lf.GetTimeId(), hh = "导销" + id, kh = "导客" + id, m = "";
+            db_class db = new db_class("insert into spb (bh,hh,dw,zt) select isnull(max(bh),0)+1,@hh,'个','正常' from spb");
+            db.add("hh", hh);
+            Assert.Equal(1, db.GetRunRowNum());
+            // 使用原单号 with a number below every sales slip number
+            string low = (-new Random().Next(1, int.MaxValue)).ToString();
+            ui.Run(() =>
+            {
+                ui.Click(lf.main, "excel导入销售单ToolStripMenuItem_Click");
+                edit_xsin f = ui.Child<edit_xsin>();
+                Action<bool, object[][]> import = (keep, rows) =>
+                {
+                    DataTable t = new DataTable();
+                    foreach (string c in new[] { "日期", "单号", "业务", "客户", "品名", "数量", "单价", "备注", "导入备注" }) t.Columns.Add(c);
+                    foreach (object[] r in rows) t.Rows.Add(r);
+                    DataView v = new DataView(t);
+                    typeof(edit_xsin).GetField("dv", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, v);
+                    C<DataGridView>(f, "dg1").DataSource = v;
+                    C<CheckBox>(f, "ch1").Checked = keep;
+                    C<Button>(f, "but2").Enabled = true;
+                    m += ui.Answer(DialogResult.OK, () => Press(f, "but2"));
+                };
+                // The order's first row names no product; its second row still gets a slip of its own.
+                import(false, new[] { new object[] { DateTime.Today, "A" + id, "", kh, "无此品" + id, 1, 1, "", "" }, new object[] { DateTime.Today, "A" + id, "", kh, hh, 2, 3, "", "" } });
+                Assert.False(C<Button>(f, "but2").Enabled);
+                import(true, new[] { new object[] { DateTime.Today, low, "", kh, hh, 1, 4, "", "" } });
+            });
+            Assert.Equal("完成导入,请检查导入备注!\n完成导入,请检查导入备注!\n", m);
+            Assert.Equal("2|6|2", One("select convert(varchar,convert(float,sl))+'|'+convert(varchar,convert(float,je))+'|'+convert(varchar,(select convert(float,sum(sl)) from xsdmx where xsdmx.bh=xsd.bh)) from xsd where ddh=@p0", "A" + id));
+            Assert.Equal("1|4", One("select convert(varchar,convert(float,sl))+'|'+convert(varchar,convert(float,je)) from xsd where bh=@p0", low));
         }
 
         // 24 导出基本资料

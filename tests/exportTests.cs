@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -133,6 +134,20 @@ namespace caltalia.Tests
             Assert.Equal("00" + lf.SubRight(id, 8), tm.StringCellValue);
             Assert.Equal(CellType.Numeric, price.CellType);
             Assert.Equal(3.5, price.NumericCellValue);
+        }
+
+        [Fact]
+        public void TableExportFillsTheGridTemplateFromA7()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("品名");
+            dt.Columns.Add("数量", typeof(decimal));
+            dt.Rows.Add("导出丙", 2m);
+            string m;
+            ISheet s = ui.Workbook(() => new excelout(dt), out m);
+            Assert.Equal("", m);
+            Assert.Equal(lf.dwmc, ui.Cell(s, 2, 2));
+            Assert.Equal(new[] { "导出丙", "2" }, Enumerable.Range(1, 2).Select(c => ui.Cell(s, 7, c)));
         }
 
         [Fact]
