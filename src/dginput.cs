@@ -2092,14 +2092,7 @@ namespace caltalia
                 return;
             }
             string sqlspb2 = sqlspb;
-            if (ztis != "")
-            {
-                sqlspb2 = sqlspb2.Replace("zt='正常'", ztis+" and gys="+gysbh);
-            }
-            else
-            {
-                sqlspb2 = sqlspb2.Replace("zt='正常'", "zt='正常' and gys=@gys");
-            }
+            sqlspb2 = sqlspb2.Replace("zt='正常'", (ztis != "" ? ztis : "zt='正常'") + " and gys=@gys");
             db_class obj = new db_class(sqlspb2);
             obj.add("gys", gysbh);
 
