@@ -442,9 +442,7 @@ namespace caltalia.Tests
         {
             ui.Main();
             string id = lf.GetTimeId(), hh = "导销" + id, kh = "导客" + id, m = "";
-            db_class db = new db_class("insert into spb (bh,hh,dw,zt) select isnull(max(bh),0)+1,@hh,'个','正常' from spb");
-            db.add("hh", hh);
-            Assert.Equal(1, db.GetRunRowNum());
+            NewSp(hh);
             // 使用原单号 with a number below every sales slip number
             string low = (-new Random().Next(1, int.MaxValue)).ToString();
             ui.Run(() =>
